@@ -1,0 +1,201 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using BRALANOR.Core.DataAccessLayer;
+
+namespace BRALANOR.Core.BusinessLayer
+{
+    public class BSCTreeListManager
+    {
+
+        /// <summary>
+        /// Lists every perspective plus a root row, with no KPI rows and no computed values.
+        /// </summary>
+        public static List<BSCTreeListItem> GetData()
+        {
+            List<BSCTreeListItem> list = new List<BSCTreeListItem>();
+
+            BSCEntities context = new BSCEntities();
+            List<KPI> KPIs = new List<KPI>();
+            KPIs = context.KPIs.Select(k => k).ToList<KPI>();
+
+            List<Perspective> perspectives = new List<Perspective>();
+            perspectives = context.Perspectives.Select(p => p).ToList<Perspective>();
+            foreach (Perspective p in perspectives)
+            {
+                list.Add(new BSCTreeListItem(p.Perspective_ID, p.Name, "Perspective", 0,0));
+
+            }
+
+            list.Add(new BSCTreeListItem(0, "Balance Scorecard", "tralala",0, 0));
+
+            return list;
+        }
+
+        public static List<BSCTreeListItem> GetDataByDate(DateTime date)
+        {
+            List<BSCTreeListItem> list = new List<BSCTreeListItem>();
+
+            BSCEntities context = new BSCEntities();
+
+            // KPI rows must be in the list before AddPerspectives runs, because each perspective
+            // averages the rows whose ParentID points at it; reversing these calls gives every
+            // perspective zeros.
+            AddKPIs(date, list, context);
+            AddPerspectives(list, context);
+
+            list.Add(new BSCTreeListItem(0, "Balance Scorecard", "bsc", 0, 0));
+            return list;
+
+        }
+
+        private static void AddPerspectives(List<BSCTreeListItem> list, BSCEntities context)
+        {
+            List<Perspective> perspectives = new List<Perspective>();
+            perspectives = context.Perspectives.Select(k => k).ToList<Perspective>();
+            foreach (Perspective p in perspectives)
+            {
+                BSCTreeListItem item = new BSCTreeListItem();
+                item.ID = "perspective" + p.Perspective_ID.ToString();
+                item.OrigID = p.Perspective_ID;
+                item.Name = p.Name;
+                item.ItemType = "Perspective";
+                // Perspectives hang under the root row, whose ID is the "0" added last in
+                // GetDataByDate.
+                item.ParentID = "0";
+
+                item.Weight = p.Weight.ToString();
+
+                Hashtable data = CalculateValuesForPerspective(item.ID, list);
+
+                item.Progress = data["progress"].ToString();
+                item.Performance = data["performance"].ToString();
+                item.Start = data["start"].ToString();
+                // Perspectives carry no current value, and Min and Max frame their averaged
+                // percentages as 0 to 100.
+                item.Current = "";
+                item.Target = data["target"].ToString();
+                item.Min = "0" ;
+                item.Max = "100";
+                list.Add(item);
+            }
+        }
+
+        private static void AddKPIs(DateTime date, List<BSCTreeListItem> list, BSCEntities context)
+        {
+            // Only these four KPIs appear in the tree, so perspectives without any of them roll up
+            // to zero.
+            var KPIs = from k in context.KPIs
+                       where (k.KPI_ID == 1) || (k.KPI_ID == 4) || (k.KPI_ID == 12) || (k.KPI_ID == 15)
+                       select k;
+            
+
+            foreach (var k in KPIs)
+            {
+                KPI_Progress lastKPIProgress;
+                // For a date before the KPI existed, the progress recorded on its creation date is
+                // used instead of one on or before the date.
+                if (k.DateCreated > date)
+                {
+                    lastKPIProgress = (from progress in context.KPI_Progress
+                                       where ((progress.KPI_FK == k.KPI_ID) && (progress.Date == k.DateCreated))
+                                       select progress).Take(1).Single();
+                }
+                else
+                {
+                    // The newest progress on or before the date wins; Single throws when no such
+                    // row exists, so each selected KPI needs at least one earlier record.
+                    lastKPIProgress = (from progress in context.KPI_Progress
+                                       where ((progress.KPI_FK == k.KPI_ID) && (progress.Date <= date))
+                                       orderby progress.Date descending
+                                       select progress).Take(1).Single();
+                }
+
+                BSCTreeListItem item = new BSCTreeListItem();
+                item.ID = k.KPI_ID.ToString();
+                item.OrigID = k.KPI_ID;
+                item.Name = k.Name;
+                item.ItemType = "KPI";
+                item.ParentID = "perspective" + k.Perspective_FK.ToString();
+
+                item.Weight = lastKPIProgress.Weight.ToString();
+                item.Progress = lastKPIProgress.Progress.ToString("#0.00");
+                item.Performance = lastKPIProgress.Performance.ToString("#0.00");
+                item.Start = lastKPIProgress.Start_Value.ToString();
+                item.Current = lastKPIProgress.Current_Value.ToString();
+                item.Target = lastKPIProgress.Target_Value.ToString();
+                item.Min = lastKPIProgress.Min.ToString();
+                item.Max = lastKPIProgress.Max.ToString();
+                list.Add(item);
+
+            }
+        }
+
+        /// <summary>
+        /// Computes only the weighted progress, with the same rules as
+        /// CalculateValuesForPerspective.
+        /// </summary>
+        private static string CalculateProgressForPerspective(string p, List<BSCTreeListItem> list)
+        {
+            int denominator = 0;
+            double numerator = 0;
+            foreach (BSCTreeListItem item in list)
+            {
+                if (item.ParentID == p)
+                {
+                    // Weight is parsed back from its string with Convert.ToInt32, so a fractional
+                    // weight stored upstream throws a FormatException here.
+                    denominator += Convert.ToInt32(item.Weight);
+                    numerator += Convert.ToDouble(item.Progress) * Convert.ToInt32(item.Weight);
+                }
+            }
+
+            if (denominator == 0)
+                return "0";
+            else
+                return Convert.ToDecimal((double)numerator / denominator).ToString("#0.00");
+        }
+
+        private static Hashtable CalculateValuesForPerspective(string p, List<BSCTreeListItem> list)
+        {
+            int denominator = 0;
+            double numerator = 0, n2 = 0, n3 = 0, n4 = 0;
+            foreach (BSCTreeListItem item in list)
+            {
+                // Children are matched by ParentID "perspective" + id, the same string AddKPIs
+                // writes, so both prefixes must change together.
+                if (item.ParentID == p)
+                {
+                    denominator += Convert.ToInt32(item.Weight);
+                    numerator += Convert.ToDouble(item.Progress) * Convert.ToInt32(item.Weight);
+                    n2 += Convert.ToDouble(item.Performance) * Convert.ToInt32(item.Weight);
+                    n3 += Convert.ToDouble(item.Start) * Convert.ToInt32(item.Weight);
+                    n4 += Convert.ToDouble(item.Target) * Convert.ToInt32(item.Weight);
+                }
+            }
+
+            Hashtable data = new Hashtable();
+            // With no weighted children, such as a perspective without selected KPIs or with zero
+            // total weight, every value is the string "0" instead of a division by zero.
+            if (denominator == 0)
+            {
+                data["progress"] = "0";
+                data["performance"] = "0";
+                data["start"] = "0";
+                data["target"] = "0";
+            }
+            else
+            {
+                // Each value is a weighted mean: weights 2 and 3 with progress 40 and 90 give (80
+                // + 270) / 5 = 70.00.
+                data["progress"] = Convert.ToDecimal((double)numerator / denominator).ToString("#0.00");
+                data["performance"] = Convert.ToDecimal((double)n2 / denominator).ToString("#0.00");
+                data["start"] = Convert.ToDecimal((double)n3 / denominator).ToString("#0.00");
+                data["target"] = Convert.ToDecimal((double)n4 / denominator).ToString("#0.00");
+            }
+
+            return data;
+        }
+    }
+}

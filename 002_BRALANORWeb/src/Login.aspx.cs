@@ -1,0 +1,38 @@
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.Security;
+
+using BRALANOR.Core;
+using BRALANOR.Core.Extensions;
+
+
+
+
+
+namespace BRALANOR.Web
+{
+    public class LoginX : MultiLanguagePage
+    {
+        protected System.Web.UI.HtmlControls.HtmlForm form1;
+        protected System.Web.UI.WebControls.Login LoginBRALANOR;
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            if (this.User.Identity.IsAuthenticated)
+            {
+                // Redirect without a second argument ends the response here, so a signed-in user
+                // never sees the login control.
+                Response.Redirect("~/Default.aspx");
+            }
+        }
+
+        protected void LoginBRALANOR_Load(object sender, EventArgs e)
+        {
+          
+
+        }
+       
+    }
+}

@@ -1,0 +1,45 @@
+namespace BRALANOR.Web.Pages.Evaluation_Setup.Personalist
+{
+    public partial class AssignEmployeeEvaluation_CustomForm
+    {
+        protected global::Telerik.Web.UI.RadAjaxLoadingPanel RadAjaxLoadingPanel1;
+
+        protected global::Telerik.Web.UI.RadAjaxPanel RadAjaxPanel1;
+
+        protected global::BRALANOR.Web.UserControls.Selections.EvaluationSelection EvalSelection;
+
+        protected global::BRALANOR.Web.UserControls.Selections.EmployeeGroupSelection EGS;
+
+        protected global::System.Web.UI.WebControls.Panel PanelAssignNewEmployees;
+
+        protected global::System.Web.UI.WebControls.Label LabelToAssignEmployees;
+
+        protected global::System.Web.UI.WebControls.PlaceHolder PlaceHolderAssignNew;
+
+        protected global::System.Web.UI.WebControls.Label LabelFullname;
+
+        protected global::System.Web.UI.WebControls.Label LabelDepartment;
+
+        protected global::System.Web.UI.WebControls.Label Label1;
+
+        protected global::System.Web.UI.WebControls.Panel PanelAlreadyAssignedEmployees;
+
+        protected global::System.Web.UI.WebControls.Label LabelAlreadyAssignedEmployees;
+
+        protected global::System.Web.UI.WebControls.PlaceHolder PlaceHolderAlreadyAssigned;
+
+        protected global::System.Web.UI.WebControls.Label Label2;
+
+        protected global::System.Web.UI.WebControls.Label Label3;
+
+        protected global::System.Web.UI.WebControls.Label Label4;
+
+        protected global::System.Web.UI.WebControls.Panel PanelConfirm;
+
+        protected global::Telerik.Web.UI.RadButton RadButtonConfirm;
+
+        protected global::System.Web.UI.WebControls.Label LabelError;
+
+        protected global::System.Web.UI.WebControls.EntityDataSource EntityDataSourceEvaluations;
+    }
+}

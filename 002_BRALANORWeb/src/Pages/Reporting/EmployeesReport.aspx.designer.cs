@@ -1,0 +1,9 @@
+namespace BRALANOR.Web.Pages.Reporting
+{
+    public partial class EmployeesReport
+    {
+        protected global::Telerik.Web.UI.RadGrid RadGrid1;
+
+        protected global::Telerik.Web.UI.RadGrid RadGrid2;
+    }
+}

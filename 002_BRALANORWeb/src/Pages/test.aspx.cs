@@ -1,0 +1,53 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using BRALANOR.Core;
+using BRALANOR.Core.DataAccessLayer;
+using Telerik.Web.UI;
+using BRALANOR.Core.Binding;
+
+namespace BRALANOR.Web.Pages
+{
+    public partial class test : System.Web.UI.Page
+    {
+        User u;
+        BSCEntities context;
+
+        protected RadListView RadListView1;
+        protected EntityDataSource EntityDataSource1;
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            context = new BSCEntities();
+            u = context.Users.Where(user => user.ID == 2).Single();
+            List<User> lol = new List<User>();
+            lol.Add(u);
+        }
+
+        protected void RadButton1_Click(object sender, EventArgs e)
+        {
+            string str = "da";
+        }
+    }
+    public class MyData
+    {
+        public static List<MyItem> GetData()
+        {
+            List<MyItem> newList = new List<MyItem>();
+            BSCEntities context = new BSCEntities();
+
+            List<KPI> userList = new List<KPI>();
+            userList = context.KPIs.Include("Perspective").Select(k => k).ToList();
+                       foreach (KPI u in userList)    newList.Add(new MyItem(u.KPI_ID, u.Name, u.Perspective.Name, u.Perspective_FK));
+
+            List<Perspective> perspectiveList = new List<Perspective>();
+            perspectiveList = context.Perspectives.Select(k => k).ToList();
+            foreach (Perspective p in perspectiveList) newList.Add(new MyItem(p.Perspective_ID, p.Name, p.Name,0));
+            newList.Add(new MyItem(0, "Balance Scorecard"));
+            return newList;
+        }
+    }
+}

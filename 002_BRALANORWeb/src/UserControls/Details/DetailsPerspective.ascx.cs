@@ -1,0 +1,18 @@
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+namespace BRALANOR.Web.UserControls.Details
+{
+    public partial class DetailsPerspective : System.Web.UI.UserControl
+    {
+        /// <summary>
+        /// Empty load handler.
+        /// </summary>
+        protected void Page_Load(object sender, EventArgs e)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,78 @@
+using System;
+using System.Linq;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using BRALANOR.Core;
+using BRALANOR.Core.DataAccessLayer;
+using BRALANOR.Core.Binding;
+using Telerik.Web.UI;
+
+namespace BRALANOR.Web.UserControls.EmployeeTabs
+{
+    public partial class TrainingTab : System.Web.UI.UserControl
+    {
+        public User user;
+
+        BSCEntities context;
+        Setting training_type;
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+
+
+        }
+        protected void training_select(object sender, EventArgs e)
+        {
+ 
+            training_type = (Setting)sender;
+            rgTrainingSetting.DataSource=context.EmployeeTrainings.Where(a => a.Employee_FK == user.ID).Where(a=>a.Setting_FK==training_type.ID);
+            rgTrainingSetting.DataBind();
+        }
+        public void load_training()
+        {
+            context = new BSCEntities();
+            var obj = context.Settings.Where(a => a.Group == "EmployeeTraining");
+            lb_training_tabs.DataSource = obj;
+            lb_training_tabs.DataBind();
+        }
+        protected void rgTrainingSetting_AddTrainingSetting(object sender, GridCommandEventArgs e)
+        {
+            GridEditableItem editedItem = ((GridEditableItem)e.Item);
+            RadDateInput rdi_from = ((RadDateInput)editedItem.FindControl("RadDateFrom"));
+            RadDateInput rdi_to = ((RadDateInput)editedItem.FindControl("RadDateTo"));
+            GridEditManager editMan = editedItem.EditManager;
+            GridTextBoxColumnEditor editor = ((GridTextBoxColumnEditor)editMan.GetColumnEditor("Hours"));
+            RadTextBox richTextBox = ((RadTextBox)editor.TextBoxControl);
+
+            context.EmployeeTrainings.AddObject(new EmployeeTraining
+            {
+                Setting_FK = training_type.ID,
+                Employee_FK = user.ID,
+                DateFrom = (DateTime?)rdi_from.DbSelectedDate,
+                DateTo = (DateTime?)rdi_to.DbSelectedDate,
+                Hours = Decimal.Parse(richTextBox.Text),
+            });
+            context.SaveChanges();
+            releadGrid();
+        }
+        void releadGrid()
+        {
+            rgTrainingSetting.DataSource = context.EmployeeTrainings.Where(a => a.Employee_FK == user.ID).Where(a => a.Setting_FK == training_type.ID);
+            rgTrainingSetting.DataBind();
+        }
+        protected void rgTrainingSetting_DeleteTrainingSetting(object sender, GridCommandEventArgs e)
+        {
+            GridEditableItem editedItem = ((GridEditableItem)e.Item);
+            string a = editedItem.GetDataKeyValue("ID").ToString();
+            int ID = Convert.ToInt32(a);
+            if (ID != 0)
+            {
+                EmployeeTraining ua = context.EmployeeTrainings.Where(p => (p.ID) == ID).Single();
+                context.ObjectStateManager.ChangeObjectState(ua, System.Data.EntityState.Deleted);
+            }
+            context.SaveChanges();
+            releadGrid();
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using Telerik.Web.UI;
+
+namespace BRALANOR.Web.UserControls
+{
+    public partial class SelectionPerspective : System.Web.UI.UserControl
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            RadComboBoxItem item = new RadComboBoxItem();
+        }
+
+        public string SelectedPerspective
+        {
+            get { return RadComboBox1.SelectedItem.Text; }
+        }
+
+    }
+}

@@ -1,0 +1,7 @@
+namespace BRALANOR.Web
+{
+    public partial class pokusSM
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

@@ -1,0 +1,7 @@
+namespace BRALANOR.Web
+{
+    public partial class pokusAjax
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}
