@@ -58,6 +58,12 @@ namespace BRALANOR.Core.BusinessLayer
             return u;
         }
 
+        public User GetUserByLogin(string login)
+        {
+            BSCEntities context = new BSCEntities();
+            return context.Users.Where(user => user.Login == login).SingleOrDefault();
+        }
+
         public IList<User> GetAllUsers()
         {
             BSCEntities context = new BSCEntities();

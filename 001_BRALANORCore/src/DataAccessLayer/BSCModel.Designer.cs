@@ -124,6 +124,27 @@ namespace BRALANOR.Core.DataAccessLayer
                 }
             }
         }
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("BSCModel", "FK_Evaluation_User_Question_Value_Evaluation_Question", "Evaluation_User_Question_Value")]
+        [global::System.Xml.Serialization.XmlIgnoreAttribute()]
+        [global::System.Xml.Serialization.SoapIgnoreAttribute()]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Data.Objects.DataClasses.EntityCollection<global::BRALANOR.Core.DataAccessLayer.Evaluation_User_Question_Value> Evaluation_User_Question_Value
+        {
+            get
+            {
+                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::BRALANOR.Core.DataAccessLayer.Evaluation_User_Question_Value>("BSCModel.FK_Evaluation_User_Question_Value_Evaluation_Question", "Evaluation_User_Question_Value");
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::BRALANOR.Core.DataAccessLayer.Evaluation_User_Question_Value>("BSCModel.FK_Evaluation_User_Question_Value_Evaluation_Question", "Evaluation_User_Question_Value", value);
+                }
+            }
+        }
     }
 
     /// <summary>
@@ -260,15 +281,15 @@ namespace BRALANOR.Core.DataAccessLayer
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::BRALANOR.Core.DataAccessLayer.Evaluation Evaluation
+        public global::BRALANOR.Core.DataAccessLayer.Evaluation_Period Evaluation
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::BRALANOR.Core.DataAccessLayer.Evaluation>("BSCModel.FK_Evaluation_User_Evaluation", "Evaluation").Value;
+                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::BRALANOR.Core.DataAccessLayer.Evaluation_Period>("BSCModel.FK_Evaluation_User_Evaluation", "Evaluation").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::BRALANOR.Core.DataAccessLayer.Evaluation>("BSCModel.FK_Evaluation_User_Evaluation", "Evaluation").Value = value;
+                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::BRALANOR.Core.DataAccessLayer.Evaluation_Period>("BSCModel.FK_Evaluation_User_Evaluation", "Evaluation").Value = value;
             }
         }
         /// <summary>
@@ -276,17 +297,17 @@ namespace BRALANOR.Core.DataAccessLayer
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::BRALANOR.Core.DataAccessLayer.Evaluation> EvaluationReference
+        public global::System.Data.Objects.DataClasses.EntityReference<global::BRALANOR.Core.DataAccessLayer.Evaluation_Period> EvaluationReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::BRALANOR.Core.DataAccessLayer.Evaluation>("BSCModel.FK_Evaluation_User_Evaluation", "Evaluation");
+                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::BRALANOR.Core.DataAccessLayer.Evaluation_Period>("BSCModel.FK_Evaluation_User_Evaluation", "Evaluation");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::BRALANOR.Core.DataAccessLayer.Evaluation>("BSCModel.FK_Evaluation_User_Evaluation", "Evaluation", value);
+                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::BRALANOR.Core.DataAccessLayer.Evaluation_Period>("BSCModel.FK_Evaluation_User_Evaluation", "Evaluation", value);
                 }
             }
         }

@@ -258,6 +258,126 @@ namespace BRALANOR.Core.DataAccessLayer
 		}
 		private global::System.DateTime _DateCreated;
 		
+		/// <summary>
+		/// No Metadata Documentation available.
+		/// </summary>
+		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[global::System.Runtime.Serialization.DataMemberAttribute()]
+		public global::System.Int32 Weight
+		{
+			get
+			{
+				return _Weight;
+			}
+			set
+			{
+				ReportPropertyChanging("Weight");
+				_Weight = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+				ReportPropertyChanged("Weight");
+			}
+		}
+		private global::System.Int32 _Weight;
+		
+		/// <summary>
+		/// No Metadata Documentation available.
+		/// </summary>
+		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[global::System.Runtime.Serialization.DataMemberAttribute()]
+		public global::System.Double Start_Value
+		{
+			get
+			{
+				return _Start_Value;
+			}
+			set
+			{
+				ReportPropertyChanging("Start_Value");
+				_Start_Value = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+				ReportPropertyChanged("Start_Value");
+			}
+		}
+		private global::System.Double _Start_Value;
+		
+		/// <summary>
+		/// No Metadata Documentation available.
+		/// </summary>
+		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[global::System.Runtime.Serialization.DataMemberAttribute()]
+		public global::System.Double Target_Value
+		{
+			get
+			{
+				return _Target_Value;
+			}
+			set
+			{
+				ReportPropertyChanging("Target_Value");
+				_Target_Value = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+				ReportPropertyChanged("Target_Value");
+			}
+		}
+		private global::System.Double _Target_Value;
+		
+		/// <summary>
+		/// No Metadata Documentation available.
+		/// </summary>
+		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[global::System.Runtime.Serialization.DataMemberAttribute()]
+		public global::System.Double Current_Value
+		{
+			get
+			{
+				return _Current_Value;
+			}
+			set
+			{
+				ReportPropertyChanging("Current_Value");
+				_Current_Value = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+				ReportPropertyChanged("Current_Value");
+			}
+		}
+		private global::System.Double _Current_Value;
+		
+		/// <summary>
+		/// No Metadata Documentation available.
+		/// </summary>
+		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[global::System.Runtime.Serialization.DataMemberAttribute()]
+		public global::System.Double Min
+		{
+			get
+			{
+				return _Min;
+			}
+			set
+			{
+				ReportPropertyChanging("Min");
+				_Min = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+				ReportPropertyChanged("Min");
+			}
+		}
+		private global::System.Double _Min;
+		
+		/// <summary>
+		/// No Metadata Documentation available.
+		/// </summary>
+		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[global::System.Runtime.Serialization.DataMemberAttribute()]
+		public global::System.Double Max
+		{
+			get
+			{
+				return _Max;
+			}
+			set
+			{
+				ReportPropertyChanging("Max");
+				_Max = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+				ReportPropertyChanged("Max");
+			}
+		}
+		private global::System.Double _Max;
+		
 		#endregion
 
 		#region Navigation Properties
