@@ -5,7 +5,6 @@ using System.Web.UI.WebControls;
 using System.Web.Security;
 
 using BRALANOR.Core;
-using BRALANOR.Core.Extensions;
 
 
 
@@ -13,10 +12,8 @@ using BRALANOR.Core.Extensions;
 
 namespace BRALANOR.Web
 {
-    public class LoginX : MultiLanguagePage
+    public partial class Login : MultiLanguagePage
     {
-        protected System.Web.UI.HtmlControls.HtmlForm form1;
-        protected System.Web.UI.WebControls.Login LoginBRALANOR;
 
         protected void Page_Load(object sender, EventArgs e)
         {

@@ -4,6 +4,6 @@ namespace BRALANOR.Web {
         
         protected global::System.Web.UI.HtmlControls.HtmlForm form1;
         
-        protected global::System.Web.UI.WebControls.Login Login1;
+        protected global::System.Web.UI.WebControls.Login LoginBRALANOR;
     }
 }

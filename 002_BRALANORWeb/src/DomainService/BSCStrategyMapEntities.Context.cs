@@ -1,3 +1,11 @@
+using System.Data.Objects.DataClasses;
+
+[assembly: EdmSchemaAttribute()]
+[assembly: EdmRelationshipAttribute("StrategyMapModel", "FK_Strategy_Node_Strategic_Target", "Strategic_Target", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(BRALANOR.Web.DomainService.Strategic_Target), "Strategy_Node", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(BRALANOR.Web.DomainService.Strategy_Node), true)]
+[assembly: EdmRelationshipAttribute("StrategyMapModel", "FK_Strategy_Node_Strategy_Map", "Strategy_Map", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(BRALANOR.Web.DomainService.Strategy_Map), "Strategy_Node", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(BRALANOR.Web.DomainService.Strategy_Node), true)]
+[assembly: EdmRelationshipAttribute("StrategyMapModel", "FK_Strategy_Arrow_Strategy_Arrow", "Strategy_Node", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(BRALANOR.Web.DomainService.Strategy_Node), "Strategy_Arrow", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(BRALANOR.Web.DomainService.Strategy_Arrow), true)]
+[assembly: EdmRelationshipAttribute("StrategyMapModel", "FK_Strategy_Arrow_Strategy_Node", "Strategy_Node", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(BRALANOR.Web.DomainService.Strategy_Node), "Strategy_Arrow", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(BRALANOR.Web.DomainService.Strategy_Arrow), true)]
+
 namespace BRALANOR.Web.DomainService
 {
     using System.Data.Objects;

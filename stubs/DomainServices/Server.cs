@@ -1,0 +1,169 @@
+// Stand-in for WCF RIA Services' System.ServiceModel.DomainServices.Server (DomainService, ChangeSet,
+// ChangeSetEntry, DomainOperation, DomainServiceContext, IncludeAttribute): only what
+// StrategyMapDomainService and a host running its operations need. No WCF endpoint is served.
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Reflection;
+
+namespace System.ServiceModel.DomainServices.Server
+{
+    public enum DomainOperation
+    {
+        None,
+        Query,
+        Insert,
+        Update,
+        Delete,
+        Custom,
+        Invoke
+    }
+
+    public enum DomainOperationType
+    {
+        Query,
+        Submit,
+        Invoke,
+        Metadata
+    }
+
+    public class DomainServiceContext : IServiceProvider
+    {
+        private readonly IServiceProvider serviceProvider;
+
+        public DomainServiceContext(IServiceProvider serviceProvider, DomainOperationType operationType)
+        {
+            this.serviceProvider = serviceProvider;
+            OperationType = operationType;
+        }
+
+        public DomainOperationType OperationType { get; private set; }
+
+        public object GetService(Type serviceType)
+        {
+            return serviceProvider == null ? null : serviceProvider.GetService(serviceType);
+        }
+    }
+
+    /// <summary>One entity of a submit: what the client sends, with the values it first read.</summary>
+    public class ChangeSetEntry
+    {
+        public ChangeSetEntry(int id, object entity, object originalEntity, DomainOperation operation)
+        {
+            if (entity == null)
+                throw new ArgumentNullException("entity");
+            Id = id;
+            Entity = entity;
+            OriginalEntity = originalEntity;
+            Operation = operation;
+        }
+
+        public int Id { get; private set; }
+
+        public object Entity { get; private set; }
+
+        public object OriginalEntity { get; private set; }
+
+        public DomainOperation Operation { get; private set; }
+    }
+
+    public class ChangeSet
+    {
+        public ChangeSet(IEnumerable<ChangeSetEntry> changeSetEntries)
+        {
+            if (changeSetEntries == null)
+                throw new ArgumentNullException("changeSetEntries");
+            ChangeSetEntries = new ReadOnlyCollection<ChangeSetEntry>(changeSetEntries.ToList());
+        }
+
+        public ReadOnlyCollection<ChangeSetEntry> ChangeSetEntries { get; private set; }
+
+        /// <summary>Returns the original of an entity in this change set (null if the client sent none).</summary>
+        public TEntity GetOriginal<TEntity>(TEntity clientEntity) where TEntity : class
+        {
+            if (clientEntity == null)
+                throw new ArgumentNullException("clientEntity");
+            ChangeSetEntry entry = ChangeSetEntries.FirstOrDefault(e => ReferenceEquals(e.Entity, clientEntity));
+            if (entry == null)
+                throw new ArgumentException("The entity is not part of the change set.", "clientEntity");
+            return (TEntity)entry.OriginalEntity;
+        }
+    }
+
+    /// <summary>
+    /// Base of domain services. Query methods are called directly; Submit runs each entry's insert,
+    /// update or delete method (found by the usual name prefixes and the entity's type) and then
+    /// PersistChangeSet.
+    /// </summary>
+    public abstract class DomainService : IDisposable
+    {
+        private static readonly Dictionary<DomainOperation, string[]> Prefixes = new Dictionary<DomainOperation, string[]>
+        {
+            { DomainOperation.Insert, new[] { "Insert", "Add", "Create" } },
+            { DomainOperation.Update, new[] { "Update", "Change", "Modify" } },
+            { DomainOperation.Delete, new[] { "Delete", "Remove" } }
+        };
+
+        protected DomainServiceContext ServiceContext { get; private set; }
+
+        protected ChangeSet ChangeSet { get; private set; }
+
+        public virtual void Initialize(DomainServiceContext context)
+        {
+            if (context == null)
+                throw new ArgumentNullException("context");
+            ServiceContext = context;
+        }
+
+        public virtual bool Submit(ChangeSet changeSet)
+        {
+            if (changeSet == null)
+                throw new ArgumentNullException("changeSet");
+            ChangeSet = changeSet;
+            foreach (ChangeSetEntry entry in changeSet.ChangeSetEntries)
+            {
+                if (entry.Operation == DomainOperation.None)
+                    continue;
+                FindOperation(entry).Invoke(this, new[] { entry.Entity });
+            }
+            return PersistChangeSet();
+        }
+
+        protected virtual bool PersistChangeSet()
+        {
+            return true;
+        }
+
+        private MethodInfo FindOperation(ChangeSetEntry entry)
+        {
+            string[] prefixes;
+            if (!Prefixes.TryGetValue(entry.Operation, out prefixes))
+                throw new NotSupportedException("Operation " + entry.Operation + " is not supported.");
+            Type entityType = entry.Entity.GetType();
+            MethodInfo method = GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance).FirstOrDefault(m =>
+                m.ReturnType == typeof(void)
+                && prefixes.Any(p => m.Name.StartsWith(p, StringComparison.Ordinal))
+                && m.GetParameters().Length == 1
+                && m.GetParameters()[0].ParameterType == entityType);
+            if (method == null)
+                throw new InvalidOperationException(GetType().Name + " has no " + entry.Operation + " method for " + entityType.Name + ".");
+            return method;
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+        }
+    }
+
+    /// <summary>Marks an association member whose related entities are sent along with the entity.</summary>
+    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field, AllowMultiple = true)]
+    public sealed class IncludeAttribute : Attribute
+    {
+    }
+}
