@@ -103,9 +103,17 @@ namespace BRALANOR.PostgreSql
             return inner.ExecuteScalar();
         }
 
+        /// <summary>
+        /// The application reads a query's rows and runs other queries in between, as SQL Server's
+        /// multiple active result sets allow; PostgreSQL runs one command at a time on a
+        /// connection, so the rows are read at once and handed out from memory.
+        /// </summary>
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
-            return inner.ExecuteReader(behavior);
+            using (DbDataReader reader = inner.ExecuteReader(behavior & ~(CommandBehavior.SequentialAccess | CommandBehavior.CloseConnection)))
+            {
+                return new BufferedDataReader(reader, (behavior & CommandBehavior.CloseConnection) != 0 ? connection : null);
+            }
         }
 
         public object Clone()
