@@ -1,0 +1,494 @@
+// Stand-in for Telerik RadControls' RadGrid columns: each column fills its cell of the header, footer and
+// data rows, gives editors for rows in edit mode and reads the edited values back. Bound columns show the
+// formatted field (cell Text), check box columns a CheckBox (Controls[0]), button and edit columns a button
+// (Controls[0]) whose command bubbles to the grid, and template columns instantiate their template into
+// the cell. The two leading structure columns (row indicator, expand/collapse) come first in every row.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Globalization;
+using System.Text;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+namespace Telerik.Web.UI
+{
+    [ParseChildren(true)]
+    [PersistChildren(false)]
+    public abstract class GridColumn : IAttributeAccessor
+    {
+        private readonly Dictionary<string, string> otherAttributes = new Dictionary<string, string>();
+        private bool visible = true;
+        private TableItemStyle headerStyle;
+        private TableItemStyle itemStyle;
+        private TableItemStyle footerStyle;
+
+        public string UniqueName { get; set; }
+
+        public string HeaderText { get; set; }
+
+        // Other markup attributes (sorting, filtering, ...) are accepted and ignored.
+        string IAttributeAccessor.GetAttribute(string key)
+        {
+            string value;
+            return otherAttributes.TryGetValue(key, out value) ? value : null;
+        }
+
+        void IAttributeAccessor.SetAttribute(string key, string value)
+        {
+            otherAttributes[key] = value;
+        }
+
+        public string FooterText { get; set; }
+
+        public bool Visible
+        {
+            get { return visible; }
+            set { visible = value; }
+        }
+
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public TableItemStyle HeaderStyle
+        {
+            get { return headerStyle ?? (headerStyle = new TableItemStyle()); }
+        }
+
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public TableItemStyle ItemStyle
+        {
+            get { return itemStyle ?? (itemStyle = new TableItemStyle()); }
+        }
+
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public TableItemStyle FooterStyle
+        {
+            get { return footerStyle ?? (footerStyle = new TableItemStyle()); }
+        }
+
+        /// <summary>True when the column edits a field (it is shown in auto-generated edit forms).</summary>
+        internal virtual bool IsEditable
+        {
+            get { return false; }
+        }
+
+        /// <summary>True when the column's cells go into a CSV export.</summary>
+        internal virtual bool IsExported
+        {
+            get { return false; }
+        }
+
+        internal static bool IsEditing(GridItem item)
+        {
+            return item is GridEditFormItem || (item is GridDataItem && item.IsInEditMode);
+        }
+
+        internal static string ControlId(string prefix, string uniqueName)
+        {
+            var id = new StringBuilder(prefix);
+            foreach (char c in uniqueName ?? string.Empty)
+            {
+                id.Append(char.IsLetterOrDigit(c) ? c : '_');
+            }
+            return id.ToString();
+        }
+
+        internal void ApplyStyle(TableCell cell, GridItem item)
+        {
+            TableItemStyle style = item is GridHeaderItem ? headerStyle : item is GridFooterItem ? footerStyle : itemStyle;
+            if (style != null)
+            {
+                cell.ApplyStyle(style);
+            }
+        }
+
+        /// <summary>Creates the cell's content (without data).</summary>
+        internal virtual void InitializeCell(TableCell cell, GridItem item)
+        {
+            if (item is GridHeaderItem)
+            {
+                cell.Text = string.IsNullOrEmpty(HeaderText) ? "&nbsp;" : HeaderText;
+            }
+            else if (item is GridFooterItem)
+            {
+                cell.Text = string.IsNullOrEmpty(FooterText) ? "&nbsp;" : FooterText;
+            }
+        }
+
+        /// <summary>Fills the cell from the item's data row.</summary>
+        internal virtual void BindCell(TableCell cell, GridItem item, object row, CultureInfo culture)
+        {
+        }
+
+        internal virtual void ExtractValues(IDictionary values, TableCell cell)
+        {
+        }
+
+        internal virtual IGridColumnEditor GetEditor(TableCell cell)
+        {
+            return null;
+        }
+
+        internal virtual string ExportText(TableCell cell)
+        {
+            return cell.Text == "&nbsp;" ? string.Empty : HttpUtility.HtmlDecode(cell.Text);
+        }
+
+        internal static Control CreateButton(GridButtonColumnType type, string id, string commandName, string commandArgument, string text, string imageUrl, string confirmText)
+        {
+            string confirm = string.IsNullOrEmpty(confirmText) ? null : "if(!confirm('" + HttpUtility.JavaScriptStringEncode(confirmText) + "'))return false;";
+            bool validates = commandName == RadGrid.UpdateCommandName || commandName == RadGrid.PerformInsertCommandName;
+            switch (type)
+            {
+                case GridButtonColumnType.PushButton:
+                    return new Button { ID = id, CommandName = commandName, CommandArgument = commandArgument, Text = text, OnClientClick = confirm, CausesValidation = validates };
+                case GridButtonColumnType.ImageButton:
+                    return new ImageButton { ID = id, CommandName = commandName, CommandArgument = commandArgument, AlternateText = text, ImageUrl = imageUrl, OnClientClick = confirm, CausesValidation = validates };
+                default:
+                    return new LinkButton { ID = id, CommandName = commandName, CommandArgument = commandArgument, Text = text, OnClientClick = confirm, CausesValidation = validates };
+            }
+        }
+    }
+
+    /// <summary>Shows a field as cell text; in edit mode, a RadTextBox.</summary>
+    public class GridBoundColumn : GridColumn
+    {
+        private string emptyDataText = "&nbsp;";
+        private bool convertEmptyStringToNull = true;
+
+        public string DataField { get; set; }
+
+        public string DataFormatString { get; set; }
+
+        public bool ReadOnly { get; set; }
+
+        public bool HtmlEncode { get; set; }
+
+        public string EmptyDataText
+        {
+            get { return emptyDataText; }
+            set { emptyDataText = value; }
+        }
+
+        public bool ConvertEmptyStringToNull
+        {
+            get { return convertEmptyStringToNull; }
+            set { convertEmptyStringToNull = value; }
+        }
+
+        internal override bool IsEditable
+        {
+            get { return !ReadOnly; }
+        }
+
+        internal override bool IsExported
+        {
+            get { return true; }
+        }
+
+        private bool HasEditor(GridItem item)
+        {
+            return !ReadOnly && IsEditing(item);
+        }
+
+        internal override void InitializeCell(TableCell cell, GridItem item)
+        {
+            base.InitializeCell(cell, item);
+            if (HasEditor(item))
+            {
+                cell.Controls.Add(new RadTextBox { ID = ControlId("TB_", UniqueName) });
+            }
+        }
+
+        internal override void BindCell(TableCell cell, GridItem item, object row, CultureInfo culture)
+        {
+            object value = DataHelper.Eval(row, DataField);
+            if (HasEditor(item))
+            {
+                ((TextBox)cell.Controls[0]).Text = DataHelper.ToText(value, null, culture);
+                return;
+            }
+            string text = DataHelper.ToText(value, DataFormatString, culture);
+            cell.Text = text.Length == 0 ? EmptyDataText : HtmlEncode ? HttpUtility.HtmlEncode(text) : text;
+        }
+
+        internal override void ExtractValues(IDictionary values, TableCell cell)
+        {
+            var box = cell.Controls.Count > 0 ? cell.Controls[0] as TextBox : null;
+            if (box != null)
+            {
+                values[DataField] = box.Text.Length == 0 && ConvertEmptyStringToNull ? null : box.Text;
+            }
+        }
+
+        internal override IGridColumnEditor GetEditor(TableCell cell)
+        {
+            var box = cell.Controls.Count > 0 ? cell.Controls[0] as TextBox : null;
+            return box == null ? null : new GridTextBoxColumnEditor(box);
+        }
+    }
+
+    /// <summary>Shows a boolean field as a CheckBox, enabled only in edit mode.</summary>
+    public class GridCheckBoxColumn : GridColumn
+    {
+        public string DataField { get; set; }
+
+        public bool ReadOnly { get; set; }
+
+        internal override bool IsEditable
+        {
+            get { return !ReadOnly; }
+        }
+
+        internal override bool IsExported
+        {
+            get { return true; }
+        }
+
+        internal override void InitializeCell(TableCell cell, GridItem item)
+        {
+            base.InitializeCell(cell, item);
+            if (item is GridDataItem || item is GridEditFormItem)
+            {
+                cell.Controls.Add(new CheckBox { ID = ControlId("CB_", UniqueName), Enabled = !ReadOnly && IsEditing(item) });
+            }
+        }
+
+        internal override void BindCell(TableCell cell, GridItem item, object row, CultureInfo culture)
+        {
+            object value = DataHelper.Eval(row, DataField);
+            ((CheckBox)cell.Controls[0]).Checked = value != null && !(value is DBNull) && Convert.ToBoolean(value, culture);
+        }
+
+        internal override void ExtractValues(IDictionary values, TableCell cell)
+        {
+            var box = cell.Controls.Count > 0 ? cell.Controls[0] as CheckBox : null;
+            if (box != null && box.Enabled)
+            {
+                values[DataField] = box.Checked;
+            }
+        }
+
+        internal override string ExportText(TableCell cell)
+        {
+            var box = cell.Controls.Count > 0 ? cell.Controls[0] as CheckBox : null;
+            return box != null && box.Checked ? "True" : "False";
+        }
+    }
+
+    /// <summary>Instantiates ItemTemplate (EditItemTemplate in edit mode) into the cell.</summary>
+    public class GridTemplateColumn : GridColumn
+    {
+        public string DataField { get; set; }
+
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        [TemplateContainer(typeof(GridItem), BindingDirection.TwoWay)]
+        [Browsable(false)]
+        public ITemplate ItemTemplate { get; set; }
+
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        [TemplateContainer(typeof(GridEditableItem), BindingDirection.TwoWay)]
+        [Browsable(false)]
+        public ITemplate EditItemTemplate { get; set; }
+
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        [TemplateContainer(typeof(GridItem))]
+        [Browsable(false)]
+        public ITemplate HeaderTemplate { get; set; }
+
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        [TemplateContainer(typeof(GridItem))]
+        [Browsable(false)]
+        public ITemplate FooterTemplate { get; set; }
+
+        internal override bool IsEditable
+        {
+            get { return EditItemTemplate != null; }
+        }
+
+        internal override void InitializeCell(TableCell cell, GridItem item)
+        {
+            ITemplate template;
+            if (item is GridHeaderItem)
+            {
+                template = HeaderTemplate;
+            }
+            else if (item is GridFooterItem)
+            {
+                template = FooterTemplate;
+            }
+            else
+            {
+                template = IsEditing(item) && EditItemTemplate != null ? EditItemTemplate : ItemTemplate;
+            }
+            if (template == null)
+            {
+                base.InitializeCell(cell, item);
+            }
+            else
+            {
+                template.InstantiateIn(cell);
+            }
+        }
+
+        internal override void ExtractValues(IDictionary values, TableCell cell)
+        {
+            var template = EditItemTemplate as IBindableTemplate;
+            if (template != null)
+            {
+                foreach (DictionaryEntry entry in template.ExtractValues(cell))
+                {
+                    values[entry.Key] = entry.Value;
+                }
+            }
+        }
+    }
+
+    /// <summary>A button per row raising its CommandName (e.g. Delete, Select or a custom command).</summary>
+    public class GridButtonColumn : GridColumn
+    {
+        public string CommandName { get; set; }
+
+        public string CommandArgument { get; set; }
+
+        public string Text { get; set; }
+
+        public string DataTextField { get; set; }
+
+        public string DataTextFormatString { get; set; }
+
+        public GridButtonColumnType ButtonType { get; set; }
+
+        public string ImageUrl { get; set; }
+
+        public string ConfirmText { get; set; }
+
+        internal override void InitializeCell(TableCell cell, GridItem item)
+        {
+            base.InitializeCell(cell, item);
+            if (item is GridDataItem)
+            {
+                cell.Controls.Add(CreateButton(ButtonType, ControlId("BT_", UniqueName), CommandName, CommandArgument, Text ?? CommandName, ImageUrl, ConfirmText));
+            }
+        }
+
+        internal override void BindCell(TableCell cell, GridItem item, object row, CultureInfo culture)
+        {
+            if (!string.IsNullOrEmpty(DataTextField))
+            {
+                var button = (IButtonControl)cell.Controls[0];
+                string text = DataHelper.ToText(DataHelper.Eval(row, DataTextField), DataTextFormatString, culture);
+                if (button is ImageButton)
+                {
+                    ((ImageButton)button).AlternateText = text;
+                }
+                else
+                {
+                    button.Text = text;
+                }
+            }
+        }
+    }
+
+    /// <summary>The Edit button of a row; in in-place edit mode, Update (or Insert) and Cancel.</summary>
+    public class GridEditCommandColumn : GridColumn
+    {
+        private string editText = "Edit";
+        private string updateText = "Update";
+        private string insertText = "Insert";
+        private string cancelText = "Cancel";
+
+        public GridEditCommandColumn()
+        {
+            UniqueName = "EditCommandColumn";
+        }
+
+        public GridButtonColumnType ButtonType { get; set; }
+
+        [NotifyParentProperty(true)]
+        public string EditText
+        {
+            get { return editText; }
+            set { editText = value; }
+        }
+
+        [NotifyParentProperty(true)]
+        public string UpdateText
+        {
+            get { return updateText; }
+            set { updateText = value; }
+        }
+
+        [NotifyParentProperty(true)]
+        public string InsertText
+        {
+            get { return insertText; }
+            set { insertText = value; }
+        }
+
+        [NotifyParentProperty(true)]
+        public string CancelText
+        {
+            get { return cancelText; }
+            set { cancelText = value; }
+        }
+
+        internal override void InitializeCell(TableCell cell, GridItem item)
+        {
+            base.InitializeCell(cell, item);
+            if (!(item is GridDataItem))
+            {
+                return;
+            }
+            if (item.IsInEditMode)
+            {
+                AddUpdateButtons(cell, item is GridDataInsertItem);
+            }
+            else
+            {
+                cell.Controls.Add(CreateButton(ButtonType, "EditButton", RadGrid.EditCommandName, null, EditText, null, null));
+            }
+        }
+
+        /// <summary>Adds Update (or Insert) and Cancel buttons, as in-place editors and auto-generated edit forms show.</summary>
+        internal void AddUpdateButtons(Control container, bool inserting)
+        {
+            container.Controls.Add(inserting
+                ? CreateButton(ButtonType, "PerformInsertButton", RadGrid.PerformInsertCommandName, null, InsertText, null, null)
+                : CreateButton(ButtonType, "UpdateButton", RadGrid.UpdateCommandName, null, UpdateText, null, null));
+            container.Controls.Add(new LiteralControl(" "));
+            container.Controls.Add(CreateButton(ButtonType, "CancelButton", RadGrid.CancelCommandName, null, CancelText, null, null));
+        }
+    }
+
+    /// <summary>The hidden first structure column.</summary>
+    public class GridRowIndicatorColumn : GridColumn
+    {
+        public GridRowIndicatorColumn()
+        {
+            UniqueName = "RowIndicator";
+            Visible = false;
+        }
+    }
+
+    /// <summary>The second structure column: the expand/collapse button of rows that have detail tables.</summary>
+    public class GridExpandColumn : GridColumn
+    {
+        public GridExpandColumn()
+        {
+            UniqueName = "ExpandColumn";
+        }
+
+        internal override void InitializeCell(TableCell cell, GridItem item)
+        {
+            if (item is GridDataItem && !(item is GridDataInsertItem))
+            {
+                cell.Controls.Add(CreateButton(GridButtonColumnType.LinkButton, "ExpandButton", RadGrid.ExpandCollapseCommandName, null, item.IsExpanded ? "-" : "+", null, null));
+            }
+        }
+    }
+}

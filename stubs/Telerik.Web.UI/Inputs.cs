@@ -1,0 +1,277 @@
+// Stand-in for Telerik RadControls' input controls (RadInputControl, RadTextBox, RadNumericTextBox,
+// RadDateInput, RadDatePicker) and RadButton: plain HTML inputs built on ASP.NET's TextBox and Button that
+// hold their values in view state and read them back from the posted form. Numbers and dates are parsed
+// from the posted text in the request's culture.
+using System;
+using System.ComponentModel;
+using System.Globalization;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+namespace Telerik.Web.UI
+{
+    /// <summary>Base of the Rad input boxes: a TextBox with an empty message and an optional label.</summary>
+    public abstract class RadInputControl : TextBox
+    {
+        public string EmptyMessage
+        {
+            get { return (string)ViewState["EmptyMessage"] ?? string.Empty; }
+            set { ViewState["EmptyMessage"] = value; }
+        }
+
+        public string Label
+        {
+            get { return (string)ViewState["Label"] ?? string.Empty; }
+            set { ViewState["Label"] = value; }
+        }
+
+        protected override void AddAttributesToRender(HtmlTextWriter writer)
+        {
+            base.AddAttributesToRender(writer);
+            if (EmptyMessage.Length > 0)
+            {
+                writer.AddAttribute("placeholder", EmptyMessage);
+            }
+        }
+
+        protected override void Render(HtmlTextWriter writer)
+        {
+            if (Label.Length > 0)
+            {
+                writer.AddAttribute(HtmlTextWriterAttribute.For, ClientID);
+                writer.RenderBeginTag(HtmlTextWriterTag.Label);
+                writer.WriteEncodedText(Label);
+                writer.RenderEndTag();
+                writer.Write(" ");
+            }
+            base.Render(writer);
+        }
+    }
+
+    public class RadTextBox : RadInputControl
+    {
+    }
+
+    public enum NumericType
+    {
+        Number,
+        Currency,
+        Percent
+    }
+
+    /// <summary>How a RadNumericTextBox shows its value.</summary>
+    public class NumberFormat
+    {
+        private int decimalDigits = 2;
+
+        [NotifyParentProperty(true)]
+        public int DecimalDigits
+        {
+            get { return decimalDigits; }
+            set { decimalDigits = value; }
+        }
+
+        [NotifyParentProperty(true)]
+        public string DecimalSeparator { get; set; }
+
+        [NotifyParentProperty(true)]
+        public string GroupSeparator { get; set; }
+    }
+
+    /// <summary>A number box: Value is parsed from the text, in the current culture, and kept within MinValue and MaxValue.</summary>
+    public class RadNumericTextBox : RadInputControl
+    {
+        private readonly NumberFormat numberFormat = new NumberFormat();
+
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        [NotifyParentProperty(true)]
+        public NumberFormat NumberFormat
+        {
+            get { return numberFormat; }
+        }
+
+        public NumericType Type { get; set; }
+
+        public double MinValue
+        {
+            get { return ViewState["MinValue"] is double ? (double)ViewState["MinValue"] : double.MinValue; }
+            set { ViewState["MinValue"] = value; }
+        }
+
+        public double MaxValue
+        {
+            get { return ViewState["MaxValue"] is double ? (double)ViewState["MaxValue"] : double.MaxValue; }
+            set { ViewState["MaxValue"] = value; }
+        }
+
+        public double? Value
+        {
+            get { return Parse(Text); }
+            set { Text = value.HasValue ? Format(Clamp(value.Value)) : string.Empty; }
+        }
+
+        /// <summary>The value as an object (null when empty), for data-binding expressions.</summary>
+        public object DbValue
+        {
+            get { return Value; }
+            set { Value = value == null || value is DBNull ? (double?)null : Convert.ToDouble(value, CultureInfo.CurrentCulture); }
+        }
+
+        private double Clamp(double number)
+        {
+            return Math.Min(Math.Max(number, MinValue), MaxValue);
+        }
+
+        private string Format(double number)
+        {
+            string text = number.ToString("F" + Math.Max(0, numberFormat.DecimalDigits), CultureInfo.CurrentCulture);
+            if (!string.IsNullOrEmpty(numberFormat.DecimalSeparator))
+            {
+                text = text.Replace(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, numberFormat.DecimalSeparator);
+            }
+            return text;
+        }
+
+        private double? Parse(string text)
+        {
+            text = (text ?? string.Empty).Trim();
+            if (text.Length == 0)
+            {
+                return null;
+            }
+            if (!string.IsNullOrEmpty(numberFormat.DecimalSeparator))
+            {
+                text = text.Replace(numberFormat.DecimalSeparator, CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
+            }
+            double number;
+            if (double.TryParse(text, NumberStyles.Number, CultureInfo.CurrentCulture, out number)
+                || double.TryParse(text, NumberStyles.Number, CultureInfo.InvariantCulture, out number))
+            {
+                return Clamp(number);
+            }
+            return null;
+        }
+    }
+
+    internal static class DateText
+    {
+        public static DateTime? Parse(string text, string format)
+        {
+            text = (text ?? string.Empty).Trim();
+            if (text.Length == 0)
+            {
+                return null;
+            }
+            DateTime date;
+            if ((!string.IsNullOrEmpty(format) && DateTime.TryParseExact(text, format, CultureInfo.CurrentCulture, DateTimeStyles.None, out date))
+                || DateTime.TryParseExact(text, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out date)
+                || DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out date)
+                || DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
+            {
+                return date;
+            }
+            return null;
+        }
+    }
+
+    /// <summary>A date typed as text in DateFormat (default: the culture's short date).</summary>
+    public class RadDateInput : RadInputControl
+    {
+        public string DateFormat
+        {
+            get { return (string)ViewState["DateFormat"] ?? "d"; }
+            set { ViewState["DateFormat"] = value; }
+        }
+
+        public DateTime? SelectedDate
+        {
+            get { return DateText.Parse(Text, DateFormat); }
+            set { Text = value.HasValue ? value.Value.ToString(DateFormat, CultureInfo.CurrentCulture) : string.Empty; }
+        }
+
+        public object DbSelectedDate
+        {
+            get { return SelectedDate; }
+            set { SelectedDate = value == null || value is DBNull ? (DateTime?)null : Convert.ToDateTime(value, CultureInfo.CurrentCulture); }
+        }
+    }
+
+    /// <summary>A date picker rendered as an HTML date input; the posted date is read back on postback.</summary>
+    [ValidationProperty("ValidationDate")]
+    public class RadDatePicker : WebControl, IPostBackDataHandler
+    {
+        private readonly RadDateInput dateInput = new RadDateInput();
+
+        /// <summary>Settings of the date box as written in markup (DateFormat, EmptyMessage).</summary>
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public RadDateInput DateInput
+        {
+            get { return dateInput; }
+        }
+
+        public DateTime? SelectedDate
+        {
+            get
+            {
+                object value = ViewState["SelectedDate"];
+                return value is DateTime ? (DateTime)value : (DateTime?)null;
+            }
+            set { ViewState["SelectedDate"] = value.HasValue ? (object)value.Value : string.Empty; }
+        }
+
+        public object DbSelectedDate
+        {
+            get { return SelectedDate; }
+            set { SelectedDate = value == null || value is DBNull ? (DateTime?)null : Convert.ToDateTime(value, CultureInfo.CurrentCulture); }
+        }
+
+        /// <summary>The date as text, for validators (empty when no date is selected).</summary>
+        [Browsable(false)]
+        public string ValidationDate
+        {
+            get { return SelectedDate.HasValue ? SelectedDate.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) : string.Empty; }
+        }
+
+        protected override HtmlTextWriterTag TagKey
+        {
+            get { return HtmlTextWriterTag.Input; }
+        }
+
+        protected override void AddAttributesToRender(HtmlTextWriter writer)
+        {
+            writer.AddAttribute(HtmlTextWriterAttribute.Type, "date");
+            writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
+            writer.AddAttribute(HtmlTextWriterAttribute.Value, ValidationDate);
+            if (!IsEnabled)
+            {
+                writer.AddAttribute(HtmlTextWriterAttribute.Disabled, "disabled");
+            }
+            base.AddAttributesToRender(writer);
+        }
+
+        protected override void RenderContents(HtmlTextWriter writer)
+        {
+        }
+
+        bool IPostBackDataHandler.LoadPostData(string postDataKey, System.Collections.Specialized.NameValueCollection postCollection)
+        {
+            string posted = postCollection[postDataKey];
+            if (posted != null)
+            {
+                SelectedDate = DateText.Parse(posted, dateInput.DateFormat);
+            }
+            return false;
+        }
+
+        void IPostBackDataHandler.RaisePostDataChangedEvent()
+        {
+        }
+    }
+
+    /// <summary>A submit button raising Click and Command (which bubbles to grids and tree lists).</summary>
+    public class RadButton : Button
+    {
+    }
+}
