@@ -55,5 +55,20 @@ namespace BRALANOR.Tests
             Assert.Contains("/Default.aspx", home.Url);
             Assert.Contains("Example Company Ltd.", home.Text);
         }
+
+        [Fact]
+        public void ChosenThemeIsKeptForLaterPages()
+        {
+            Browser browser = new Browser();
+            Page themes = browser.SignIn("admin", "admin", "/Pages/Settings/Themes.aspx");
+            Assert.Contains("<body class=\"Windows7\"", themes.Html);
+
+            browser.Post(themes, new Dictionary<string, string> { { "RadComboBoxTheme", "Black" } }, "RadComboBoxTheme");
+
+            Page home = browser.Get("/Default.aspx");
+            Assert.Contains("<body class=\"Black\"", home.Html);
+            Page again = browser.Get("/Pages/Settings/Themes.aspx");
+            Assert.Equal("Black", again.Fields[again.Name("RadComboBoxTheme")]);
+        }
     }
 }

@@ -1,0 +1,7 @@
+namespace BRALANOR.Web.Pages.Settings
+{
+    public partial class Themes
+    {
+        protected global::Telerik.Web.UI.RadComboBox RadComboBoxTheme;
+    }
+}
