@@ -5,7 +5,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using Telerik.Web.UI;
 using BRALANOR.Core.DataAccessLayer;
-using BRALANOR.Web.Pages.Evaluation_Setup;
 
 namespace BRALANOR.Web.UserControls
 {
@@ -27,26 +26,28 @@ namespace BRALANOR.Web.UserControls
         public int NumberQuestions
         {
             get { return (int)RadNumericTextBoxNumberOfQuestions.Value; }
-            set { _numberQuestions = value; }
+            set { RadNumericTextBoxNumberOfQuestions.Value = value; }
         }
 
         public int Min
         {
             get { return (int)RadNumericTextBoxMin.Value; }
-            set { _min = value; }
+            set { RadNumericTextBoxMin.Value = value; }
         }
 
         public int Max
         {
             get { return (int)RadNumericTextBoxMax.Value; }
-            set { _max = value; }
+            set { RadNumericTextBoxMax.Value = value; }
         }
 
         private List<Evaluation_Question> savedQuestions;
-        private int _numberQuestions;
-        private int _min;
-        private int _max;
         public event EventHandler EventAddCategory;
+
+        /// <summary>
+        /// Set by the host for a category loaded from a saved evaluation.
+        /// </summary>
+        public bool IsEditMode { get; set; }
 
         public string CategoryName
         {
@@ -95,22 +96,15 @@ namespace BRALANOR.Web.UserControls
         {
             if (sender.GetType().Name == "RadButton")
             {
-                // Only the sender whose client ID matches "ctl00_MainContent_EQC" + i +
-                // "_RadButtonUpdateQuestions" for i below the page's Categories count rebuilds its
-                // table, so the control IDs must keep that pattern.
-                for (int j = ((EvaluationEditMode)Page).Categories, i = 0; i < j; i++)
-                {
-                    if (((RadButton)sender).ClientID == "ctl00_MainContent_EQC" + i + "_RadButtonUpdateQuestions")
-                    {
-                        Control c = (((EvaluationQuestionCategory)((RadButton)sender).Parent.Parent)).PanelEvalBSC.FindControl("PanelQuestions");
-                        Control c2 = c.FindControl("TableQuestions");
-                        // The old table is removed first because CreateQuestion does nothing while
-                        // a control named TableQuestions is still found.
-                        c.Controls.Remove(c2);
-                        create = true;
-                        CreateQuestion();
-                    }
-                }
+                // The button is this control's own (its parent is PanelEvalBSC), so whichever page
+                // hosts the control, its own table is rebuilt.
+                Control c = (((EvaluationQuestionCategory)((RadButton)sender).Parent.Parent)).PanelEvalBSC.FindControl("PanelQuestions");
+                Control c2 = c.FindControl("TableQuestions");
+                // The old table is removed first because CreateQuestion does nothing while
+                // a control named TableQuestions is still found.
+                c.Controls.Remove(c2);
+                create = true;
+                CreateQuestion();
             }
             
         }

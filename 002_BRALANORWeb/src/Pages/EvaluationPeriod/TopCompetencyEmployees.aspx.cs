@@ -118,6 +118,22 @@ namespace BRALANOR.Web.Pages.EvaluationPeriod
 
 
         /// <summary>
+        /// Ranks the period's employees by the average of their competency answers and gives the
+        /// top ones (as many as CalculateBonusPerEmployeer counted) the bonus per employee.
+        /// </summary>
+        private void FillTopEmployeesCompetencyGrid(Evaluation_Period ep, double bonusPerEmployee)
+        {
+            BSCEntities context = new BSCEntities();
+            var ranking = context.Evaluation_User_Question_Value.Include("Evaluation_Evaluator_Employee.User")
+                .Where(v => v.Evaluation_Evaluator_Employee.Evaluation_FK == ep.ID).ToList()
+                .GroupBy(v => v.Evaluation_Evaluator_Employee.User)
+                .Select(g => new { g.Key.Fullname, Score = Math.Round(g.Average(v => v.Value), 2), Bonus = (int)bonusPerEmployee })
+                .OrderByDescending(r => r.Score).Take((int)RadNumericTextBoxNumberOfEmployees2.Value).ToList();
+            RadGridCompetencies.DataSource = ranking;
+            RadGridCompetencies.DataBind();
+        }
+
+        /// <summary>
         /// Throws if CompetencyTop is null, and it is called before the null checks in Page_Load
         /// run.
         /// </summary>

@@ -10,7 +10,6 @@ using System.Web.UI.WebControls.WebParts;
 using BRALANOR.Core.DataAccessLayer;
 using BRALANOR.Core;
 using Telerik.Web.UI;
-using BRALANOR.Core.ExtensionMethods;
 
 namespace BRALANOR.Web.Pages.Evaluation_Setup
 {
@@ -61,9 +60,9 @@ namespace BRALANOR.Web.Pages.Evaluation_Setup
             EGS.Visible = true;
 
             BSCEntities entities = new BSCEntities();
-            // Selects the employees already assigned; the includes load each user's SBU and User2
-            // for the grid.
-            var userID = (from eu in entities.Evaluation_Evaluator_Employee.Include("User.SBU").Include("User2")
+            // Selects the employees already assigned; the includes load each user's SBU and manager
+            // (User2) for the grid.
+            var userID = (from eu in entities.Evaluation_Evaluator_Employee.Include("User.SBU").Include("User.User2")
                          where eu.Evaluation_FK == evalID
                          select eu.User).ToList();
 
@@ -144,6 +143,7 @@ namespace BRALANOR.Web.Pages.Evaluation_Setup
                 Evaluation_Evaluator_Employee eee = new Evaluation_Evaluator_Employee();
                 // Every row gets the evaluation currently picked in the combo box.
                 eee.Evaluation_FK = int.Parse(RadComboBoxEvaluations.SelectedValue);
+                eee.Employee_FK = (int)gdi.GetDataKeyValue("ID");
                 
                 //look up the employee and take his manager as evaluator
                 User selectedEmployee = (from u in entities.Users where u.ID == eee.Employee_FK select u).FirstOrDefault();
@@ -151,9 +151,11 @@ namespace BRALANOR.Web.Pages.Evaluation_Setup
                 {
                     eee.Evaluator_FK = (int)selectedEmployee.Manager_FK;
                 }                
-                // The list is built but never added to the context or saved.
                 evalEvalEmpList.Add(eee);
+                entities.AddToEvaluation_Evaluator_Employee(eee);
             }
+            entities.SaveChanges();
+            PopulateAlreadyAssignedEmployees(RadComboBoxEvaluations.SelectedValue);
         }
 
         protected void RadGridNoManagerEmployees_ItemCommand(object sender, GridCommandEventArgs e)

@@ -9,8 +9,6 @@ using Telerik.Web.UI;
 using System.Linq.Expressions;
 using System.Web.UI.WebControls.Expressions;
 using System.Web.Compilation;
-using System.Web.UI.WebControls.Internal;
-using System.Web.UI.WebControls.Parameters;
 using System.ComponentModel.Design;
 using System.Web.DynamicData;
 using System.ComponentModel.Design.Serialization;

@@ -12,8 +12,6 @@ using Telerik.Web.UI;
 using System.Linq.Expressions;
 using System.Web.UI.WebControls.Expressions;
 using System.Web.Compilation;
-using System.Web.UI.WebControls.Internal;
-using System.Web.UI.WebControls.Parameters;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Web.DynamicData;
@@ -68,7 +66,7 @@ namespace BRALANOR.Web.Pages.Evaluation_Setup
                     int evalID = Convert.ToInt32(Request.QueryString["EvaluationID"]);
 
                     BSCEntities ctx = new BSCEntities();
-                    var evaluation = (from ev in ctx.Evaluations
+                    var evaluation = (from ev in ctx.Evaluation_Period
                                       where ev.ID == evalID
                                       select ev).SingleOrDefault();
 
@@ -178,8 +176,8 @@ namespace BRALANOR.Web.Pages.Evaluation_Setup
         {
             BSCEntities ctx = new BSCEntities();
 
-            Evaluation ev = ed.Evalut;
-            var evaluation = (from eval in ctx.Evaluations
+            Evaluation_Period ev = ed.Evalut;
+            var evaluation = (from eval in ctx.Evaluation_Period
                               where eval.ID == ev.ID
                               select eval).SingleOrDefault();
 
@@ -223,15 +221,15 @@ namespace BRALANOR.Web.Pages.Evaluation_Setup
         {
             BSCEntities ctx = new BSCEntities();
 
-            Evaluation ev = ed.Evalut;
-            var evaluation = (from evaluationq in ctx.Evaluations
+            Evaluation_Period ev = ed.Evalut;
+            var evaluation = (from evaluationq in ctx.Evaluation_Period
                               where evaluationq.ID == ev.ID
                               select evaluationq).SingleOrDefault();
             // A null result means the ID from the details control matches no row, so the
             // evaluation is inserted as new.
             if (evaluation == null)
             {
-                ctx.AddToEvaluations(ev);
+                ctx.AddToEvaluation_Period(ev);
             }
             else
             {

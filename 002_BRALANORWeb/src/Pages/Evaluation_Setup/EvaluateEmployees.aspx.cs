@@ -11,7 +11,6 @@ using System.Web.UI.WebControls.WebParts;
 using BRALANOR.Core;
 using BRALANOR.Core.DataAccessLayer;
 using BRALANOR.Core.BusinessLayer;
-using BRALANOR.Web.Forms;
 using System.Threading;
 using Telerik.Web.UI;
 

@@ -116,7 +116,7 @@ namespace BRALANOR.Web.Pages.Evaluation_Setup
             List<int> employeeIDs = context.Evaluation_Evaluator_Employee.Where(eee => eee.Evaluation_FK == ep.ID).Select(eee => eee.Employee_FK).Distinct().ToList();
             int numberOfEmployees = 0;
             if (employeeIDs != null)
-                numberOfEmployees = (int)((double)employeeIDs.Count / (double)ep.CompetencyTop);
+                numberOfEmployees = (int)((double)employeeIDs.Count * (double)ep.CompetencyTop / 100);
             RadNumericTextBoxNumberOfEmployees2.Value = numberOfEmployees;
 
             // 4. Bonus per employee

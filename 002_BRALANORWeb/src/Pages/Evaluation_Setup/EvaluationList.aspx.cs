@@ -25,12 +25,12 @@ namespace BRALANOR.Web.Pages.Evaluation_Setup
             {
                 int evID = Convert.ToInt32(e.Item.OwnerTableView.DataKeyValues[e.Item.ItemIndex]["ID"].ToString());
                
-                Response.Redirect("EvaluationEditMode.aspx?EvaluationID=" + evID + "&Command=" + e.CommandName);
+                Response.Redirect("CreateEvaluation_I.aspx?EvaluationID=" + evID + "&Command=" + e.CommandName);
             }
             
             if (e.CommandName == "InitInsert")
             {
-                Response.Redirect("EvaluationEditMode.aspx?Command=" + e.CommandName);
+                Response.Redirect("CreateEvaluation_I.aspx?Command=" + e.CommandName);
                 //kvoli tomu ze grid template je v inom user controle, tak ked skoci event InitInsert
                 //tak grid template je unload uz z page, tak bez redirectu sa nikdy nezobrazi
             }

@@ -45,6 +45,23 @@ namespace BRALANOR.Web.Pages.Reward_System
             }
         }
 
+        /// <summary>
+        /// The top CompetencyTop % of the period's employees by the average of their competency
+        /// answers.
+        /// </summary>
+        private void FillTopEmployeesCompetencyGrid(int evalID)
+        {
+            BSCEntities entities = new BSCEntities();
+            Evaluation_Period ep = entities.Evaluation_Period.Single(e => e.ID == evalID);
+            var ranking = entities.Evaluation_User_Question_Value.Include("Evaluation_Evaluator_Employee.User")
+                .Where(v => v.Evaluation_Evaluator_Employee.Evaluation_FK == evalID).ToList()
+                .GroupBy(v => v.Evaluation_Evaluator_Employee.User)
+                .Select(g => new { g.Key.Fullname, Score = Math.Round(g.Average(v => v.Value), 2) })
+                .OrderByDescending(r => r.Score).ToList();
+            RadGridCompetencies.DataSource = ranking.Take(ranking.Count * ep.CompetencyTop.GetValueOrDefault() / 100).ToList();
+            RadGridCompetencies.DataBind();
+        }
+
         private void FillPKPIsBonusGrid(int evalID)
         {
         }

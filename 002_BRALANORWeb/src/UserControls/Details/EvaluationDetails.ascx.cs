@@ -8,14 +8,14 @@ namespace BRALANOR.Web.UserControls.Details
 {
     public partial class EvaluationDetails : System.Web.UI.UserControl
     {
-        private Evaluation _eval;
-        public Evaluation Evalut
+        private Evaluation_Period _eval;
+        public Evaluation_Period Evalut
         {
             get
             {
                 if (_eval == null)
                 {
-                    _eval = new Evaluation();
+                    _eval = new Evaluation_Period();
                     int id = 0;
                     Int32.TryParse(HiddenFieldID.Value, out id);
                     _eval.ID = id;

@@ -3,7 +3,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using BRALANOR.Core;
-using BRALANOR.Core.Resources;
 using BRALANOR.Core.DataAccessLayer;
 
 namespace BRALANOR.Web.UserControls.Evaluation

@@ -3,13 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using BRALANOR.Web.Pages.Activities;
 using BRALANOR.Core.DataAccessLayer;
 using System.Data.SqlClient;
 using BRALANOR.Web.Pages.Evaluation_Setup.Personalist;
 
 using BRALANOR.Core;
-using BRALANOR.Web.Pages.PerformanceEvaluation;
 using BRALANOR.Core.BusinessLayer;
 
 using Telerik.Web.UI;

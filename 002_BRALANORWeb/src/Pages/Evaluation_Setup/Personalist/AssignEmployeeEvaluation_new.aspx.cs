@@ -8,7 +8,6 @@ using System.Web.UI.WebControls;
 using BRALANOR.Core.DataAccessLayer;
 using BRALANOR.Core.BusinessLayer;
 using BRALANOR.Core;
-using BRALANOR.Core.Enums;
 using BRALANOR.Core.Exceptions.Database;
 using System.Data.Objects.DataClasses;
 using Telerik.Web.UI;
@@ -87,7 +86,7 @@ namespace BRALANOR.Web.Pages.Evaluation_Setup.Personalist
                     if (PlaceHolderAssignNew.Controls[i].GetType().BaseType.Name == "AssignEmployeeEvaluator")
                     {
                         PlaceHolderAssignNew.Controls.RemoveAt(i);
-                        break;
+                        i--;
                     }
                 }
             }

@@ -61,6 +61,7 @@ namespace BRALANOR.Web.Pages.Evaluation_Setup.Personalist
                 }
                 else
                 {
+                    categories = 0;
                     CreateCategory2();
                     RadButtonDelete.Visible = false;
                     
@@ -106,17 +107,17 @@ namespace BRALANOR.Web.Pages.Evaluation_Setup.Personalist
         }
 
         /// <summary>
-        /// Sets save button visibility to false when there are 9 or more categories
+        /// Sets add category button visibility to false when there are 9 or more categories
         /// </summary>
         private void CreateCategoryButtonVisibility()
         {
             if ( categories >= 9 )
             {
-                RadButtonSave.Visible = false;
+                RadButtonAddCategory.Visible = false;
             }
             else
             {
-                RadButtonSave.Visible = true;
+                RadButtonAddCategory.Visible = true;
             }
         }
 
@@ -249,7 +250,7 @@ namespace BRALANOR.Web.Pages.Evaluation_Setup.Personalist
 
                 RadButtonCancel.Text = "Back";
 
-                Response.Redirect("EvaluationList.aspx?EvaluationID=" + ev.ID);
+                Response.Redirect("ManageEvaluations.aspx?EvaluationID=" + ev.ID);
             }
         }
 
