@@ -5,7 +5,6 @@ using System.Web.Services;
 using System.Web.Services.Protocols;
 using BRALANOR.Core.BusinessLayer;
 using BRALANOR.Core.DataAccessLayer;
-using BRALANOR.Core.BusinessLayer.Serializators;
 
 namespace BRALANOR.Web.WebServices
 {
@@ -20,7 +19,7 @@ namespace BRALANOR.Web.WebServices
     {
 
         [WebMethod]
-        public void SaveData(String name)
+        public void SaveData(String name, int formID)
         {
             BSCEntities entities = new BSCEntities();
             Survey_Form form = new Survey_Form();
@@ -36,7 +35,7 @@ namespace BRALANOR.Web.WebServices
                     Survey_Question quest = new Survey_Question();
                     quest.Question = s1;
                     quest.Order = i;
-                    quest.Form_FK = 3;
+                    quest.Form_FK = formID;
                     
                     entities.AddToSurvey_Question(quest);
                     entities.SaveChanges(); //provizorní záchytný bod

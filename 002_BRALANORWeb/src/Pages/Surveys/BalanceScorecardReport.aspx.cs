@@ -40,10 +40,10 @@ namespace BRALANOR.Web.Pages.Surveys
                             select new { srr, sa };
 
                 // The grouping loop below relies on rows of one question arriving next to each
-                // other; this query has no ordering, so that depends on the order the database
-                // returns.
+                // other, so they come ordered by question.
                 var data = (from d in test1
                             join sq in myContext.Survey_Question on d.srr.Survey_Question_FK equals sq.ID
+                            orderby sq.Order, sq.ID, d.sa.Order, d.sa.ID
                             select
                                 new
                                 {
@@ -75,8 +75,7 @@ namespace BRALANOR.Web.Pages.Surveys
                     }
 
                     SurveyQuestionChart sqc = this.LoadControl("~/UserControls/SurveyQuestionChart.ascx") as SurveyQuestionChart;
-                    // The question ID doubles as the control ID, so a question split into two runs
-                    // would produce two controls with the same ID.
+                    // The question ID doubles as the control ID.
                     sqc.ID = questionID.ToString();
                     sqc.Question = question;
                     sqc.Results = results;

@@ -20,10 +20,13 @@ namespace BRALANOR.Web.Pages.Surveys
     public partial class FillSurvey : MultiLanguagePage
     {
         /// <summary>
-        /// Static, so this value is shared by every user and request in the application, not kept
-        /// per session.
+        /// Kept in the page's view state, so each user's Back leads where their own page came from.
         /// </summary>
-        private static string prevPage = string.Empty;
+        private string prevPage
+        {
+            get { return (string)ViewState["prevPage"] ?? string.Empty; }
+            set { ViewState["prevPage"] = value; }
+        }
 
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -71,6 +74,7 @@ namespace BRALANOR.Web.Pages.Surveys
                         {
                             loggedUserID = (int)Session["loggedUserID"];
                         }
+                        prevPage = "../UserPages/EmployeeInfo.aspx?EmployeeID=" + loggedUserID;
                         BSCEntities entities = new BSCEntities();
                         // Finds the survey only if it is assigned to this user and not yet filled;
                         // SingleOrDefault throws on duplicate assignments.
@@ -170,12 +174,12 @@ namespace BRALANOR.Web.Pages.Surveys
             try
             {
                 entities.SaveChanges();
-                Response.Redirect("../UserPages/EmployeeInfo.aspx?EmployeeID=" + loggedUserID);
             }
             catch
             {
                 throw new InconsistentDatabaseException("Couldn't save survey results");
             }
+            Response.Redirect("../UserPages/EmployeeInfo.aspx?EmployeeID=" + loggedUserID);
         }
 
         private static bool AnswerBelongsToSurvey(BSCEntities entities, int answerID, int surID)
@@ -189,8 +193,7 @@ namespace BRALANOR.Web.Pages.Surveys
         protected void RadButtonBack_Click(object sender, EventArgs e)
         {
             int loggedUserID = (int)Session["loggedUserID"];
-            // Sends the user to the shared static value, which is empty unless some preview
-            // request set it.
+            // The survey list for a preview, else the employee's profile.
             Response.Redirect(prevPage);
         }
     }

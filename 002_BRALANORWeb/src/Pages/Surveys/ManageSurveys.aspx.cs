@@ -9,7 +9,7 @@ using Telerik.Web.UI;
 
 namespace BRALANOR.Web.Pages.Surveys
 {
-    public partial class ManageSurveys
+    public partial class ManageSurveys : BRALANOR.Core.MultiLanguagePage
     {
     }
 }

@@ -18,7 +18,18 @@ namespace BRALANOR.Web.UserControls.Details
         #region Properties
         public Survey_Form Survey
         {
-            get { return _survey; }
+            get
+            {
+                // With no survey given, the survey is the one entered in the boxes.
+                if (_survey == null)
+                {
+                    _survey = new Survey_Form();
+                    _survey.Name = RadTextBoxName.Text;
+                    _survey.Description = RadTextBoxDescription.Text;
+                    _survey.NumberOfEmployees = (int?)RadNumericTextBoxNumberOfEmployees.Value;
+                }
+                return _survey;
+            }
             set { _survey = value; }
         }
 

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="SaveDataFromQuestionnaire.asmx.cs" Class="BRALANOR.Web.WebServices.SaveDataFromQuestionnaire" %>
