@@ -6,7 +6,6 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using BRALANOR.Web.UserControls.Edit;
 using BRALANOR.Core.DataAccessLayer;
 using BRALANOR.Core.BusinessLayer;
 using Telerik.Web.UI;
@@ -27,7 +26,7 @@ namespace BRALANOR.Web.Pages
             GridEditableItem editedItem = e.Item as GridEditableItem;
             UserControl userControl = (UserControl)e.Item.FindControl(GridEditFormItem.EditFormUserControlID);
             User user = new User();
-            user.Login = ((userControl.FindControl("TextBoxLogin") as RadTextBox)).Text;
+            user.Login = ((userControl.FindControl("RadTextBoxLogin") as RadTextBox)).Text;
             user.Password = ((userControl.FindControl("TextBoxPassword") as RadTextBox)).Text;
             user.Role_FK = Convert.ToInt32(((userControl.FindControl("ComboBoxRoles") as RadComboBox)).SelectedValue);
             user.User_Setting_FK = 1;
@@ -40,7 +39,7 @@ namespace BRALANOR.Web.Pages
         {
             GridEditableItem editedItem = e.Item as GridEditableItem;
             UserControl userControl = (UserControl)e.Item.FindControl(GridEditFormItem.EditFormUserControlID);
-            int userID = Convert.ToInt32(e.Item.OwnerTableView.DataKeyValues[e.Item.ItemIndex]["User_ID"].ToString());
+            int userID = Convert.ToInt32(e.Item.OwnerTableView.DataKeyValues[e.Item.ItemIndex]["ID"].ToString());
 
             UserManager um = new UserManager();
             um.Delete(userID);
@@ -53,12 +52,12 @@ namespace BRALANOR.Web.Pages
         {
             GridEditableItem editedItem = e.Item as GridEditableItem;
             UserControl userControl = (UserControl)e.Item.FindControl(GridEditFormItem.EditFormUserControlID);
-            int userID = Convert.ToInt32(e.Item.OwnerTableView.DataKeyValues[e.Item.ItemIndex]["User_ID"].ToString());
+            int userID = Convert.ToInt32(e.Item.OwnerTableView.DataKeyValues[e.Item.ItemIndex]["ID"].ToString());
 
             BSCEntities BSC_Entities = new BSCEntities();
 
             Hashtable userToUpdate = new Hashtable();
-            userToUpdate["login"] = (userControl.FindControl("TextBoxLogin") as RadTextBox).Text;
+            userToUpdate["login"] = (userControl.FindControl("RadTextBoxLogin") as RadTextBox).Text;
             userToUpdate["password"] = (userControl.FindControl("TextBoxPassword") as RadTextBox).Text;
             userToUpdate["role_fk"] = Convert.ToInt32(((userControl.FindControl("ComboBoxRoles") as RadComboBox)).SelectedValue);
 
@@ -67,11 +66,11 @@ namespace BRALANOR.Web.Pages
 
         protected void RadGrid1_ItemCommand(object sender, GridCommandEventArgs e)
         {
-            if (e.Item.ItemIndex != -1)
+            if (e.Item.ItemIndex != -1 && e.CommandName == RadGrid.SelectCommandName)
             {
-                int EmpID = Convert.ToInt32(e.Item.OwnerTableView.DataKeyValues[e.Item.ItemIndex]["User_ID"].ToString());
+                int EmpID = Convert.ToInt32(e.Item.OwnerTableView.DataKeyValues[e.Item.ItemIndex]["ID"].ToString());
 
-                Response.Redirect("EmployeeInfo.aspx?EmployeeID=" + EmpID);
+                Response.Redirect("UserPages/EmployeeInfo.aspx?EmployeeID=" + EmpID);
             }
         }
     }

@@ -73,7 +73,7 @@ namespace BRALANOR.Web.Pages
             {
                 int employeeID = Convert.ToInt32(((Hashtable)e.Item.OwnerTableView.DataKeyValues[e.Item.ItemIndex])["ID"].ToString());
 
-                Response.Redirect("EmployeeInfo.aspx?EmployeeID="+employeeID);
+                Response.Redirect("UserPages/EmployeeInfo.aspx?EmployeeID="+employeeID);
             }
         }
     }

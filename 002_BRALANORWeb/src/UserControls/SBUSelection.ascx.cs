@@ -6,7 +6,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using BRALANOR.Core;
 using BRALANOR.Core.DataAccessLayer;
-using BRALANOR.Core.BusinessLayer.Serializators;
 
 namespace BRALANOR.Web.UserControls
 {

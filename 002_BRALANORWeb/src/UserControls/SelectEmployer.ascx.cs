@@ -5,7 +5,6 @@ using System.Web.UI.WebControls;
 using BRALANOR.Core.BusinessLayer;
 using Telerik.Web.UI;
 using BRALANOR.Core.DataAccessLayer;
-using BRALANOR.Core.BusinessLayer.Serializators;
 
 namespace BRALANOR.Web.UserControls
 {
@@ -16,7 +15,7 @@ namespace BRALANOR.Web.UserControls
 
             if (!IsPostBack)
             {
-                
+                PopulateEmployees(null);
             }
         }
           
@@ -47,7 +46,7 @@ namespace BRALANOR.Web.UserControls
 
         protected void RadComboBoxDepartment_SelectedIndexChanged(object sender, Telerik.Web.UI.RadComboBoxSelectedIndexChangedEventArgs e)
         {
-
+            PopulateEmployees(int.Parse(e.Value));
         }
             
         #endregion

@@ -23,8 +23,10 @@ namespace BRALANOR.Web.Pages.Administration
 
         protected void Page_Load(object sender, EventArgs e)
         {
-
-
+            if (!IsPostBack)
+            {
+                ImportInstructions();
+            }
         }
 
         private void ImportInstructions()
@@ -365,6 +367,7 @@ namespace BRALANOR.Web.Pages.Administration
             if (tableError.Rows.Count > 0)
             {
                 RadGridErrors.DataSource = tableError;
+                ViewState["tableError"] = tableError;
                 RadGridErrors.DataBind();
                 PanelErrors.Visible = true;
 
@@ -414,6 +417,7 @@ namespace BRALANOR.Web.Pages.Administration
             {
                 column.Visible = true;
             }
+            RadGridErrors.DataSource = ViewState["tableError"];
             RadGridErrors.Rebind();
 
             // export

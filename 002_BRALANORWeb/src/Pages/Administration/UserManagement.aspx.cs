@@ -6,7 +6,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using Telerik.Web.UI;
-using BRALANOR.Web.UserControls.Edit;
 using BRALANOR.Core.DataAccessLayer;
 using BRALANOR.Core.BusinessLayer;
 
@@ -77,7 +76,7 @@ namespace BRALANOR.Web.Pages.Administration
                 if (e.CommandName == RadGrid.SelectCommandName)
                 {
                     int EmpID = Convert.ToInt32(e.Item.OwnerTableView.DataKeyValues[e.Item.ItemIndex]["ID"].ToString()); ;
-                    Response.Redirect("EmployeeInfoOld.aspx?EmployeeID=" + EmpID);
+                    Response.Redirect("../UserPages/EmployeeInfo.aspx?EmployeeID=" + EmpID);
                 }
             }
         }
