@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Net.Mail;
+using System.Web.Hosting;
 
 namespace BRALANOR.Core.EmailProvider
 {
@@ -23,7 +25,13 @@ namespace BRALANOR.Core.EmailProvider
                 message.Subject = subject;
                 message.Body = body;
                 message.IsBodyHtml = true;
-                new SmtpClient().Send(message);
+                SmtpClient client = new SmtpClient();
+                // A pickup directory given relative to the application is a folder of the application.
+                if (client.DeliveryMethod == SmtpDeliveryMethod.SpecifiedPickupDirectory && !Path.IsPathRooted(client.PickupDirectoryLocation))
+                {
+                    client.PickupDirectoryLocation = HostingEnvironment.MapPath("~/" + client.PickupDirectoryLocation);
+                }
+                client.Send(message);
             }
         }
     }
