@@ -84,33 +84,37 @@ namespace BRALANOR.Core.BusinessLayer
 
         private static void AddKPIs(DateTime date, List<BSCTreeListItem> list, BSCEntities context)
         {
-            // Only these four KPIs appear in the tree, so perspectives without any of them roll up
-            // to zero.
             var KPIs = from k in context.KPIs
-                       where (k.KPI_ID == 1) || (k.KPI_ID == 4) || (k.KPI_ID == 12) || (k.KPI_ID == 15)
                        select k;
             
 
             foreach (var k in KPIs)
             {
                 KPI_Progress lastKPIProgress;
+                // Today's values live in the KPI row itself; KPI_Progress keeps the days before.
+                if (date == DateTime.Today)
+                {
+                    lastKPIProgress = KPI_Progress.CreateKPI_Progress(0, k.KPI_ID, date, k.Start_Value, k.Current_Value, k.Target_Value, k.Min, k.Max, k.Weight);
+                }
                 // For a date before the KPI existed, the progress recorded on its creation date is
                 // used instead of one on or before the date.
-                if (k.DateCreated > date)
+                else if (k.DateCreated > date)
                 {
                     lastKPIProgress = (from progress in context.KPI_Progress
                                        where ((progress.KPI_FK == k.KPI_ID) && (progress.Date == k.DateCreated))
-                                       select progress).Take(1).Single();
+                                       select progress).Take(1).SingleOrDefault();
                 }
                 else
                 {
-                    // The newest progress on or before the date wins; Single throws when no such
-                    // row exists, so each selected KPI needs at least one earlier record.
+                    // The newest progress on or before the date wins; a KPI with no such record is
+                    // left out of the tree.
                     lastKPIProgress = (from progress in context.KPI_Progress
                                        where ((progress.KPI_FK == k.KPI_ID) && (progress.Date <= date))
                                        orderby progress.Date descending
-                                       select progress).Take(1).Single();
+                                       select progress).Take(1).SingleOrDefault();
                 }
+                if (lastKPIProgress == null)
+                    continue;
 
                 BSCTreeListItem item = new BSCTreeListItem();
                 item.ID = k.KPI_ID.ToString();
@@ -189,10 +193,12 @@ namespace BRALANOR.Core.BusinessLayer
             {
                 // Each value is a weighted mean: weights 2 and 3 with progress 40 and 90 give (80
                 // + 270) / 5 = 70.00.
-                data["progress"] = Convert.ToDecimal((double)numerator / denominator).ToString("#0.00");
-                data["performance"] = Convert.ToDecimal((double)n2 / denominator).ToString("#0.00");
-                data["start"] = Convert.ToDecimal((double)n3 / denominator).ToString("#0.00");
-                data["target"] = Convert.ToDecimal((double)n4 / denominator).ToString("#0.00");
+                // A KPI whose target equals its start has no progress (NaN), which the perspective
+                // then shows rather than failing.
+                data["progress"] = ((double)numerator / denominator).ToString("#0.00");
+                data["performance"] = ((double)n2 / denominator).ToString("#0.00");
+                data["start"] = ((double)n3 / denominator).ToString("#0.00");
+                data["target"] = ((double)n4 / denominator).ToString("#0.00");
             }
 
             return data;

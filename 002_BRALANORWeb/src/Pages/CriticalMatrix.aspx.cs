@@ -1,10 +1,7 @@
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using BRALANOR.Web.DataServices;
 using Telerik.Web.UI;
-using BRALANOR.Web.Helpers;
-using BRALANOR.Web.Models;
 using Views = BRALANOR.Web;
 
 namespace BRALANOR.Web.Pages

@@ -158,6 +158,7 @@ namespace BRALANOR.Web.Pages
                     KPI kpi = new KPI();
                     kpi.Name = kpiname;
                     kpi.Solution_FK = BS.ID;
+                    kpi.DateCreated = DateTime.Today;
                     string perspective = ((Label)tr.Controls[2].Controls[0]).Text;
                     kpi = kpiman.SetKPIPerspective_FK(kpi, perspective); 
                     KPIlist.Add(kpi);
@@ -241,7 +242,7 @@ namespace BRALANOR.Web.Pages
 
         protected void RadButtonShowProgress_Click(object sender, EventArgs e)
         {
-            Response.Redirect("~/Pages/BSC_Setup/BSCTreeList.aspx");
+            Response.Redirect("~/Pages/BSC_Setup/Manager/BSCProgress.aspx");
         }
 
     }

@@ -7,7 +7,6 @@ using System.Web.UI.WebControls;
 using BRALANOR.Core;
 using BRALANOR.Core.DataAccessLayer;
 using Telerik.Web.UI;
-using BRALANOR.Core.Binding;
 
 namespace BRALANOR.Web.Pages
 {

@@ -21,5 +21,11 @@ namespace BRALANOR.Web.UserControls
             get { return RadComboBox1.SelectedItem.Text; }
         }
 
+        public int SelectedPerspectiveID
+        {
+            get { return int.Parse(RadComboBox1.SelectedValue); }
+            set { RadComboBox1.SelectedValue = value.ToString(); }
+        }
+
     }
 }

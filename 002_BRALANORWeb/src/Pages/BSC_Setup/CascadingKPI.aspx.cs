@@ -5,7 +5,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using Telerik.Web.UI;
 using BRALANOR.Core.DataAccessLayer;
-using BRALANOR.Core.Utilities;
 
 namespace BRALANOR.Web.Pages.BSC_Setup
 {

@@ -23,6 +23,15 @@ namespace BRALANOR.Web.Pages.BSC_Setup
                 LoadKPIs();
             }
         }
+        protected void RadTreeView1_NodeClick(object sender, RadTreeNodeEventArgs e)
+        {
+            // Shows the clicked node's attributes in the labels beside the tree.
+            LabelType.Text = e.Node.Attributes["NodeType"] + ":";
+            name.Text = e.Node.Text;
+            description.Text = e.Node.Attributes["Description"];
+            employee.Text = e.Node.Attributes["Fullname"];
+        }
+
         private void LoadKPIs()
         {
             BSCEntities baseContext = new BSCEntities();

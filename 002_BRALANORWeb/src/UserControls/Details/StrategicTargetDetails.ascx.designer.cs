@@ -14,6 +14,10 @@ namespace BRALANOR.Web.UserControls.Details
 
         protected global::Telerik.Web.UI.RadComboBox ComboBoxPerspective;
 
+        protected global::System.Web.UI.WebControls.Label LabelExpectedDate;
+
+        protected global::Telerik.Web.UI.RadDatePicker RadDatePickerExpectedDate;
+
         protected global::System.Web.UI.WebControls.Label LabelStartValue;
 
         protected global::Telerik.Web.UI.RadNumericTextBox NumericTextBoxStartValue;

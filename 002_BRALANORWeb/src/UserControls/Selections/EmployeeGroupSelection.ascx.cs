@@ -6,7 +6,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using BRALANOR.Core;
 using BRALANOR.Core.DataAccessLayer;
-using BRALANOR.Core.BusinessLayer.Serializators;
 
 namespace BRALANOR.Web.UserControls.Selections
 {
@@ -50,6 +49,22 @@ namespace BRALANOR.Web.UserControls.Selections
         private void ShowEmployee()
         {
             HideOthers("Employee");
+        }
+
+        private void ShowGroup()
+        {
+            HideOthers("Group");
+            BSCEntities bsce = new BSCEntities();
+            string login = Page.User.Identity.Name;
+            User manager = bsce.Users.Where(u => u.Login == login).SingleOrDefault();
+            int? managerID = manager == null ? (int?)null : manager.ID;
+            List<User> users = bsce.Users.Where(u => u.Manager_FK == managerID).ToList(); //podrizeni prihlaseneho uzivatele
+
+            RadListBoxFiltered.DataSource = RemoveAlreadySelectedUsers(users, RadListBoxSelectedEmployees.Items);
+            RadListBoxFiltered.DataValueField = "ID";
+            RadListBoxFiltered.DataTextField = "Fullname";
+            RadListBoxFiltered.DataBind();
+            CheckAll();
         }
 
         private void ShowSBU()
@@ -115,6 +130,12 @@ namespace BRALANOR.Web.UserControls.Selections
                 RadComboBoxEmployee.Visible = false;
                 RadListBoxFiltered.Items.Clear();
 
+            }
+            if (type == "Group")
+            {
+                LabelAll.Visible = false;
+                PlaceHolderSBU.Visible = false;
+                RadComboBoxEmployee.Visible = false;
             }
             if (type == "Employee")
             {

@@ -3,7 +3,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Telerik.Web.UI;
-using Microsoft.Reporting.WebForms;
 
 namespace BRALANOR.Web.UserControls.WizardBusinessTarget
 {

@@ -199,6 +199,7 @@ namespace BRALANOR.Web.Pages.BSC_Setup.Manager
                 KPI kpi = new KPI();
 
                 kpi.Solution_FK = bsID;
+                kpi.DateCreated = DateTime.Today;
                 kpi.Name = control.Name;
                 kpi.Description = control.Description;
                 kpi.Perspective_FK = control.Perspective_FK;
