@@ -4,7 +4,7 @@
     <telerik:RadAjaxLoadingPanel ID="RadAjaxLoadingPanel1" runat="server" />
     <telerik:RadAjaxPanel ID="RadAjaxPanel1" runat="server" LoadingPanelID="RadAjaxLoadingPanel1">
     <asp:Label ID="LabelActiveIndex" runat="server" Visible="false" />
-    <asp:Wizard ID="Wizard1" runat="server" HeaderText="<h2>Business target</h2>" OnNextButtonClick="Wizard1_NextButtonClick" OnFinishButtonClick="Wizard1_FinishButtonClick" OnActiveStepChanged="Wizard1_ActiveStepChanged">
+    <asp:Wizard ID="Wizard1" runat="server" SkipLinkText="" HeaderText="<h2>Business target</h2>" OnNextButtonClick="Wizard1_NextButtonClick" OnFinishButtonClick="Wizard1_FinishButtonClick" OnActiveStepChanged="Wizard1_ActiveStepChanged">
         <SideBarTemplate>
             <asp:DataList ID="SideBarList" runat="server" OnPreRender="LoadSideBar">
                 <ItemTemplate><asp:LinkButton ID="SideBarButton" runat="server" /></ItemTemplate>
