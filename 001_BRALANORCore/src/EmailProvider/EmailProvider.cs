@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
+using System.Net.Configuration;
 using System.Net.Mail;
 using System.Web.Hosting;
 
@@ -26,6 +28,13 @@ namespace BRALANOR.Core.EmailProvider
                 message.Body = body;
                 message.IsBodyHtml = true;
                 SmtpClient client = new SmtpClient();
+                // Mono's SmtpClient takes no delivery method from the configuration: it is applied here.
+                SmtpSection smtp = (SmtpSection)ConfigurationManager.GetSection("system.net/mailSettings/smtp");
+                if (smtp != null && smtp.DeliveryMethod == SmtpDeliveryMethod.SpecifiedPickupDirectory)
+                {
+                    client.DeliveryMethod = smtp.DeliveryMethod;
+                    client.PickupDirectoryLocation = smtp.SpecifiedPickupDirectory.PickupDirectoryLocation;
+                }
                 // A pickup directory given relative to the application is a folder of the application.
                 if (client.DeliveryMethod == SmtpDeliveryMethod.SpecifiedPickupDirectory && !Path.IsPathRooted(client.PickupDirectoryLocation))
                 {
