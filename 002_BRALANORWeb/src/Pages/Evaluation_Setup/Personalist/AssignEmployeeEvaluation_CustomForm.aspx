@@ -20,7 +20,7 @@
         </asp:Panel>
         <asp:Panel ID="PanelConfirm" runat="server">
             <telerik:RadButton ID="RadButtonConfirm" runat="server" Text="Save" OnClick="RadButtonConfirm_Click" Visible="false" />
-            <asp:Label ID="LabelError" runat="server" ForeColor="Red" />
+            <asp:Label ID="LabelError" runat="server" />
         </asp:Panel>
     </telerik:RadAjaxPanel>
     <asp:EntityDataSource ID="EntityDataSourceEvaluations" runat="server" ContextTypeName="BRALANOR.Core.DataAccessLayer.BSCEntities" EntitySetName="Evaluation_Period" />

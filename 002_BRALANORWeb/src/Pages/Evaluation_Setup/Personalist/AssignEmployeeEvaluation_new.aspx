@@ -15,7 +15,7 @@
         </asp:Panel>
         <asp:Panel ID="PanelConfirm" runat="server">
             <telerik:RadButton ID="RadButtonConfirm" runat="server" Text="Assign" OnClick="RadButtonConfirm_Click" />
-            <asp:Label ID="LabelError" runat="server" ForeColor="Red" />
+            <asp:Label ID="LabelError" runat="server" />
         </asp:Panel>
         <asp:Panel ID="PanelAlreadyAssignedEmployees" runat="server">
             <h3><asp:Label ID="Label5" runat="server" Text="Assigned employees" /></h3>
