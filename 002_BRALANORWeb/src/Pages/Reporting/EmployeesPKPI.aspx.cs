@@ -5,7 +5,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using Telerik.Web.UI;
 using BRALANOR.Core;
-using BRALANOR.Core.Managers;
 using BRALANOR.Core.DataAccessLayer;
 
 namespace BRALANOR.Web.Pages.Reporting

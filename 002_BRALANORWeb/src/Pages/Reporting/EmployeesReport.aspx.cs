@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using Telerik.Web.UI;
 using BRALANOR.Core.DataAccessLayer;
-using BRALANOR.Core.BSCUtility;
-using BRALANOR.Core.Common;
 
 namespace BRALANOR.Web.Pages.Reporting
 {
@@ -49,6 +47,23 @@ namespace BRALANOR.Web.Pages.Reporting
 
             RadGrid1.DataSource = query;
             RadGrid1.DataBind();
+        }
+
+        private void FillGridCompetencies(Int32 evalID)
+        {
+            BSCEntities context = new BSCEntities();
+            // One row per employee and competency category: the average of the answers given to
+            // the category's questions, and how many answers there are.
+            var query =
+                from v in context.Evaluation_User_Question_Value
+                where v.Evaluation_Evaluator_Employee.Evaluation_FK == evalID
+                group v by new { v.Evaluation_Evaluator_Employee.Employee_FK, v.Evaluation_Question.Evaluation_Category_FK, v.Evaluation_Question.Evaluation_Category.Name } into g
+                join u in context.Users on g.Key.Employee_FK equals u.ID
+                orderby u.ID, g.Key.Name
+                select new { first = u.Firstname, last = u.Lastname, category = g.Key.Name, average = g.Average(v => (double)v.Value), count = g.Count() };
+
+            RadGridCompetencies.DataSource = query;
+            RadGridCompetencies.DataBind();
         }
     }
 }

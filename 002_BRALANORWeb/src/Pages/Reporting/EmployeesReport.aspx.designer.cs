@@ -5,5 +5,7 @@ namespace BRALANOR.Web.Pages.Reporting
         protected global::Telerik.Web.UI.RadGrid RadGrid1;
 
         protected global::Telerik.Web.UI.RadGrid RadGrid2;
+
+        protected global::Telerik.Web.UI.RadGrid RadGridCompetencies;
     }
 }

@@ -52,9 +52,8 @@ namespace BRALANOR.Web.Pages.Reporting
 
 
             this.RadChart1.DataSource = data;
-            // Groups series by the "Question_FK" column name, which must match a property of the
-            // bound rows.
-            this.RadChart1.DataGroupColumn = "Question_FK";
+            // One series per question: the bound rows name the question "quest".
+            this.RadChart1.DataGroupColumn = "quest";
             this.RadChart1.DataBind();
 
 

@@ -3,13 +3,10 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Threading;
-using BRALANOR.Core.Binding;
 using System.Data.SqlClient;
-using ReportClass;
 using System.Security.Principal;
 using System.Globalization;
 using Telerik.Web.UI;
-using BRALANOR.Web.Reports;
 using BRALANOR.Core.DataAccessLayer;
 
 namespace BRALANOR.Web.Pages.Reporting

@@ -86,6 +86,28 @@ namespace BRALANOR.Web.Pages.Reporting
         }
 
         /// <summary>
+        /// Lists each employee's weighted personal-KPI score in percent (weights and scores are
+        /// percentages) and the part of the bonus per employee it earns: 1750 at 80 gives 1400.
+        /// </summary>
+        private void FillPKPIsBonusGrid(Evaluation_Period ep)
+        {
+            BSCEntities myContext = new BSCEntities();
+            double bonusPerEmployee = RadNumericTextBoxBonusPerEmployee.Value ?? 0;
+
+            var scores = (from epk in myContext.Evaluation_PKPIs
+                          join eee in myContext.Evaluation_Evaluator_Employee on epk.EEE_FK equals eee.ID
+                          where eee.Evaluation_FK == ep.ID
+                          group epk by eee.Employee_FK into g
+                          join u in myContext.Users on g.Key equals u.ID
+                          select new { Fullname = u.Firstname + " " + u.Lastname, PKPI = g.Sum(epk => epk.Weight * epk.Score) ?? 0 }).ToList();
+
+            RadGridPKPIs.DataSource = scores
+                .Select(s => new HelpClasss { Fullname = s.Fullname, PKPI = s.PKPI / 100, Bonus = bonusPerEmployee * (s.PKPI / 100) / 100 })
+                .OrderByDescending(h => h.PKPI).ToList();
+            RadGridPKPIs.DataBind();
+        }
+
+        /// <summary>
         /// Sums each data row's bonus into the page field total and writes it to the footer, which
         /// depends on the footer binding after all data rows.
         /// </summary>

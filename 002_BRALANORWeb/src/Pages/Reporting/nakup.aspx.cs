@@ -51,6 +51,7 @@ namespace BRALANOR.Web.Pages.Reporting
                 // Control IDs are made from the answer key, so each answer gets its own chart ID.
                 rchart.ID = "RadChart" + item.odpoved.ToString();
                 rchart.DataSource = item;
+                rchart.Series.Add(new ChartSeries());
                 rchart.Series[0].DataYColumn = "pocet";
                 RadChart1.PlotArea.XAxis.DataLabelsColumn = "Name";
                 rchart.DataBind();
