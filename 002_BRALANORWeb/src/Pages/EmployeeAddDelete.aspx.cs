@@ -5,7 +5,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using BRALANOR.Core;
 using BRALANOR.Core.DataAccessLayer;
-using BRALANOR.Core.Binding;
 using Telerik.Web.UI;
 
 

@@ -42,8 +42,6 @@ namespace BRALANOR.Web.Pages
 
         protected void ButtonUploadImage_Click(object sender, EventArgs e)
         {
-            RadUpload uploadImage = new RadUpload();
-
             if (uploadImage.UploadedFiles.Count == 1)
             {
                 long inStreamSize = uploadImage.UploadedFiles[0].InputStream.Length;

@@ -7,5 +7,6 @@ namespace BRALANOR.Web.Pages
         protected global::System.Web.UI.WebControls.Label Label1;
         protected global::System.Web.UI.WebControls.Button btnEdit;
         protected global::System.Web.UI.WebControls.Button btnDelete;
+        protected global::Telerik.Web.UI.RadUpload uploadImage;
     }
 }

@@ -5,7 +5,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using BRALANOR.Core;
 using BRALANOR.Core.DataAccessLayer;
-using BRALANOR.Core.Binding;
 using Telerik.Web.UI;
 using BRALANOR.Web.UserControls.EmployeeTabs;
 
@@ -53,6 +52,8 @@ namespace BRALANOR.Web.Pages
             int employeeID = Convert.ToInt32(Request.QueryString["EmployeeID"]);
             context = new BSCEntities();
             selectedUser = context.Users.Where(user => user.ID == employeeID).Single();
+            tt.user = selectedUser;
+            if (!IsPostBack) tt.load_training();
             if (selectedUser.Photo != null)
             {
                 RadBinaryImage1.DataValue = selectedUser.Photo;

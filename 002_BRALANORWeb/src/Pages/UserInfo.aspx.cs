@@ -67,10 +67,10 @@ namespace BRALANOR.Web.Pages
 
 
                 
-                // This upload path does not refresh the image shown on the page.
                 user.Photo = FileUpload1.FileBytes;
                        
                 BSCentities.SaveChanges();
+                RadBinaryImage1.DataValue = user.Photo;
 
             }
         }

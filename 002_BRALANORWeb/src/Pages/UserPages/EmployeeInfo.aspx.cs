@@ -8,7 +8,6 @@ using BRALANOR.Core.BusinessLayer;
 using Microsoft.Reporting.WebForms;
 using BRALANOR.Core;
 using BRALANOR.Core.Exceptions.Database;
-using BRALANOR.Core.Evaluation;
 using System.Web.Security;
 
 namespace BRALANOR.Web.Pages.UserPages
@@ -125,7 +124,7 @@ namespace BRALANOR.Web.Pages.UserPages
             origUser.Email = selectedUser.Email;
             origUser.Birthdate = selectedUser.Birthdate;
             origUser.Photo = selectedUser.Photo;
-            this.DataBind();
+            PlaceHolderEmployeeInfo.DataBind();
             try
             {
                 _context.SaveChanges();

@@ -7,8 +7,6 @@ using BRALANOR.Web.Pages.UserPages;
 using BRALANOR.Core.DataAccessLayer;
 using Telerik.Web.UI;
 using BRALANOR.Web.UserControls.Details;
-using BRALANOR.Core.DataAccessLayer.Resources;
-using BRALANOR.Core.Exceptions.ExceptionsDescription;
 using BRALANOR.Core.Exceptions.Database;
 using BRALANOR.Core;
 using System.Data.Objects;
