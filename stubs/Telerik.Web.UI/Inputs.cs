@@ -44,7 +44,11 @@ namespace Telerik.Web.UI
                 writer.RenderEndTag();
                 writer.Write(" ");
             }
+            // A browser keeps the indentation written after <textarea> as part of its text.
+            int indent = writer.Indent;
+            writer.Indent = 0;
             base.Render(writer);
+            writer.Indent = indent;
         }
     }
 
