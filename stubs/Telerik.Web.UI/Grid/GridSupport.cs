@@ -158,6 +158,9 @@ namespace Telerik.Web.UI
         }
 
         [NotifyParentProperty(true)]
+        public bool ShowExportToCsvButton { get; set; }
+
+        [NotifyParentProperty(true)]
         public bool ShowRefreshButton
         {
             get { return showRefreshButton; }

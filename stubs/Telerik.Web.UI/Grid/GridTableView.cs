@@ -709,6 +709,11 @@ namespace Telerik.Web.UI
                 {
                     cell.Controls.Add(new LinkButton { ID = "RebindGridButton", CommandName = RadGrid.RebindGridCommandName, Text = commandItemSettings.RefreshText, CausesValidation = false });
                 }
+                if (commandItemSettings.ShowExportToCsvButton)
+                {
+                    cell.Controls.Add(new LiteralControl(" "));
+                    cell.Controls.Add(new LinkButton { ID = "ExportToCsvButton", CommandName = RadGrid.ExportToCsvCommandName, Text = "Export to CSV", CausesValidation = false });
+                }
             }
             else if (item is GridNoRecordsItem)
             {

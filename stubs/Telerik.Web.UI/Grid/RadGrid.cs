@@ -28,6 +28,7 @@ namespace Telerik.Web.UI
         public const string DeselectCommandName = "Deselect";
         public const string ExpandCollapseCommandName = "ExpandCollapse";
         public const string RebindGridCommandName = "RebindGrid";
+        public const string ExportToCsvCommandName = "ExportToCsv";
 
         private readonly GridTableView masterTableView;
         private readonly GridExportSettings exportSettings = new GridExportSettings();
@@ -423,6 +424,9 @@ namespace Telerik.Web.UI
                     break;
                 case RebindGridCommandName:
                     RequireRebind();
+                    break;
+                case ExportToCsvCommandName:
+                    view.ExportToCSV();
                     break;
             }
         }

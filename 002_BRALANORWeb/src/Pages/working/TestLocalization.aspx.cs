@@ -1,5 +1,4 @@
 using BRALANOR.Core;
-using BRALANOR.Core.Exceptions.BusinessLogic;
 using System;
 
 namespace BRALANOR.Web.Pages.working

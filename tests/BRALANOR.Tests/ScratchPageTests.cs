@@ -1,0 +1,113 @@
+using System.Collections.Generic;
+using System.Linq;
+using BRALANOR.Core.DataAccessLayer;
+using Xunit;
+
+namespace BRALANOR.Tests
+{
+    /// <summary>Scratch and test pages, through the running program.</summary>
+    public class ScratchPageTests
+    {
+        [Fact]
+        public void ScratchPagesOpenWithoutAnErrorPage()
+        {
+            Browser browser = new Browser();
+            browser.SignIn("admin", "admin");
+            bool added = EnsureUserTwo();
+            try
+            {
+                foreach (string path in new[] { "pokus", "pokusAjax", "pokusAjax2", "nejdepageload", "Localization", "Default.2",
+                    "LoginPage/LoginInsideMasterPage", "Pages/test", "Pages/QuestionaireSettings", "Pages/working/TestListboxTransfer",
+                    "Pages/working/TestLocalization", "Pages/working/TestingRadTreeListUserControlEdit", "Pages/working/WebForm1",
+                    "Pages/working/newWizardBT", "Pages/working/persokanKPI_edit", "Pages/working/personaltabneide",
+                    "Pages/working/testModalPopup", "Pages/working/testeditFormEEE", "Pages/working/testingEntityDataSourceWhere",
+                    "Pages/working/testing_export_to_csv", "Pages/working/testingUserSelection", "Pages/working/testingemployeeselectionbinding",
+                    "Pages/working/testingsortingandfiltering_on_extended_properties", "Pages/working/testEval_PKPI_nodata",
+                    "Pages/working/zmena/testzmenaadresara" })
+                {
+                    Page page = browser.Get("/" + path + ".aspx");
+                    Assert.Contains("<form", page.Html);
+                    Assert.DoesNotContain("Exception", page.Text);
+                }
+            }
+            finally
+            {
+                if (added) using (BSCEntities db = Database.Open()) db.ExecuteStoreCommand("DELETE FROM \"User\" WHERE \"ID\" = 2");
+            }
+        }
+
+        /// <summary>Pages/test loads the user with ID 2 (a demo user); makes one when it is missing.</summary>
+        private static bool EnsureUserTwo()
+        {
+            using (BSCEntities db = Database.Open())
+            {
+                if (db.Users.Any(u => u.ID == 2)) return false;
+                db.ExecuteStoreCommand("INSERT INTO \"User\" (\"ID\", \"Login\", \"Role_FK\") VALUES (2, {0}, {1}); SELECT \"SyncIdentity\"('User', 'ID')",
+                    Database.Unique("u"), Database.RoleID(db, "Employee"));
+                return true;
+            }
+        }
+
+        [Fact]
+        public void PersonalKpiIsEditedAndDeletedInTheScratchTab()
+        {
+            User user = Database.AddUser("Employee");
+            string name = Database.Unique("pkpi");
+            using (BSCEntities db = Database.Open())
+            {
+                db.Personal_KPI.AddObject(new Personal_KPI { Name = name, Weight = 50, StartValue = 1, TargetValue = 10, User_FK = user.ID });
+                db.SaveChanges();
+            }
+            Browser browser = new Browser();
+            Page page = browser.SignIn(user.Login, "secret", "/Pages/working/personaltabneide.aspx");
+            Assert.Contains(name, page.Text);
+
+            page = browser.Post(page, eventTarget: "r0$EditButton");
+            page = browser.Post(page, Values("RadTextBoxName", name + "x", "RadNumericTextBoxCurrentValue", "4", "ButtonUpdate", "Save"));
+            Personal_KPI saved = Database.Open().Personal_KPI.Single(p => p.User_FK == user.ID);
+            Assert.Equal(name + "x", saved.Name);
+            Assert.Equal(4, saved.CurrentValue);
+
+            page = browser.Post(page, eventTarget: "r0$BT_Delete");
+            Assert.False(Database.Open().Personal_KPI.Any(p => p.User_FK == user.ID));
+        }
+
+        [Fact]
+        public void ManagerSeesTheChosenEmployeesPersonalKpis()
+        {
+            User manager = Database.AddUser("Manager");
+            User employee = Database.AddUser("Employee", manager: manager.ID);
+            string name = Database.Unique("pkpi");
+            using (BSCEntities db = Database.Open())
+            {
+                db.Personal_KPI.AddObject(new Personal_KPI { Name = name, Weight = 50, User_FK = employee.ID });
+                db.SaveChanges();
+            }
+            Browser browser = new Browser();
+            Page page = browser.SignIn(manager.Login, "secret", "/Pages/working/persokanKPI_edit.aspx");
+            Assert.DoesNotContain(name, page.Text);
+
+            page = browser.Post(page, Values("RadComboBoxEmployee", employee.ID.ToString()), "RadComboBoxEmployee");
+            Assert.Contains(name, page.Text);
+        }
+
+        [Fact]
+        public void GridIsExportedAsCsv()
+        {
+            User user = Database.AddUser("Employee");
+            Browser browser = new Browser();
+            Page page = browser.SignIn("admin", "admin", "/Pages/working/testing_export_to_csv.aspx");
+
+            Page csv = browser.Post(page, eventTarget: "ExportToCsvButton");
+            Assert.StartsWith("Login,Name,Email\r\n", csv.Html);
+            Assert.Contains("\r\n" + user.Login + ",Test " + user.Lastname + "," + user.Email + "\r\n", csv.Html);
+        }
+
+        private static Dictionary<string, string> Values(params string[] pairs)
+        {
+            var values = new Dictionary<string, string>();
+            for (int i = 0; i < pairs.Length; i += 2) values[pairs[i]] = pairs[i + 1];
+            return values;
+        }
+    }
+}
