@@ -38,9 +38,9 @@ namespace BRALANOR.Web.Pages.working
               int evalID = 28;
 
               BSCEntities bscEnt = new BSCEntities();
-              // User.SBU and User2 are loaded eagerly so the grid can bind them after the context
+              // User.SBU and the manager (User.User2) are loaded eagerly so the grid can bind them after the context
               // is gone.
-              List<User> listOfEmployees = bscEnt.Evaluation_Evaluator_Employee.Include("User.SBU").Include("User2").Where(eu => eu.Evaluation_FK == evalID).Select(eu => eu.User).ToList();
+              List<User> listOfEmployees = bscEnt.Evaluation_Evaluator_Employee.Include("User.SBU").Include("User.User2").Where(eu => eu.Evaluation_FK == evalID).Select(eu => eu.User).ToList();
 
               Session.Add("source", listOfEmployees);
             }
