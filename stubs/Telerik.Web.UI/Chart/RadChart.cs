@@ -92,7 +92,10 @@ namespace Telerik.Web.UI
                     series.RemoveAt(i);
                 }
             }
-            if (rows.Count == 0)
+            // An empty typed list still makes the series of its item type's numeric fields, with no points.
+            Type typedList = data == null ? null : data.GetType().GetInterface("IEnumerable`1");
+            Type itemType = typedList == null ? null : typedList.GetGenericArguments()[0];
+            if (rows.Count == 0 && (itemType == null || itemType == typeof(object)))
             {
                 foreach (ChartSeries s in series)
                 {
@@ -101,12 +104,13 @@ namespace Telerik.Web.UI
                 return;
             }
 
-            PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(rows[0]);
+            PropertyDescriptorCollection properties = rows.Count > 0 ? TypeDescriptor.GetProperties(rows[0]) : TypeDescriptor.GetProperties(itemType);
             string labelsColumn = plotArea.XAxis.DataLabelsColumn;
             var numeric = new List<string>();
             foreach (PropertyDescriptor property in properties)
             {
-                if (property.Name != labelsColumn && property.Name != DataGroupColumn && DataHelper.IsNumeric(property.GetValue(rows[0])))
+                object sample = rows.Count > 0 ? property.GetValue(rows[0]) : property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null;
+                if (property.Name != labelsColumn && property.Name != DataGroupColumn && DataHelper.IsNumeric(sample))
                 {
                     numeric.Add(property.Name);
                 }
