@@ -156,6 +156,29 @@ namespace BRALANOR.Tests
         }
 
         [Fact]
+        public void ChartOfANewKpiOpensEmptyAndTheScorecardChartShowsDaysInOrder()
+        {
+            KPI fresh = AddKpi(Database.Unique("kpi"), 0, 0, 100, 0);
+            KPI kpi = AddKpi(Database.Unique("kpi"), 0, 0, 100, 50);
+            BSCEntities context = Database.Open();
+            foreach (int day in new[] { 3, 10, 1, 12, 5, 8, 2 })
+                context.KPI_Progress.AddObject(new KPI_Progress { KPI_FK = kpi.KPI_ID, Date = DateTime.Today.AddDays(-day), Start_Value = 0,
+                    Target_Value = 100, Current_Value = 50, Max = 100, Weight = 10 });
+            context.SaveChanges();
+            Browser browser = new Browser();
+            Page page = browser.SignIn("admin", "admin", "/Pages/BSC_Setup/Manager/BSCProgress.aspx");
+
+            page = browser.Post(page, eventTarget: Row(page, fresh.Name) + "$BT_Select");
+            Assert.Contains("KPI: " + fresh.Name + ": There is no or empty series", page.Text);
+
+            page = browser.Post(page, eventTarget: Row(page, "Balance Scorecard") + "$BT_Select");
+            var days = Regex.Matches(page.Text.Substring(page.Text.IndexOf("BSC Progress")), "\\d+/\\d+/\\d{4}").Cast<Match>()
+                .Select(m => DateTime.Parse(m.Value, new CultureInfo("en-US"))).ToList();
+            Assert.Contains(DateTime.Today.AddDays(-12), days);
+            Assert.Equal(days.OrderBy(d => d), days);
+        }
+
+        [Fact]
         public void WeightsNotAddingUpTo100AreWarnedAboutAndEvened()
         {
             int others = Database.Open().KPIs.Select(k => k.Weight).DefaultIfEmpty(0).Sum();

@@ -8,7 +8,7 @@
                 <telerik:TreeListBoundColumn DataField="Name" UniqueName="Name" HeaderText="Name" />
                 <telerik:TreeListBoundColumn DataField="Persp" UniqueName="Persp" HeaderText="Perspective" />
                 <telerik:TreeListTemplateColumn UniqueName="Image">
-                    <ItemTemplate><asp:Image ID="img" runat="server" Visible="false" /></ItemTemplate>
+                    <ItemTemplate><asp:Image ID="img" runat="server" /></ItemTemplate>
                 </telerik:TreeListTemplateColumn>
             </Columns>
         </telerik:RadTreeList>

@@ -9,7 +9,7 @@
             <asp:DataList ID="SideBarList" runat="server" OnPreRender="LoadSideBar">
                 <ItemTemplate><asp:LinkButton ID="SideBarButton" runat="server" /></ItemTemplate>
             </asp:DataList>
-            <asp:Label ID="SideBarInfo" runat="server" OnInit="InitSideBarLbl" Visible="false" />
+            <asp:Label ID="SideBarInfo" runat="server" OnInit="InitSideBarLbl" />
         </SideBarTemplate>
         <WizardSteps>
             <asp:WizardStep runat="server" Title="Business target">

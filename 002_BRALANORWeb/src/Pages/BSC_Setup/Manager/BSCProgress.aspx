@@ -14,7 +14,7 @@
             OnNeedDataSource="RadTreeList1_NeedDataSource" OnItemDataBound="RadTreeList1_ItemDataBound" OnItemCommand="RadTreeList1_ItemCommand" OnUpdateCommand="RadTreeList1_UpdateCommand">
             <Columns>
                 <telerik:TreeListTemplateColumn UniqueName="NameColumn" HeaderText="Name">
-                    <ItemTemplate><asp:Image ID="img" runat="server" Visible="false" /><%# Eval("Name") %></ItemTemplate>
+                    <ItemTemplate><asp:Image ID="img" runat="server" /><%# Eval("Name") %></ItemTemplate>
                 </telerik:TreeListTemplateColumn>
                 <telerik:TreeListBoundColumn DataField="OrigID" UniqueName="ID" Visible="false" />
                 <telerik:TreeListBoundColumn DataField="ItemType" UniqueName="ItemType" HeaderText="Type" />

@@ -210,6 +210,7 @@ namespace BRALANOR.Web.Pages.BSC_Setup.Manager
             var progressList = (from kp in bsc.KPI_Progress
                                 where kp.Date < selecteDate && kp.Date >= week
                                 group kp by new { kp.Date } into g
+                                orderby g.Key.Date
                                 select new
                                 {
                                     Date = g.Key.Date,
@@ -352,6 +353,7 @@ namespace BRALANOR.Web.Pages.BSC_Setup.Manager
                                 where k.Perspective_FK == perspective_id &&
                                 kpips.Date < selecteDate && kpips.Date >= week
                                 group kpips by new { kpips.Date } into g
+                                orderby g.Key.Date
                                 select new
                                 {
                                     Date = g.Key.Date,
