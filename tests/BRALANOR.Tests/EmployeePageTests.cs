@@ -65,6 +65,12 @@ namespace BRALANOR.Tests
                 new object[] { saved.Phone, saved.Email, saved.Birthdate });
             Assert.Equal(Image(1), saved.Photo);
 
+            page = browser.Post(page, Values("RadButtonUpdateInfo", "Edit"));
+            page = browser.Post(page, Values("RadTextBoxCurrentEmail", "not-an-email", "RadButtonSave", "Save"));
+            Assert.Contains("Invalid e-mail", page.Text);
+            Assert.Contains("RadButtonSave", page.Html);
+            Assert.Equal("new." + employee.Email, Database.Open().Users.Single(u => u.ID == employee.ID).Email);
+
             page = browser.Post(page, eventTarget: "LinkButtonManager");
             Assert.EndsWith("?EmployeeID=" + manager.ID, page.Url);
             Assert.Contains("Login: " + manager.Login, page.Text);

@@ -323,14 +323,27 @@ namespace BRALANOR.Tests
             Assert.Contains("CreateEvaluation_I.aspx?Command=InitInsert", page.Url);
             browser.Post(page, new Dictionary<string, string> { { "RadTextBoxName", name }, { "RadDatePickerStartDate", "2031-01-01" },
                 { "RadDatePickerEndDate", "2031-02-01" }, { "RadButtonCreate", "Save" } });
-            Assert.Equal(new DateTime(2031, 2, 1), Database.Open().Evaluation_Period.Single(p => p.Name == name).EndDate);
+            Evaluation_Period created = Database.Open().Evaluation_Period.Single(p => p.Name == name);
+            Assert.Equal(new DateTime(2031, 2, 1), created.EndDate);
+            Assert.Equal(name, browser.Get(Personalist + "EvaluationEditMode.aspx?EvaluationID=" + created.ID).Fields[page.Name("RadTextBoxName")]);
 
             page = browser.Get(Setup + "EvaluationForm.aspx");
             page = browser.Post(page, new Dictionary<string, string> { { "RadNumericTextBoxNumberOfQuestions", "2" }, { "RadNumericTextBoxMin", "1" },
                 { "RadNumericTextBoxMax", "3" }, { "ButtonCreateQuestions", "Create" } });
             Assert.Contains("Question1", page.Html);
             Assert.Equal(6, Regex.Matches(page.Html, "type=\"radio\"").Count);
+            browser.Post(page, new Dictionary<string, string> { { "bp", "New form" } });
             Assert.Contains("RadButtonSubmit", browser.Get(Setup + "CreateDynamicForm.aspx").Html);
+        }
+
+        [Fact]
+        public void CategoryTypedOnALaterVisitOfTheOlderPageIsKept()
+        {
+            Browser browser = new Browser();
+            browser.SignIn("admin", "admin", Setup + "CreateEvaluation_I.aspx");
+            Page page = browser.Get(Setup + "CreateEvaluation_I.aspx");
+            page = browser.Post(page, new Dictionary<string, string> { { "EQC0$RadTextBoxCategory", "Attitude" }, { "EQC0$RadButtonUpdateQuestions", "Update questions" } });
+            Assert.Equal("Attitude", page.Fields[page.Name("EQC0$RadTextBoxCategory")]);
         }
 
         private static Evaluation_Period NewPeriod(bool pkpis, bool competencies, bool reward, Action<Evaluation_Period> set = null)

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using BRALANOR.Core.DataAccessLayer;
 using Xunit;
 
@@ -89,6 +90,19 @@ namespace BRALANOR.Tests
 
             page = browser.Post(page, Values("RadComboBoxEmployee", employee.ID.ToString()), "RadComboBoxEmployee");
             Assert.Contains(name, page.Text);
+        }
+
+        [Fact]
+        public void TickedQuestionKeepsItsTickAndGetsTheAnswers()
+        {
+            Browser browser = new Browser();
+            Page page = browser.SignIn("admin", "admin", "/Pages/QuestionaireSettings.aspx");
+            string box = Regex.Match(page.Html, "name=\"([^\"]*r1[^\"]*CheckBoxQuestion)\"").Groups[1].Value;
+            page = browser.Post(page, Values(box, "on"), box);
+            Assert.Contains("r1_CheckBoxQuestion True", page.Text);
+            page = browser.Post(page, Values("RadTextBox5", "Often", "ButtonApplyAnswers", "Apply answers"));
+            Assert.Equal("Often", page.Fields[page.Name("r1$RadTextBoxQuestion")]);
+            Assert.Equal("one", page.Fields[page.Name("r0$RadTextBoxQuestion")]);
         }
 
         [Fact]

@@ -10,6 +10,7 @@ namespace BRALANOR.Web.Pages
         
         protected void Page_Load(object sender, EventArgs e)
         {
+            if (IsPostBack) return;
             QuestionClass qw = new QuestionClass("one");
             QuestionClass qd = new QuestionClass("duo");
             List<QuestionClass> ll = new List<QuestionClass>();

@@ -80,8 +80,8 @@ namespace BRALANOR.Web.Pages.Evaluation_Setup
                 }
                 else
                 {
-                    // Adds the first empty category. The counter then becomes 1 on first load, or
-                    // one past its previous value.
+                    // Adds the first empty category, EQC0; the counter then becomes 1.
+                    categories = 0;
                     RadButtonAddCategory_Click(sender, new EventArgs());
                 }
 

@@ -1,4 +1,4 @@
-<%@ Page Title="Evaluation form" Language="C#" MasterPageFile="~/Site.Master" AutoEventWireup="true" CodeBehind="EvaluationForm.aspx.cs" Inherits="BRALANOR.Web.Pages.Evaluation_Setup.EvaluationForm" %>
+<%@ Page Title="Evaluation form" Language="C#" MasterPageFile="~/Site.Master" AutoEventWireup="true" EnableEventValidation="false" CodeBehind="EvaluationForm.aspx.cs" Inherits="BRALANOR.Web.Pages.Evaluation_Setup.EvaluationForm" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="MainContent" runat="server">
     <h2>Evaluation form</h2>
     Questions: <telerik:RadNumericTextBox ID="RadNumericTextBoxNumberOfQuestions" runat="server" NumberFormat-DecimalDigits="0" />

@@ -111,6 +111,7 @@ namespace BRALANOR.Web.Pages.UserPages
 
         protected void RadButtonSave_Click(object sender, EventArgs e)
         {
+            if (!IsValid) return;
             BSCEntities _context = new BSCEntities();
             User origUser = _context.Users.Where(u => u.ID == selectedUser.ID).SingleOrDefault();
             selectedUser.Phone = RadTextBoxCurrentPhone.Text;

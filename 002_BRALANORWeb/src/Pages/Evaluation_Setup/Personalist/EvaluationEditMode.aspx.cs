@@ -44,10 +44,10 @@ namespace BRALANOR.Web.Pages.Evaluation_Setup.Personalist
                     ed.Evalut = evaluation;
                     ed.DataBind();
                     LoadCategories(evaluationId);
-                    // These are nullable columns, and .Value throws if the stored flag is null.
-                    CheckBoxPKPIs.Checked = evaluation.PKPIs.Value;
-                    CheckBoxCompetencies.Checked = evaluation.Competencies.Value;
-                    CheckBoxReward.Checked = evaluation.Reward.Value;
+                    // These are nullable columns; a flag left empty counts as not chosen.
+                    CheckBoxPKPIs.Checked = evaluation.PKPIs == true;
+                    CheckBoxCompetencies.Checked = evaluation.Competencies == true;
+                    CheckBoxReward.Checked = evaluation.Reward == true;
                     // Called directly, not from a click, so the part panels match the saved flags
                     // before LoadEvalProperties fills their fields.
                     RadButtonCreateTypes_Click(sender, e);
