@@ -1,30 +1,15 @@
-using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using BRALANOR.Core.DataAccessLayer;
 using Xunit;
+using static BRALANOR.Tests.Browser;
 
 namespace BRALANOR.Tests
 {
     /// <summary>Administration: users, CSV import, departments, roles and demo data, through the running program.</summary>
     public class AdminPageTests
     {
-        private static Dictionary<string, string> Values(params string[] pairs)
-        {
-            var values = new Dictionary<string, string>();
-            for (int i = 0; i < pairs.Length; i += 2) values[pairs[i]] = pairs[i + 1];
-            return values;
-        }
-
-        /// <summary>The grid row ("mv$r3$") that shows the text in one of its cells.</summary>
-        private static string Row(Page page, string text)
-        {
-            Match row = Regex.Matches(page.Html, "<tr id=\"[^\"]*_mv_(r\\d+)\">(.*?)</tr>", RegexOptions.Singleline).Cast<Match>()
-                .First(m => m.Groups[2].Value.Contains(">" + text + "<"));
-            return "mv$" + row.Groups[1].Value + "$";
-        }
-
         private static User UserByLogin(string login)
         {
             return Database.Open().Users.SingleOrDefault(u => u.Login == login);
@@ -47,13 +32,13 @@ namespace BRALANOR.Tests
             Assert.Equal(manager, user.Role_FK);
             Assert.Contains(login + "@example.com", page.Text);
 
-            page = browser.Post(page, eventTarget: Row(page, login) + "EditButton");
+            page = browser.Post(page, eventTarget: RowButton(page, login, "EditButton"));
             page = browser.Post(page, Values("RadTextBoxLastname", "Horak", "Button1", "Save"));
             user = UserByLogin(login);
             Assert.Equal("Horak", user.Lastname);
             Assert.Equal("pw1", user.Password);
 
-            page = browser.Post(page, eventTarget: Row(page, login) + "BT_Delete");
+            page = browser.Post(page, eventTarget: RowButton(page, login, "BT_Delete"));
             Assert.Null(UserByLogin(login));
             Assert.DoesNotContain(login, page.Text);
         }
@@ -65,7 +50,7 @@ namespace BRALANOR.Tests
             Browser browser = new Browser();
             Page page = browser.SignIn("admin", "admin", "/Pages/UserManagement.aspx");
 
-            page = browser.Post(page, eventTarget: Row(page, user.Login) + "EditButton");
+            page = browser.Post(page, eventTarget: RowButton(page, user.Login, "EditButton"));
             page = browser.Post(page, Values("RadTextBoxFirstname", "Edited", "Button1", "Save"));
 
             Assert.Equal("Edited", UserByLogin(user.Login).Firstname);
@@ -82,7 +67,7 @@ namespace BRALANOR.Tests
             page = browser.Post(page, Values("RadTextBoxLogin", login, "TextBoxPassword", "pw", "ButtonSave", "Save"));
             Assert.Equal("pw", UserByLogin(login).Password);
 
-            page = browser.Post(page, eventTarget: Row(page, login) + "BT_Delete");
+            page = browser.Post(page, eventTarget: RowButton(page, login, "BT_Delete"));
             Assert.Contains("/Pages/UserList.aspx", page.Url);
             Assert.Null(UserByLogin(login));
         }
@@ -192,7 +177,7 @@ namespace BRALANOR.Tests
 
             page = browser.Post(page, eventTarget: "InitInsertButton");
             page = browser.Post(page, Values("Role", name, "Button1", "Save"));
-            page = browser.Post(page, eventTarget: Row(page, name) + "EditButton");
+            page = browser.Post(page, eventTarget: RowButton(page, name, "EditButton"));
             page = browser.Post(page, Values("Role", renamed, "Button1", "Save"));
 
             Assert.Contains(renamed, page.Text);

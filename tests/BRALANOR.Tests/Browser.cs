@@ -61,6 +61,42 @@ namespace BRALANOR.Tests
             return Read(client.PostAsync(page.Action, content).Result);
         }
 
+        /// <summary>Opens the page (signing in as admin when asked to) and chooses the evaluation period in its combo box.</summary>
+        public static Page SelectPeriod(Browser browser, string path, int period)
+        {
+            Page page = browser.Get(path);
+            if (page.Url.Contains("/Login.aspx")) page = browser.SignIn("admin", "admin", path);
+            return browser.Post(page, Values("RadComboBoxEvaluations", period.ToString()), "RadComboBoxEvaluations");
+        }
+
+        /// <summary>Form values from pairs of keys and values.</summary>
+        public static Dictionary<string, string> Values(params string[] pairs)
+        {
+            var values = new Dictionary<string, string>();
+            for (int i = 0; i < pairs.Length; i += 2) values[pairs[i]] = pairs[i + 1];
+            return values;
+        }
+
+        /// <summary>The name of the innermost grid or tree list row with a cell showing the text, e.g. ctl00$MainContent$RadGrid1$mv$r2.</summary>
+        public static string Row(Page page, string text)
+        {
+            return RowMatch(page, text, "").Groups[1].Value.Replace('_', '$');
+        }
+
+        /// <summary>The postback target of a button in that row (of the grid named, if one is), "" when the row has none.</summary>
+        public static string RowButton(Page page, string text, string button, string grid = "")
+        {
+            return Regex.Match(RowMatch(page, text, grid).Value, "__doPostBack\\('([^']*" + button + ")'").Groups[1].Value;
+        }
+
+        private static Match RowMatch(Page page, string text, string grid)
+        {
+            Match row = Regex.Match(WebUtility.HtmlDecode(page.Html), "<tr id=\"([^\"]*" + Regex.Escape(grid) + "[^\"]*)\"[^>]*>(?:(?!</?tr[ >]).)*?>\\s*"
+                + Regex.Escape(text) + "\\s*<(?:(?!</tr>).)*", RegexOptions.Singleline);
+            Assert.True(row.Success, "no row with " + text + " on " + page.Url);
+            return row;
+        }
+
         /// <summary>Signs in through the sign-in page and returns the page it leads to.</summary>
         public Page SignIn(string login, string password, string path = "/Default.aspx")
         {

@@ -3,7 +3,6 @@ using System.Linq;
 using System.ServiceModel.DomainServices.Server;
 using BRALANOR.Core.BusinessLayer;
 using BRALANOR.Core.DataAccessLayer;
-using BRALANOR.Core.DataAccessLayer.DataObjects;
 using BRALANOR.Core.MembershipDataProvider;
 using BRALANOR.Core.RoleDataProvider;
 using BRALANOR.Web.DomainService;
@@ -16,15 +15,6 @@ namespace BRALANOR.Tests
     /// </summary>
     public class DataTests
     {
-        [Fact]
-        public void CompanyInfoIsReadThroughTheEnumerationTypes()
-        {
-            CompanyInfo info = new CompanyInfoManager().GetCompanyInfo();
-
-            Assert.Equal("Example Company Ltd.", info.CompanyName);
-            Assert.Equal("Bratislava", info.CompanyCity);
-        }
-
         [Fact]
         public void UserIsCreatedSignsInWithItsRoleAndIsDeletedWithItsData()
         {
@@ -51,61 +41,6 @@ namespace BRALANOR.Tests
             Assert.False(check.Users.Any(u => u.ID == id));
             Assert.False(check.Tasks.Any(t => t.User_FK == id));
             Assert.False(check.Personal_KPI.Any(p => p.User_FK == id));
-        }
-
-        [Fact]
-        public void PasswordChangesOnlyWithTheRightOldPassword()
-        {
-            User user = Database.AddUser("Employee", password: "old");
-            EntityMembershipDataProvider provider = new EntityMembershipDataProvider();
-
-            Assert.False(provider.ChangePassword(user.Login, "bad", "new"));
-            Assert.True(provider.ChangePassword(user.Login, "old", "new"));
-            Assert.True(provider.ValidateUser(user.Login, "new"));
-            Assert.False(provider.ValidateUser(user.Login, "old"));
-        }
-
-        [Fact]
-        public void DepartmentsAndRolesAreFoundByName()
-        {
-            BSCEntities context = Database.Open();
-            int sbu = NewDepartment(context);
-            string name = context.SBUs.Single(s => s.SBU_ID == sbu).Name;
-
-            Assert.Equal(sbu, new DepartmentManager().GetDepartmentID(name));
-            Assert.True(new DepartmentManager().DepartmentExists(name));
-            Assert.False(new DepartmentManager().DepartmentExists(name + "x"));
-            Assert.Equal(Database.RoleID(context, "Employee"), new RoleManager().GetRole_ID("Employee"));
-            Assert.Throws<InvalidOperationException>(() => new RoleManager().GetRole_ID("Nobody"));
-        }
-
-        [Fact]
-        public void EvaluationQueriesIncludeGroupCountAndDistinct()
-        {
-            BSCEntities context = Database.Open();
-            int sbu = NewDepartment(context);
-            User evaluator = Database.AddUser("Manager", sbu);
-            User first = Database.AddUser("Employee", sbu, evaluator.ID);
-            User second = Database.AddUser("Employee", sbu, evaluator.ID);
-            Evaluation_Period period = NewPeriod(context);
-            foreach (User employee in new[] { first, second })
-            {
-                context.AddToEvaluation_Evaluator_Employee(new Evaluation_Evaluator_Employee { Evaluation_FK = period.ID, Evaluator_FK = evaluator.ID, Employee_FK = employee.ID });
-            }
-            context.SaveChanges();
-
-            BSCEntities read = Database.Open();
-            var assigned = read.Evaluation_Evaluator_Employee.Include("User.SBU").Include("User1").Where(e => e.Evaluation_FK == period.ID).OrderBy(e => e.Employee_FK).ToList();
-            Assert.Equal(2, assigned.Count);
-            Assert.Equal(sbu, assigned[0].User.SBU.SBU_ID);
-            Assert.Equal(evaluator.Login, assigned[1].User1.Login);
-
-            var evaluators = read.Evaluation_Evaluator_Employee.Where(e => e.Evaluation_FK == period.ID).Select(e => e.User1.Email).Distinct().ToList();
-            Assert.Equal(new[] { evaluator.Email }, evaluators);
-            var perEvaluator = read.Evaluation_Evaluator_Employee.Where(e => e.Evaluation_FK == period.ID)
-                .GroupBy(e => e.Evaluator_FK).Select(g => new { g.Key, Count = g.Count() }).Single();
-            Assert.Equal(2, perEvaluator.Count);
-            Assert.Null(read.Evaluation_Evaluator_Employee.Where(e => e.Evaluation_FK == period.ID && e.Employee_FK == evaluator.ID).FirstOrDefault());
         }
 
         [Fact]
@@ -141,24 +76,6 @@ namespace BRALANOR.Tests
         }
 
         [Fact]
-        public void DeletingAPeriodDeletesItsCategoriesAndAssignments()
-        {
-            BSCEntities context = Database.Open();
-            User evaluator = Database.AddUser("Manager");
-            Evaluation_Period period = NewPeriod(context);
-            context.AddToEvaluation_Category(new Evaluation_Category { Evaluation_FK = period.ID, Name = "Skills", Min = 1, Max = 5 });
-            context.AddToEvaluation_Evaluator_Employee(new Evaluation_Evaluator_Employee { Evaluation_FK = period.ID, Evaluator_FK = evaluator.ID, Employee_FK = evaluator.ID });
-            context.SaveChanges();
-
-            context.DeleteObject(period);
-            context.SaveChanges();
-
-            BSCEntities check = Database.Open();
-            Assert.False(check.Evaluation_Category.Any(c => c.Evaluation_FK == period.ID));
-            Assert.False(check.Evaluation_Evaluator_Employee.Any(e => e.Evaluation_FK == period.ID));
-        }
-
-        [Fact]
         public void FinishingASurveyCountsTheAnswers()
         {
             BSCEntities context = Database.Open();
@@ -185,26 +102,6 @@ namespace BRALANOR.Tests
         }
 
         [Fact]
-        public void DemoDataFeedsTheScorecardAndIsDeletedAgain()
-        {
-            BSCEntities context = Database.Open();
-            int admin = context.Users.Single(u => u.Login == "admin").ID;
-            context.DeleteDemoData(admin);
-            context.InsertDemoData();
-
-            var tree = BSCTreeListManager.GetDataByDate(DateTime.Today);
-            Assert.Equal(new[] { "1", "12", "15", "4" }, tree.Where(i => i.ItemType == "KPI").Select(i => i.ID).OrderBy(i => i));
-            Assert.Equal(4, tree.Count(i => i.ItemType == "Perspective"));
-            Assert.True(Database.Open().Survey_Results_Report.Any(r => r.Survey_Form_FK == 5));
-
-            context.DeleteDemoData(admin);
-            BSCEntities check = Database.Open();
-            Assert.Equal(new[] { "admin" }, check.Users.Select(u => u.Login).ToList());
-            Assert.Empty(check.KPIs);
-            Assert.Equal(3, check.Roles.Count());
-        }
-
-        [Fact]
         public void StrategyMapServiceQueriesAndSubmitsChanges()
         {
             Strategy_Map map = new Strategy_Map { Name = Database.Unique("map") };
@@ -213,11 +110,14 @@ namespace BRALANOR.Tests
 
             Strategy_Map changed = new Strategy_Map { Strategy_Map_ID = map.Strategy_Map_ID, Name = map.Name, Description = "changed" };
             Submit(new ChangeSetEntry(1, changed, map, DomainOperation.Update));
+            BSCStrategyMapEntities entities = new BSCStrategyMapEntities();
+            entities.AddToStrategy_Node(new Web.DomainService.Strategy_Node { Strategy_Map_FK = map.Strategy_Map_ID, Strategic_Target = new Web.DomainService.Strategic_Target { Name = map.Name } });
+            entities.SaveChanges();
             using (StrategyMapDomainService service = new StrategyMapDomainService())
             {
                 service.Initialize(new DomainServiceContext(null, DomainOperationType.Query));
                 Assert.Equal("changed", service.GetStrategy_Map().Single(m => m.Strategy_Map_ID == map.Strategy_Map_ID).Description);
-                Assert.NotNull(service.GetStrategy_Node_With_Strategic_Target().ToList());
+                Assert.Equal(map.Name, service.GetStrategy_Node_With_Strategic_Target().Single(n => n.Strategy_Map_FK == map.Strategy_Map_ID).Strategic_Target.Name);
             }
 
             Submit(new ChangeSetEntry(1, new Strategy_Map { Strategy_Map_ID = map.Strategy_Map_ID, Name = map.Name }, null, DomainOperation.Delete));

@@ -22,8 +22,7 @@ namespace BRALANOR.Tests
             // reads machine.config only; keep the test's own.
             FieldInfo field = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic);
             object configSystem = field.GetValue(null);
-            bool hosted = System.Web.Hosting.HostingEnvironment.IsHosted;
-            field.SetValue(null, configSystem);
+            if (!System.Web.Hosting.HostingEnvironment.IsHosted) field.SetValue(null, configSystem);
         }
 
         public static BSCEntities Open()

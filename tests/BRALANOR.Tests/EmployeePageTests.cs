@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Net;
 using System.Text.RegularExpressions;
 using BRALANOR.Core.DataAccessLayer;
 using Xunit;
+using static BRALANOR.Tests.Browser;
 
 namespace BRALANOR.Tests
 {
@@ -12,21 +12,6 @@ namespace BRALANOR.Tests
     public class EmployeePageTests
     {
         private const string Profile = "/Pages/UserPages/EmployeeInfo.aspx";
-
-        private static Dictionary<string, string> Values(params string[] pairs)
-        {
-            var values = new Dictionary<string, string>();
-            for (int i = 0; i < pairs.Length; i += 2) values[pairs[i]] = pairs[i + 1];
-            return values;
-        }
-
-        /// <summary>The postback target of a button in the row of the grid that shows the text, "" if the row has none.</summary>
-        private static string RowButton(Page page, string grid, string text, string button)
-        {
-            Match row = Regex.Matches(WebUtility.HtmlDecode(page.Html), "<tr id=\"[^\"]*" + grid + "_mv_r\\d+\">.*?</tr>", RegexOptions.Singleline)
-                .Cast<Match>().Single(r => r.Value.Contains(">" + text + "<"));
-            return Regex.Match(row.Value, "__doPostBack\\('([^']*" + button + ")'").Groups[1].Value;
-        }
 
         /// <summary>Posts the open edit form of the grid with the given values and its first button (Save).</summary>
         private static Page Save(Browser browser, Page page, Dictionary<string, string> values)
@@ -91,16 +76,16 @@ namespace BRALANOR.Tests
 
             // Someone who is not the employee's manager sees the KPIs without edit or delete buttons.
             Page page = new Browser().SignIn(Database.AddUser("Manager").Login, "secret", Profile + "?EmployeeID=" + employee.ID);
-            Assert.Equal("", RowButton(page, "RadGridPersonalKPIs", kept.Name, "EditButton"));
-            Assert.Equal("", RowButton(page, "RadGridPersonalKPIs", kept.Name, "BT_Delete"));
+            Assert.Equal("", RowButton(page, kept.Name, "EditButton", "RadGridPersonalKPIs"));
+            Assert.Equal("", RowButton(page, kept.Name, "BT_Delete", "RadGridPersonalKPIs"));
 
             Browser browser = new Browser();
             page = browser.SignIn(manager.Login, "secret", Profile + "?EmployeeID=" + employee.ID);
-            page = browser.Post(page, eventTarget: RowButton(page, "RadGridPersonalKPIs", kept.Name, "EditButton"));
+            page = browser.Post(page, eventTarget: RowButton(page, kept.Name, "EditButton", "RadGridPersonalKPIs"));
             string renamed = Database.Unique("Renamed");
             page = Save(browser, page, Values("RadTextBoxName", renamed, "RadNumericTextBoxCurrentValue", "15"));
             Assert.Contains(renamed + " calls 60 0 20 15", page.Text);
-            page = browser.Post(page, eventTarget: RowButton(page, "RadGridPersonalKPIs", dropped.Name, "BT_Delete"));
+            page = browser.Post(page, eventTarget: RowButton(page, dropped.Name, "BT_Delete", "RadGridPersonalKPIs"));
 
             var left = Database.Open().Personal_KPI.Where(p => p.User_FK == employee.ID).ToList();
             Assert.Equal(kept.Personal_KPI_ID, left.Single().Personal_KPI_ID);
@@ -122,15 +107,15 @@ namespace BRALANOR.Tests
             Assert.Equal(new object[] { employee.ID, "Quarterly report", 30, 2, new DateTime(2024, 1, 2), new DateTime(2024, 2, 3), null },
                 new object[] { task.User_FK, task.Description, task.Weight, task.Priority, task.Date_Assigned, task.Date_EndExpected, task.Date_Completed });
 
-            page = browser.Post(page, eventTarget: RowButton(page, "TT_RadGrid1", name, "EditButton"));
+            page = browser.Post(page, eventTarget: RowButton(page, name, "EditButton", "TT_RadGrid1"));
             string renamed = Database.Unique("Done");
             page = Save(browser, page, Values("TextBoxName", renamed, "RadDatePickerCompleted", "2024-02-01"));
             task = Database.Open().Tasks.Single(t => t.Task_ID == task.Task_ID);
             Assert.Equal(new object[] { renamed, 30, new DateTime(2024, 2, 1) }, new object[] { task.Name, task.Weight, task.Date_Completed });
             // The evaluation tab lists the employee's tasks too.
-            Assert.Equal("", RowButton(page, "et_RadGrid1", renamed, "EditButton"));
+            Assert.Equal("", RowButton(page, renamed, "EditButton", "et_RadGrid1"));
 
-            page = browser.Post(page, eventTarget: RowButton(page, "TT_RadGrid1", renamed, "BT_Delete"));
+            page = browser.Post(page, eventTarget: RowButton(page, renamed, "BT_Delete", "TT_RadGrid1"));
             Assert.False(Database.Open().Tasks.Any(t => t.Task_ID == task.Task_ID));
             Assert.DoesNotContain(renamed, page.Text);
         }
@@ -157,7 +142,7 @@ namespace BRALANOR.Tests
             Browser browser = new Browser();
             Page page = browser.SignIn(employee.Login, "secret", Profile);
             Assert.Contains(pkpi.Name + " 100 80 Very good", page.Text);
-            Assert.NotEqual("", RowButton(page, "RadGridSurveys", survey.Name, "BT_Fill"));
+            Assert.NotEqual("", RowButton(page, survey.Name, "BT_Fill", "RadGridSurveys"));
 
             page = browser.Post(page, eventTarget: "RadTabStrip1", eventArgument: "4");
             Assert.Matches("id=\"[^\"]*RadPageView8\">", page.Html);
@@ -220,7 +205,7 @@ namespace BRALANOR.Tests
 
             Browser browser = new Browser();
             Page page = browser.SignIn("admin", "admin", "/Pages/EmployeeInfoOld.aspx?EmployeeID=" + employee.ID);
-            page = browser.Post(page, eventTarget: RowButton(page, "tt_RadGrid1", training.Name, "BT_Select"));
+            page = browser.Post(page, eventTarget: RowButton(page, training.Name, "BT_Select", "tt_RadGrid1"));
             Assert.Matches("LabelEval\">" + training.Name + "<", page.Html);
 
             page = browser.Post(page, Values("lb_training_tabs", type.ID.ToString()), "lb_training_tabs");

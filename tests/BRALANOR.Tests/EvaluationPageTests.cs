@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Text.RegularExpressions;
 using BRALANOR.Core.DataAccessLayer;
 using Xunit;
+using static BRALANOR.Tests.Browser;
 
 namespace BRALANOR.Tests
 {
@@ -24,10 +24,10 @@ namespace BRALANOR.Tests
             Assert.Contains(period.Name, list.Text);
 
             Assert.Contains("EvaluationEditMode.aspx?Command=InitInsert", browser.Post(list, eventTarget: "InitInsertButton").Url);
-            Page edit = browser.Post(list, eventTarget: Row(list, period.Name, "EditButton"));
+            Page edit = browser.Post(list, eventTarget: RowButton(list, period.Name, "EditButton"));
             Assert.Contains("EvaluationEditMode.aspx?EvaluationID=" + period.ID, edit.Url);
             Assert.Equal(period.Name, edit.Fields[edit.Name("RadTextBoxName")]);
-            Page open = browser.Post(list, eventTarget: Row(list, period.Name, "BT_Select"));
+            Page open = browser.Post(list, eventTarget: RowButton(list, period.Name, "BT_Select"));
             Assert.Contains("EvaluationFillingMode.aspx?EvaluationID=" + period.ID, open.Url);
             Assert.Contains("Name: " + period.Name, open.Text);
         }
@@ -72,6 +72,7 @@ namespace BRALANOR.Tests
             page = browser.Get(Personalist + "EvaluationEditMode.aspx?EvaluationID=" + saved.ID + "&Command=Edit");
             Assert.Contains("/ManageEvaluations.aspx", browser.Post(page, new Dictionary<string, string> { { "RadButtonDelete", "Delete" } }).Url);
             Assert.False(Database.Open().Evaluation_Period.Any(p => p.ID == saved.ID));
+            Assert.Empty(Categories(saved.ID));
         }
 
         [Fact]
@@ -108,8 +109,8 @@ namespace BRALANOR.Tests
             int eee = Assign(period.ID, employee.ID, manager.ID);
             Browser browser = new Browser();
             Page page = SelectPeriod(browser, Personalist + "AssignEmployeeEvaluation_new.aspx", period.ID);
-            page = browser.Post(page, eventTarget: Row(page, employee.Fullname, "EditButton"));
-            page = browser.Post(page, new Dictionary<string, string> { { "RadComboBoxEvaluator", other.ID.ToString() } }, Row(page, "RadComboBoxEvaluator", "UpdateButton"));
+            page = browser.Post(page, eventTarget: RowButton(page, employee.Fullname, "EditButton"));
+            page = browser.Post(page, new Dictionary<string, string> { { "RadComboBoxEvaluator", other.ID.ToString() } }, RowButton(page, employee.Fullname, "UpdateButton"));
 
             Assert.Equal(other.ID, Database.Open().Evaluation_Evaluator_Employee.Single(e => e.ID == eee).Evaluator_FK);
             Assert.Contains("<td>" + other.Fullname + "</td>", page.Html);
@@ -168,13 +169,13 @@ namespace BRALANOR.Tests
             Assert.Equal(period.EndDate.AddDays(-5), added.DateToSend);
             Assert.False(added.Sent);
 
-            page = browser.Post(page, eventTarget: Row(page, "End", "EditButton"));
+            page = browser.Post(page, eventTarget: RowButton(page, "End", "EditButton"));
             page = browser.Post(page, new Dictionary<string, string> { { "RadNumericTextBoxDays", "2" }, { "RadComboBoxStartOrEnd", "Start" }, { "RadButtonUpdate", "Save" } });
             Evaluation_Notifications changed = Database.Open().Evaluation_Notifications.Single(n => n.ID == added.ID);
             Assert.Equal(2, changed.DaysBefore);
             Assert.Equal(period.StartDate.AddDays(-2), changed.DateToSend);
 
-            browser.Post(page, eventTarget: Row(page, "Start", "BT_Delete"));
+            browser.Post(page, eventTarget: RowButton(page, "Start", "BT_Delete"));
             Assert.False(Database.Open().Evaluation_Notifications.Any(n => n.Evaluation_Period_FK == period.ID));
         }
 
@@ -213,11 +214,11 @@ namespace BRALANOR.Tests
             Page page = SelectPeriod(browser, Setup + "EvaluateEmployees.aspx", period.ID);
             Assert.Matches("Interview needed .*" + waiting.Fullname + ".* To evaluate .*" + filled.Fullname + ".* Evaluated .*" + done.Fullname, page.Text);
 
-            Assert.Contains("EvaluationFillingMode.aspx?Step=Interview&Mode=Interview&EvaluationEvaluatorEmployee=" + first, browser.Post(page, eventTarget: Row(page, waiting.Fullname, "BT_Interview")).Url);
-            Assert.Contains("EvaluationFillingMode.aspx?EvaluationEvaluatorEmployee=" + second, browser.Post(page, eventTarget: Row(page, filled.Fullname, "BT_Select")).Url);
-            Assert.Contains("EvaluationFillingMode.aspx?Mode=View&EvaluationEvaluatorEmployee=" + third, browser.Post(page, eventTarget: Row(page, done.Fullname, "BT_View")).Url);
+            Assert.Contains("EvaluationFillingMode.aspx?Step=Interview&Mode=Interview&EvaluationEvaluatorEmployee=" + first, browser.Post(page, eventTarget: RowButton(page, waiting.Fullname, "BT_Interview")).Url);
+            Assert.Contains("EvaluationFillingMode.aspx?EvaluationEvaluatorEmployee=" + second, browser.Post(page, eventTarget: RowButton(page, filled.Fullname, "BT_Select")).Url);
+            Assert.Contains("EvaluationFillingMode.aspx?Mode=View&EvaluationEvaluatorEmployee=" + third, browser.Post(page, eventTarget: RowButton(page, done.Fullname, "BT_View")).Url);
 
-            browser.Post(page, eventTarget: Row(page, done.Fullname, "BT_Delete"));
+            browser.Post(page, eventTarget: RowButton(page, done.Fullname, "BT_Delete"));
             context = Database.Open();
             Assert.False(context.Evaluation_Evaluator_Employee.Single(e => e.ID == third).Evaluated);
             Assert.False(context.Evaluation_User_Question_Value.Any(v => v.EEE_FK == third));
@@ -316,7 +317,7 @@ namespace BRALANOR.Tests
             string name = Database.Unique("Old");
             Browser browser = new Browser();
             Page list = browser.SignIn("admin", "admin", Setup + "EvaluationList.aspx");
-            Assert.Contains("CreateEvaluation_I.aspx?EvaluationID=" + period.ID, browser.Post(list, eventTarget: Row(list, period.Name, "EditButton")).Url);
+            Assert.Contains("CreateEvaluation_I.aspx?EvaluationID=" + period.ID, browser.Post(list, eventTarget: RowButton(list, period.Name, "EditButton")).Url);
             Assert.Contains("/Evaluation.aspx", browser.Post(list, new Dictionary<string, string> { { "btnNewEntry", "New entry" } }).Url);
 
             Page page = browser.Post(list, eventTarget: "InitInsertButton");
@@ -384,28 +385,10 @@ namespace BRALANOR.Tests
                 .Select(c => c.Name + ": " + string.Join(", ", Database.Open().Evaluation_Question.Where(q => q.Evaluation_Category_FK == c.ID).OrderBy(q => q.ID).Select(q => q.Question).ToList())).ToArray();
         }
 
-        private static Page SelectPeriod(Browser browser, string path, int period)
-        {
-            Page page = browser.Get(path);
-            if (page.Url.Contains("/Login.aspx")) page = browser.SignIn("admin", "admin", path);
-            return browser.Post(page, new Dictionary<string, string> { { "RadComboBoxEvaluations", period.ToString() } }, "RadComboBoxEvaluations");
-        }
-
         /// <summary>Moves one employee into the selected list of the employee group selection.</summary>
         private static Page Transfer(Browser browser, Page page, int user)
         {
             return browser.Post(page, new Dictionary<string, string> { { "RadListBoxFiltered", user.ToString() } }, "RadListBoxFiltered", "ToRight");
-        }
-
-        /// <summary>The postback target ending with control in the grid row that shows text.</summary>
-        private static string Row(Page page, string text, string control)
-        {
-            foreach (Match row in Regex.Matches(WebUtility.HtmlDecode(page.Html), "<tr id=\"[^\"]*_(r|e)\\d+\">.*?</tr>", RegexOptions.Singleline))
-            {
-                Match target = Regex.Match(row.Value, "__doPostBack\\('([^']*" + Regex.Escape(control) + ")'");
-                if (row.Value.Contains(text) && target.Success) return target.Groups[1].Value;
-            }
-            throw new Exception("no " + control + " in a row with " + text + " on " + page.Url);
         }
 
         /// <summary>The mail the program wrote (as a file) to the address.</summary>

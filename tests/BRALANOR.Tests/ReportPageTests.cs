@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using BRALANOR.Core.DataAccessLayer;
 using Xunit;
+using static BRALANOR.Tests.Browser;
 
 namespace BRALANOR.Tests
 {
@@ -23,7 +24,7 @@ namespace BRALANOR.Tests
         public void AverageCompetenciesAreChartedForTheChosenEvaluation()
         {
             Evaluation ev = AddEvaluation();
-            Page page = Choose("AverageCompetencies.aspx", ev.ID);
+            Page page = SelectPeriod(new Browser(), Reporting + "AverageCompetencies.aspx", ev.ID);
             Assert.Contains(ev.Category + " 70 Marked zones: 0 – 40, 40 – 90", page.Text);
             Assert.Contains(ev.Category + " 3.5 70", page.Text);
             Assert.Contains(ev.Q1 + " 60", page.Text);
@@ -35,7 +36,7 @@ namespace BRALANOR.Tests
         public void EvaluationStatisticsCountAndRangeTheAnswers()
         {
             Evaluation ev = AddEvaluation();
-            Page page = Choose("EvaluationStatics.aspx", ev.ID);
+            Page page = SelectPeriod(new Browser(), Reporting + "EvaluationStatics.aspx", ev.ID);
             Assert.Contains(ev.Category + " 4 3.5 2 5", page.Text);
             Assert.Contains(ev.Q1 + " " + ev.Category + " 2 3 2 4", page.Text);
             Assert.Contains(ev.Q2 + " " + ev.Category + " 2 4 3 5", page.Text);
@@ -71,7 +72,7 @@ namespace BRALANOR.Tests
         public void TopPKPIsEmployeesSharesThePersonalKPIBonus()
         {
             Evaluation ev = AddEvaluation();
-            Page page = Choose("TopPKPIsEmployees.aspx", ev.ID);
+            Page page = SelectPeriod(new Browser(), Reporting + "TopPKPIsEmployees.aspx", ev.ID);
             Assert.Equal("8000.00", Field(page, "RadNumericTextBoxCurrentBonusForPKPIs"));
             Assert.Equal("2", Field(page, "RadNumericTextBoxNumberOfEvaluatedEmployees"));
             Assert.Equal("4000.00", Field(page, "RadNumericTextBoxBonusPerEmployee"));
@@ -81,13 +82,13 @@ namespace BRALANOR.Tests
             Assert.Equal("6320.00", Field(page, "RadNumericTextBoxTotalBonus"));
             Assert.DoesNotContain("rewards no personal KPIs", page.Text);
 
-            Assert.Contains("This evaluation rewards no personal KPIs.", Choose("TopPKPIsEmployees.aspx", ev.NoReward).Text);
+            Assert.Contains("This evaluation rewards no personal KPIs.", SelectPeriod(new Browser(), Reporting + "TopPKPIsEmployees.aspx", ev.NoReward).Text);
         }
 
         [Fact]
         public void EvaluationChartsCountTheAnswersOfSurveyFive()
         {
-            Ensure("Survey_Form", "ID", 5, "\"Name\", \"Started\", \"Finished\"", "'Employee satisfaction', true, true");
+            Ensure("Survey_Form", "ID", 5, "\"Name\", \"Started\", \"Finished\"", "Employee satisfaction", true, true);
             BSCEntities db = Database.Open();
             Survey_Question question = new Survey_Question { Form_FK = 5, Question = Database.Unique("Q"), Order = 99 };
             db.Survey_Question.AddObject(question);
@@ -103,8 +104,8 @@ namespace BRALANOR.Tests
         [Fact]
         public void NakupChartsEachAnswerOfQuestionTwentyOne()
         {
-            Ensure("Survey_Form", "ID", 5, "\"Name\", \"Started\", \"Finished\"", "'Employee satisfaction', true, true");
-            Ensure("Survey_Question", "ID", 21, "\"Form_FK\", \"Question\", \"Order\"", "5, 'Would you recommend us as an employer?', 1");
+            Ensure("Survey_Form", "ID", 5, "\"Name\", \"Started\", \"Finished\"", "Employee satisfaction", true, true);
+            Ensure("Survey_Question", "ID", 21, "\"Form_FK\", \"Question\", \"Order\"", 5, "Would you recommend us as an employer?", 1);
             int answer = AddAnswers(21, 3)[0];
             Page page = new Browser().SignIn("admin", "admin", Reporting + "nakup.aspx");
             Assert.Equal(new[] { "1", "3" }, Table(page.Html, "RadChart" + answer)[1]);
@@ -122,14 +123,6 @@ namespace BRALANOR.Tests
             Assert.Contains("Report /BRALANOR/Hovory_Kontakty from http://localhost/ReportServer", page.Text);
             Exception refused = Record.Exception(() => browser.Get(Reporting + "Report.aspx?ReportName=../Secret"));
             Assert.Contains("Invalid report name.", refused?.Message);
-        }
-
-        /// <summary>Signs in, chooses the evaluation and returns the page shown for it.</summary>
-        private static Page Choose(string page, int evaluation)
-        {
-            Browser browser = new Browser();
-            Page start = browser.SignIn("admin", "admin", Reporting + page);
-            return browser.Post(start, new Dictionary<string, string> { { "RadComboBoxEvaluations", evaluation.ToString() } }, "RadComboBoxEvaluations");
         }
 
         private static string Field(Page page, string key)
@@ -194,7 +187,7 @@ namespace BRALANOR.Tests
 
         private static int Evaluation28()
         {
-            Ensure("Evaluation_Period", "ID", 28, "\"Name\", \"StartDate\", \"EndDate\", \"Repetition\"", "'Annual evaluation', now(), now(), false");
+            Ensure("Evaluation_Period", "ID", 28, "\"Name\", \"StartDate\", \"EndDate\", \"Repetition\"", "Annual evaluation", DateTime.Now, DateTime.Now, false);
             return 28;
         }
 
@@ -202,10 +195,12 @@ namespace BRALANOR.Tests
         /// A row with the fixed key a page reads, made unless it is there; the identity is kept
         /// ahead of it as the demo data does.
         /// </summary>
-        private static void Ensure(string table, string key, int id, string columns, string values)
+        private static void Ensure(string table, string key, int id, string columns, params object[] values)
         {
-            Database.Open().ExecuteStoreCommand(string.Format("INSERT INTO \"{0}\" (\"{1}\", {2}) VALUES ({3}, {4}) ON CONFLICT DO NOTHING; SELECT \"SyncIdentity\"('{0}', '{1}')",
-                table, key, columns, id, values));
+            object[] parameters = new object[] { table, key, id }.Concat(values).ToArray();
+            string placeholders = string.Join(", ", Enumerable.Range(2, parameters.Length - 2).Select(i => "{" + i + "}"));
+            Database.Open().ExecuteStoreCommand("INSERT INTO \"" + table + "\" (\"" + key + "\", " + columns + ") VALUES (" + placeholders
+                + ") ON CONFLICT DO NOTHING; SELECT \"SyncIdentity\"({0}, {1})", parameters);
         }
 
         /// <summary>New answers to the question, each chosen by as many new users as given; returns their keys.</summary>

@@ -1,10 +1,10 @@
 using System;
-using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 using BRALANOR.Core.DataAccessLayer;
 using Xunit;
+using static BRALANOR.Tests.Browser;
 
 namespace BRALANOR.Tests
 {
@@ -25,13 +25,13 @@ namespace BRALANOR.Tests
             Assert.Equal(20, goal.Target_Value);
             Assert.Equal("Doubled", goal.Target_Description);
 
-            page = browser.Post(page, eventTarget: Row(page, name) + "$EditButton");
+            page = browser.Post(page, eventTarget: RowButton(page, name, "EditButton"));
             Assert.Equal("10", page.Fields[page.Name("NumericTextBoxStartValue")]);
             page = browser.Post(page, Values("TextBoxName", name + "b", "NumericTextBoxStartValue", "15", "Button1", "Save"));
             Assert.Contains(name + "b", page.Text);
             Assert.Equal(15, Database.Open().Strategic_Target.Single(t => t.Strategic_Target_ID == goal.Strategic_Target_ID).Start_Value);
 
-            page = browser.Post(page, eventTarget: Row(page, name) + "$BT_Delete");
+            page = browser.Post(page, eventTarget: RowButton(page, name + "b", "BT_Delete"));
             Assert.DoesNotContain(name, page.Text);
             Assert.False(Database.Open().Strategic_Target.Any(t => t.Strategic_Target_ID == goal.Strategic_Target_ID));
         }
@@ -56,11 +56,11 @@ namespace BRALANOR.Tests
             page = browser.Post(page, eventTarget: Detail(row) + "$ct$InitInsertButton");
             page = browser.Post(page, Values("RadTextBoxSolution", solution, "Button1", "Save"));
             Assert.Equal(added.Strategic_Target_ID, Database.Open().Business_Solution.Single(s => s.Solution == solution).Strategic_Target_FK);
-            page = browser.Post(page, eventTarget: Row(page, solution) + "$EditButton");
+            page = browser.Post(page, eventTarget: RowButton(page, solution, "EditButton"));
             page = browser.Post(page, Values("RadTextBoxSolution", solution + "b", "Button1", "Save"));
             Business_Solution saved = Database.Open().Business_Solution.Single(s => s.Solution == solution + "b");
 
-            row = Row(page, solution);
+            row = Row(page, solution + "b");
             page = browser.Post(page, eventTarget: row + "$ExpandButton");
             page = browser.Post(page, eventTarget: Detail(row) + "$ct$InitInsertButton");
             page = browser.Post(page, Values("RadTextBoxName", kpi, "RadComboBox1", perspective, "RadNumericTextBoxWeight", "20",
@@ -70,16 +70,16 @@ namespace BRALANOR.Tests
             Assert.Equal(perspective, created.Perspective_FK.ToString());
             Assert.Equal(new[] { 20.0, 10, 50, 10 }, new[] { created.Weight, created.Min, created.Max, created.Current_Value });
 
-            page = browser.Post(page, eventTarget: Row(page, kpi) + "$EditButton");
+            page = browser.Post(page, eventTarget: RowButton(page, kpi, "EditButton"));
             Assert.Equal(perspective, page.Fields[page.Name("RadComboBox1")]);
             page = browser.Post(page, Values("RadNumericTextBoxCurrentValue", "30", "Button1", "Save"));
             Assert.Equal(30, Database.Open().KPIs.Single(k => k.KPI_ID == created.KPI_ID).Current_Value);
 
-            page = browser.Post(page, eventTarget: Row(page, target) + "$EditButton");
+            page = browser.Post(page, eventTarget: RowButton(page, target, "EditButton"));
             page = browser.Post(page, Values("TextBoxName", target + "b", "Button1", "Save"));
             Assert.Contains(target + "b", page.Text);
 
-            page = browser.Post(page, eventTarget: Row(page, target) + "$BT_Delete");
+            page = browser.Post(page, eventTarget: RowButton(page, target + "b", "BT_Delete"));
             Assert.DoesNotContain(target, page.Text);
             Assert.False(Database.Open().Business_Solution.Any(s => s.ID == saved.ID));
         }
@@ -95,7 +95,7 @@ namespace BRALANOR.Tests
                 User one = Database.AddUser("Employee"), two = Database.AddUser("Employee");
                 Page page = browser.Get(path);
 
-                page = browser.Post(page, eventTarget: Row(page, kpi.Name) + "$BT_Select");
+                page = browser.Post(page, eventTarget: RowButton(page, kpi.Name, "BT_Select"));
                 Assert.Equal(kpi.Name, page.Fields[page.Name("dkpi$TextBoxName")]);
                 page = browser.Post(page, Values("RadListBoxFiltered", one.ID.ToString(), "RadButton1", "Add checked"));
                 page = browser.Post(page, Values("RadListBoxFiltered", two.ID.ToString(), "RadButton1", "Add checked"));
@@ -150,7 +150,7 @@ namespace BRALANOR.Tests
             Assert.Contains(kpi.Name + " KPI 10 30.00 30.00 0 30 100", page.Text);
             Assert.DoesNotContain(unfinished.Name, page.Text);
 
-            page = browser.Post(page, eventTarget: Row(page, kpi.Name) + "$BT_Select");
+            page = browser.Post(page, eventTarget: RowButton(page, kpi.Name, "BT_Select"));
             string day3 = DateTime.Today.AddDays(-3).ToString("d", new CultureInfo("en-US"));
             Assert.Contains("KPI: " + kpi.Name + " Current_Value Start_Value Target_Value " + day3 + " 20 0 100 Marked zones", page.Text);
         }
@@ -168,10 +168,10 @@ namespace BRALANOR.Tests
             Browser browser = new Browser();
             Page page = browser.SignIn("admin", "admin", "/Pages/BSC_Setup/Manager/BSCProgress.aspx");
 
-            page = browser.Post(page, eventTarget: Row(page, fresh.Name) + "$BT_Select");
+            page = browser.Post(page, eventTarget: RowButton(page, fresh.Name, "BT_Select"));
             Assert.Contains("KPI: " + fresh.Name + ": There is no or empty series", page.Text);
 
-            page = browser.Post(page, eventTarget: Row(page, "Balance Scorecard") + "$BT_Select");
+            page = browser.Post(page, eventTarget: RowButton(page, "Balance Scorecard", "BT_Select"));
             var days = Regex.Matches(page.Text.Substring(page.Text.IndexOf("BSC Progress")), "\\d+/\\d+/\\d{4}").Cast<Match>()
                 .Select(m => DateTime.Parse(m.Value, new CultureInfo("en-US"))).ToList();
             Assert.Contains(DateTime.Today.AddDays(-12), days);
@@ -204,12 +204,12 @@ namespace BRALANOR.Tests
             Browser browser = new Browser();
             Page page = browser.SignIn("admin", "admin", "/Pages/BSC_Setup/Manager/BSCProgress.aspx");
 
-            page = browser.Post(page, eventTarget: Row(page, kpi.Name) + "$EditButton");
+            page = browser.Post(page, eventTarget: RowButton(page, kpi.Name, "EditButton"));
             page = browser.Post(page, Values("RadNumericTextBoxCurrentValue", "70", "RadButtonUpdate", "Save"));
             Assert.Contains(kpi.Name + " KPI 10 70.00 70.00 0 70 100", page.Text);
 
             page = browser.Post(page, eventTarget: "RadCalendar1", eventArgument: "d:" + DateTime.Today.AddDays(-1).ToString("yyyyMMdd"));
-            page = browser.Post(page, eventTarget: Row(page, kpi.Name) + "$EditButton");
+            page = browser.Post(page, eventTarget: RowButton(page, kpi.Name, "EditButton"));
             page = browser.Post(page, Values("RadNumericTextBoxCurrentValue", "45", "RadButtonUpdate", "Save"));
             Assert.Contains(kpi.Name + " KPI 10 45.00 45.00 0 45 100", page.Text);
 
@@ -236,11 +236,11 @@ namespace BRALANOR.Tests
             Assert.Equal(new double?[] { 2, 10, 2 }, new[] { added.StartValue, added.TargetValue, added.CurrentValue });
             Assert.Equal(employee.ID, added.User_FK);
 
-            page = browser.Post(page, eventTarget: Row(page, name) + "$EditButton");
+            page = browser.Post(page, eventTarget: RowButton(page, name, "EditButton"));
             page = browser.Post(page, Values("RadNumericTextBoxCurrentValue", "5", "ButtonUpdate", "Save"));
             Assert.Equal(5, Database.Open().Personal_KPI.Single(p => p.Personal_KPI_ID == added.Personal_KPI_ID).CurrentValue);
 
-            page = browser.Post(page, eventTarget: Row(page, name) + "$BT_Delete");
+            page = browser.Post(page, eventTarget: RowButton(page, name, "BT_Delete"));
             Assert.False(Database.Open().Personal_KPI.Any(p => p.Personal_KPI_ID == added.Personal_KPI_ID));
         }
 
@@ -272,7 +272,7 @@ namespace BRALANOR.Tests
             Page page = browser.SignIn("admin", "admin", "/Pages/BSCTreeView.aspx");
             Assert.DoesNotContain(kpi.Name, page.Text);
 
-            page = browser.Post(page, eventTarget: Row(page, perspective) + "$ExpandCollapseButton");
+            page = browser.Post(page, eventTarget: RowButton(page, perspective, "ExpandCollapseButton"));
             Assert.Contains(kpi.Name + " " + perspective, page.Text);
         }
 
@@ -334,12 +334,12 @@ namespace BRALANOR.Tests
             Assert.Equal(employee.ID, task.User_FK);
             Assert.Equal(new DateTime(2030, 1, 15), task.Date_Assigned);
 
-            page = browser.Post(page, eventTarget: Row(page, name) + "$EditButton");
+            page = browser.Post(page, eventTarget: RowButton(page, name, "EditButton"));
             Assert.Equal(employee.ID.ToString(), page.Fields[page.Name("ComboBoxUsers")]);
             page = browser.Post(page, Values("NumericTextBoxPriority", "2", "Button1", "Save"));
             Assert.Equal(2, Database.Open().Tasks.Single(t => t.Task_ID == task.Task_ID).Priority);
 
-            page = browser.Post(page, eventTarget: Row(page, name) + "$BT_Delete");
+            page = browser.Post(page, eventTarget: RowButton(page, name, "BT_Delete"));
             Assert.False(Database.Open().Tasks.Any(t => t.Task_ID == task.Task_ID));
         }
 
@@ -360,21 +360,6 @@ namespace BRALANOR.Tests
             context.AddToKPIs(kpi);
             context.SaveChanges();
             return kpi;
-        }
-
-        private static Dictionary<string, string> Values(params string[] pairs)
-        {
-            var values = new Dictionary<string, string>();
-            for (int i = 0; i < pairs.Length; i += 2) values[pairs[i]] = pairs[i + 1];
-            return values;
-        }
-
-        /// <summary>The name of the innermost grid or tree list row showing the text, e.g. ctl00$MainContent$RadGrid1$mv$r2.</summary>
-        private static string Row(Page page, string text)
-        {
-            Match row = Regex.Match(page.Html, "<tr id=\"([^\"]+)\"[^>]*>(?:(?!</tr>).)*?>" + Regex.Escape(text), RegexOptions.Singleline);
-            Assert.True(row.Success, "no row with " + text);
-            return row.Groups[1].Value.Replace('_', '$');
         }
 
         /// <summary>The first detail table under a grid row.</summary>

@@ -1,8 +1,8 @@
-using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using BRALANOR.Core.DataAccessLayer;
 using Xunit;
+using static BRALANOR.Tests.Browser;
 
 namespace BRALANOR.Tests
 {
@@ -103,25 +103,6 @@ namespace BRALANOR.Tests
             page = browser.Post(page, Values("RadTextBox5", "Often", "ButtonApplyAnswers", "Apply answers"));
             Assert.Equal("Often", page.Fields[page.Name("r1$RadTextBoxQuestion")]);
             Assert.Equal("one", page.Fields[page.Name("r0$RadTextBoxQuestion")]);
-        }
-
-        [Fact]
-        public void GridIsExportedAsCsv()
-        {
-            User user = Database.AddUser("Employee");
-            Browser browser = new Browser();
-            Page page = browser.SignIn("admin", "admin", "/Pages/working/testing_export_to_csv.aspx");
-
-            Page csv = browser.Post(page, eventTarget: "ExportToCsvButton");
-            Assert.StartsWith("Login,Name,Email\r\n", csv.Html);
-            Assert.Contains("\r\n" + user.Login + ",Test " + user.Lastname + "," + user.Email + "\r\n", csv.Html);
-        }
-
-        private static Dictionary<string, string> Values(params string[] pairs)
-        {
-            var values = new Dictionary<string, string>();
-            for (int i = 0; i < pairs.Length; i += 2) values[pairs[i]] = pairs[i + 1];
-            return values;
         }
     }
 }

@@ -5,6 +5,7 @@ using System.Net;
 using System.Text.RegularExpressions;
 using BRALANOR.Core.DataAccessLayer;
 using Xunit;
+using static BRALANOR.Tests.Browser;
 
 namespace BRALANOR.Tests
 {
@@ -50,10 +51,10 @@ namespace BRALANOR.Tests
             Browser employeeBrowser = new Browser();
             Page fill = employeeBrowser.SignIn(employee.Login, "secret", "/Pages/Surveys/FillSurvey.aspx?Survey_FormID=" + form.ID);
             Assert.Contains(name + " second? Red Blue", fill.Text);
-            // Sending leads to the employee's profile, a page of another area that may not be there yet.
-            Exception sent = Record.Exception(() => employeeBrowser.Post(fill, new Dictionary<string, string> {
-                { Radio(fill, answers[0].ID), answers[0].ID.ToString() }, { Radio(fill, answers[3].ID), answers[3].ID.ToString() }, { "RadButtonSend", "Send" } }));
-            Assert.True(sent == null || sent.Message.Contains("HTTP 404"), sent?.Message);
+            // Sending leads to the employee's profile.
+            Page sent = employeeBrowser.Post(fill, new Dictionary<string, string> {
+                { Radio(fill, answers[0].ID), answers[0].ID.ToString() }, { Radio(fill, answers[3].ID), answers[3].ID.ToString() }, { "RadButtonSend", "Send" } });
+            Assert.EndsWith("/Pages/UserPages/EmployeeInfo.aspx?EmployeeID=" + employee.ID, sent.Url);
             db = Database.Open();
             Assert.True(db.Survey_User.Single(u => u.Survey_Form_FK == form.ID && u.User_FK == employee.ID).Filled);
             Assert.Equal(new[] { answers[0].ID, answers[3].ID }, db.Survey_Results.Where(r => r.User_FK == employee.ID).Select(r => r.Answer_FK).OrderBy(a => a).ToArray());
@@ -129,14 +130,6 @@ namespace BRALANOR.Tests
             db.Survey_Answer.AddObject(new Survey_Answer { Question_FK = question.ID, Answer = "Bad", Order = 1 });
             db.SaveChanges();
             return form;
-        }
-
-        /// <summary>The postback name of a button in the grid row showing the text ("" when the row has none).</summary>
-        private static string RowButton(Page page, string text, string button)
-        {
-            Match row = Regex.Matches(WebUtility.HtmlDecode(page.Html), "<tr id=\"[^\"]*_r\\d+\">.*?</tr>", RegexOptions.Singleline)
-                .Cast<Match>().Single(r => r.Value.Contains(">" + text + "<"));
-            return Regex.Match(row.Value, "__doPostBack\\('([^']*" + button + ")'").Groups[1].Value;
         }
 
         private static string Radio(Page page, int answerID)
