@@ -441,8 +441,8 @@ BEGIN
 END $$;
 
 -- Demo data: a small company with its scorecard, one finished and one planned evaluation period,
--- surveys, tasks and trainings. The pages that show fixed records find them here: KPIs 1, 4, 12
--- and 15, evaluation periods 19 and 28, surveys 3 and 5 (questions 5 and 21), users 2 and 5.
+-- surveys, tasks and trainings. The pages that show fixed records find them here: evaluation
+-- periods 19 and 28, survey 5 (questions 5 and 21), users 2 and 5.
 -- Demo users sign in with the password "demo".
 CREATE FUNCTION "InsertDemoData"() RETURNS void LANGUAGE plpgsql AS $$
 DECLARE
@@ -489,7 +489,7 @@ BEGIN
             "To1", "Verbal1", "From2", "To2", "Verbal2", "From3", "To3", "Verbal3", "From4", "To4", "Verbal4", "From5", "Verbal5",
             "CompetencyTop", "CompetencyCoef", "SigmoidA", "SigmoidB", "TotalBonus", "BonusSliderValue") VALUES
         (28, 'Annual evaluation', 'Yearly evaluation of all employees', 'Evaluate the personal KPIs and the competencies.', current_date - 60, current_date + 30, true, true, true, true, true,
-            20, 'Poor', 21, 40, 'Fair', 41, 60, 'Good', 61, 80, 'Very good', 81, 'Excellent', 3, 50, 0.1, 50, 10000, 50),
+            20, 'Poor', 21, 40, 'Fair', 41, 60, 'Good', 61, 80, 'Very good', 81, 'Excellent', 50, 50, 0.1, 50, 10000, 50),
         (19, 'Mid-year review', 'Short review in the middle of the year', 'Review the competencies.', current_date + 90, current_date + 120, false, false, false, true, false,
             20, 'Poor', 21, 40, 'Fair', 41, 60, 'Good', 61, 80, 'Very good', 81, 'Excellent', 3, 50, 0.1, 50, 5000, 50);
     INSERT INTO "Evaluation_Category" ("ID", "Evaluation_FK", "Name", "NumberOfQuestions", "Min", "Max") VALUES

@@ -15,6 +15,12 @@ namespace BRALANOR.Web.Pages.Surveys.Personalist
            
         }
 
+        protected void RadButtonBack_Click(object sender, EventArgs e)
+        {
+            // Both back handlers redirect to the same page.
+            Response.Redirect("ManageSurveys.aspx");
+        }
+
         protected void RadButtonConfirmDetails_Click(object sender, EventArgs e)
         {
             // Confirming the details reveals the question area and submit button and locks the
