@@ -17,14 +17,9 @@ namespace System.ServiceModel.DomainServices.EntityFramework
             get
             {
                 if (objectContext == null)
-                    objectContext = CreateObjectContext();
+                    objectContext = new TContext();
                 return objectContext;
             }
-        }
-
-        protected virtual TContext CreateObjectContext()
-        {
-            return new TContext();
         }
 
         protected override bool PersistChangeSet()
@@ -64,12 +59,6 @@ namespace System.ServiceModel.DomainServices.EntityFramework
                 objectSet.Context.ObjectStateManager.ChangeObjectState(current, EntityState.Modified);
             else
                 objectSet.ApplyOriginalValues(original);
-        }
-
-        public static void AttachAsModified<TEntity>(this ObjectSet<TEntity> objectSet, TEntity entity)
-            where TEntity : class
-        {
-            AttachAsModified(objectSet, entity, null);
         }
     }
 }

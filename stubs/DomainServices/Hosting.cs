@@ -5,6 +5,5 @@ namespace System.ServiceModel.DomainServices.Hosting
     [AttributeUsage(AttributeTargets.Class, Inherited = true)]
     public sealed class EnableClientAccessAttribute : Attribute
     {
-        public bool RequiresSecureEndpoint { get; set; }
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for WCF RIA Services' System.ServiceModel.DomainServices.Server (DomainService, ChangeSet,
-// ChangeSetEntry, DomainOperation, DomainServiceContext, IncludeAttribute): only what
+// ChangeSetEntry, DomainOperation, DomainOperationType, DomainServiceContext, IncludeAttribute): only what
 // StrategyMapDomainService and a host running its operations need. No WCF endpoint is served.
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -10,38 +10,22 @@ namespace System.ServiceModel.DomainServices.Server
 {
     public enum DomainOperation
     {
-        None,
-        Query,
         Insert,
         Update,
-        Delete,
-        Custom,
-        Invoke
+        Delete
     }
 
     public enum DomainOperationType
     {
         Query,
-        Submit,
-        Invoke,
-        Metadata
+        Submit
     }
 
-    public class DomainServiceContext : IServiceProvider
+    /// <summary>What a domain service is initialized with; the stand-in's services need nothing from it.</summary>
+    public class DomainServiceContext
     {
-        private readonly IServiceProvider serviceProvider;
-
         public DomainServiceContext(IServiceProvider serviceProvider, DomainOperationType operationType)
         {
-            this.serviceProvider = serviceProvider;
-            OperationType = operationType;
-        }
-
-        public DomainOperationType OperationType { get; private set; }
-
-        public object GetService(Type serviceType)
-        {
-            return serviceProvider == null ? null : serviceProvider.GetService(serviceType);
         }
     }
 
@@ -52,13 +36,10 @@ namespace System.ServiceModel.DomainServices.Server
         {
             if (entity == null)
                 throw new ArgumentNullException("entity");
-            Id = id;
             Entity = entity;
             OriginalEntity = originalEntity;
             Operation = operation;
         }
-
-        public int Id { get; private set; }
 
         public object Entity { get; private set; }
 
@@ -92,27 +73,17 @@ namespace System.ServiceModel.DomainServices.Server
 
     /// <summary>
     /// Base of domain services. Query methods are called directly; Submit runs each entry's insert,
-    /// update or delete method (found by the usual name prefixes and the entity's type) and then
+    /// update or delete method (named after the operation, taking the entity's type) and then
     /// PersistChangeSet.
     /// </summary>
     public abstract class DomainService : IDisposable
     {
-        private static readonly Dictionary<DomainOperation, string[]> Prefixes = new Dictionary<DomainOperation, string[]>
-        {
-            { DomainOperation.Insert, new[] { "Insert", "Add", "Create" } },
-            { DomainOperation.Update, new[] { "Update", "Change", "Modify" } },
-            { DomainOperation.Delete, new[] { "Delete", "Remove" } }
-        };
-
-        protected DomainServiceContext ServiceContext { get; private set; }
-
         protected ChangeSet ChangeSet { get; private set; }
 
         public virtual void Initialize(DomainServiceContext context)
         {
             if (context == null)
                 throw new ArgumentNullException("context");
-            ServiceContext = context;
         }
 
         public virtual bool Submit(ChangeSet changeSet)
@@ -121,11 +92,7 @@ namespace System.ServiceModel.DomainServices.Server
                 throw new ArgumentNullException("changeSet");
             ChangeSet = changeSet;
             foreach (ChangeSetEntry entry in changeSet.ChangeSetEntries)
-            {
-                if (entry.Operation == DomainOperation.None)
-                    continue;
                 FindOperation(entry).Invoke(this, new[] { entry.Entity });
-            }
             return PersistChangeSet();
         }
 
@@ -136,13 +103,11 @@ namespace System.ServiceModel.DomainServices.Server
 
         private MethodInfo FindOperation(ChangeSetEntry entry)
         {
-            string[] prefixes;
-            if (!Prefixes.TryGetValue(entry.Operation, out prefixes))
-                throw new NotSupportedException("Operation " + entry.Operation + " is not supported.");
+            string prefix = entry.Operation.ToString();
             Type entityType = entry.Entity.GetType();
             MethodInfo method = GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance).FirstOrDefault(m =>
                 m.ReturnType == typeof(void)
-                && prefixes.Any(p => m.Name.StartsWith(p, StringComparison.Ordinal))
+                && m.Name.StartsWith(prefix, StringComparison.Ordinal)
                 && m.GetParameters().Length == 1
                 && m.GetParameters()[0].ParameterType == entityType);
             if (method == null)
