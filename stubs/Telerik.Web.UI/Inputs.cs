@@ -82,7 +82,9 @@ namespace Telerik.Web.UI
         public string GroupSeparator { get; set; }
     }
 
-    /// <summary>A number box: Value is parsed from the text, in the current culture, and kept within MinValue and MaxValue.</summary>
+    /// <summary>A number box: it keeps the value it is given (within MinValue and MaxValue) and shows it with
+    /// NumberFormat.DecimalDigits decimals; once its text is changed, Value is parsed from the text in the current
+    /// culture.</summary>
     public class RadNumericTextBox : RadInputControl
     {
         private readonly NumberFormat numberFormat = new NumberFormat();
@@ -111,8 +113,16 @@ namespace Telerik.Web.UI
 
         public double? Value
         {
-            get { return Parse(Text); }
-            set { Text = value.HasValue ? Format(Clamp(value.Value)) : string.Empty; }
+            get
+            {
+                object given = ViewState["Value"];
+                return given is double && Text == Format((double)given) ? (double)given : Parse(Text);
+            }
+            set
+            {
+                ViewState["Value"] = value.HasValue ? (object)Clamp(value.Value) : null;
+                Text = value.HasValue ? Format(Clamp(value.Value)) : string.Empty;
+            }
         }
 
         /// <summary>The value as an object (null when empty), for data-binding expressions.</summary>
