@@ -10,19 +10,13 @@ using System.Web.UI.WebControls;
 
 namespace Telerik.Web.UI
 {
-    /// <summary>Base of the Rad input boxes: a TextBox with an empty message and an optional label.</summary>
+    /// <summary>Base of the Rad input boxes: a TextBox with an empty message.</summary>
     public abstract class RadInputControl : TextBox
     {
         public string EmptyMessage
         {
             get { return (string)ViewState["EmptyMessage"] ?? string.Empty; }
             set { ViewState["EmptyMessage"] = value; }
-        }
-
-        public string Label
-        {
-            get { return (string)ViewState["Label"] ?? string.Empty; }
-            set { ViewState["Label"] = value; }
         }
 
         protected override void AddAttributesToRender(HtmlTextWriter writer)
@@ -36,14 +30,6 @@ namespace Telerik.Web.UI
 
         protected override void Render(HtmlTextWriter writer)
         {
-            if (Label.Length > 0)
-            {
-                writer.AddAttribute(HtmlTextWriterAttribute.For, ClientID);
-                writer.RenderBeginTag(HtmlTextWriterTag.Label);
-                writer.WriteEncodedText(Label);
-                writer.RenderEndTag();
-                writer.Write(" ");
-            }
             // A browser keeps the indentation written after <textarea> as part of its text.
             int indent = writer.Indent;
             writer.Indent = 0;
@@ -54,13 +40,6 @@ namespace Telerik.Web.UI
 
     public class RadTextBox : RadInputControl
     {
-    }
-
-    public enum NumericType
-    {
-        Number,
-        Currency,
-        Percent
     }
 
     /// <summary>How a RadNumericTextBox shows its value.</summary>
@@ -74,12 +53,6 @@ namespace Telerik.Web.UI
             get { return decimalDigits; }
             set { decimalDigits = value; }
         }
-
-        [NotifyParentProperty(true)]
-        public string DecimalSeparator { get; set; }
-
-        [NotifyParentProperty(true)]
-        public string GroupSeparator { get; set; }
     }
 
     /// <summary>A number box: it keeps the value it is given (within MinValue and MaxValue) and shows it with
@@ -96,8 +69,6 @@ namespace Telerik.Web.UI
         {
             get { return numberFormat; }
         }
-
-        public NumericType Type { get; set; }
 
         public double MinValue
         {
@@ -139,12 +110,7 @@ namespace Telerik.Web.UI
 
         private string Format(double number)
         {
-            string text = number.ToString("F" + Math.Max(0, numberFormat.DecimalDigits), CultureInfo.CurrentCulture);
-            if (!string.IsNullOrEmpty(numberFormat.DecimalSeparator))
-            {
-                text = text.Replace(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, numberFormat.DecimalSeparator);
-            }
-            return text;
+            return number.ToString("F" + Math.Max(0, numberFormat.DecimalDigits), CultureInfo.CurrentCulture);
         }
 
         private double? Parse(string text)
@@ -153,10 +119,6 @@ namespace Telerik.Web.UI
             if (text.Length == 0)
             {
                 return null;
-            }
-            if (!string.IsNullOrEmpty(numberFormat.DecimalSeparator))
-            {
-                text = text.Replace(numberFormat.DecimalSeparator, CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
             }
             double number;
             if (double.TryParse(text, NumberStyles.Number, CultureInfo.CurrentCulture, out number)
@@ -189,42 +151,19 @@ namespace Telerik.Web.UI
         }
     }
 
-    /// <summary>A date typed as text in DateFormat (default: the culture's short date).</summary>
+    /// <summary>A date typed as text (in the culture's short date format, or yyyy-MM-dd).</summary>
     public class RadDateInput : RadInputControl
     {
-        public string DateFormat
-        {
-            get { return (string)ViewState["DateFormat"] ?? "d"; }
-            set { ViewState["DateFormat"] = value; }
-        }
-
-        public DateTime? SelectedDate
-        {
-            get { return DateText.Parse(Text, DateFormat); }
-            set { Text = value.HasValue ? value.Value.ToString(DateFormat, CultureInfo.CurrentCulture) : string.Empty; }
-        }
-
+        /// <summary>The typed date (null when empty or not a date).</summary>
         public object DbSelectedDate
         {
-            get { return SelectedDate; }
-            set { SelectedDate = value == null || value is DBNull ? (DateTime?)null : Convert.ToDateTime(value, CultureInfo.CurrentCulture); }
+            get { return DateText.Parse(Text, "d"); }
         }
     }
 
     /// <summary>A date picker rendered as an HTML date input; the posted date is read back on postback.</summary>
-    [ValidationProperty("ValidationDate")]
     public class RadDatePicker : WebControl, IPostBackDataHandler
     {
-        private readonly RadDateInput dateInput = new RadDateInput();
-
-        /// <summary>Settings of the date box as written in markup (DateFormat, EmptyMessage).</summary>
-        [PersistenceMode(PersistenceMode.InnerProperty)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public RadDateInput DateInput
-        {
-            get { return dateInput; }
-        }
-
         public DateTime? SelectedDate
         {
             get
@@ -241,13 +180,6 @@ namespace Telerik.Web.UI
             set { SelectedDate = value == null || value is DBNull ? (DateTime?)null : Convert.ToDateTime(value, CultureInfo.CurrentCulture); }
         }
 
-        /// <summary>The date as text, for validators (empty when no date is selected).</summary>
-        [Browsable(false)]
-        public string ValidationDate
-        {
-            get { return SelectedDate.HasValue ? SelectedDate.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) : string.Empty; }
-        }
-
         protected override HtmlTextWriterTag TagKey
         {
             get { return HtmlTextWriterTag.Input; }
@@ -257,7 +189,7 @@ namespace Telerik.Web.UI
         {
             writer.AddAttribute(HtmlTextWriterAttribute.Type, "date");
             writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
-            writer.AddAttribute(HtmlTextWriterAttribute.Value, ValidationDate);
+            writer.AddAttribute(HtmlTextWriterAttribute.Value, SelectedDate.HasValue ? SelectedDate.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) : string.Empty);
             if (!IsEnabled)
             {
                 writer.AddAttribute(HtmlTextWriterAttribute.Disabled, "disabled");
@@ -274,7 +206,7 @@ namespace Telerik.Web.UI
             string posted = postCollection[postDataKey];
             if (posted != null)
             {
-                SelectedDate = DateText.Parse(posted, dateInput.DateFormat);
+                SelectedDate = DateText.Parse(posted, "d");
             }
             return false;
         }

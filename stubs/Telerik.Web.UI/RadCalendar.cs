@@ -16,13 +16,10 @@ namespace Telerik.Web.UI.Calendar
 
     public class DayRenderEventArgs : EventArgs
     {
-        public DayRenderEventArgs(TableCell cell, RadCalendarDay day)
+        public DayRenderEventArgs(RadCalendarDay day)
         {
-            Cell = cell;
             Day = day;
         }
-
-        public TableCell Cell { get; private set; }
 
         public RadCalendarDay Day { get; private set; }
     }
@@ -43,14 +40,9 @@ namespace Telerik.Web.UI
 
         public DateTime Date { get; private set; }
 
-        public bool IsSelected { get; private set; }
+        internal bool IsSelected { get; private set; }
 
         public bool IsSelectable { get; set; }
-
-        public bool IsToday
-        {
-            get { return Date == DateTime.Today; }
-        }
     }
 
     public class RadCalendar : WebControl, IPostBackEventHandler
@@ -73,7 +65,7 @@ namespace Telerik.Web.UI
         }
 
         /// <summary>A day of the month shown.</summary>
-        public DateTime FocusedDate
+        private DateTime FocusedDate
         {
             get
             {
@@ -120,17 +112,17 @@ namespace Telerik.Web.UI
             {
                 FocusedDate = date;
             }
-            else if (eventArgument.StartsWith("d:", StringComparison.Ordinal) && IsEnabled && CreateDay(new TableCell(), date).IsSelectable)
+            else if (eventArgument.StartsWith("d:", StringComparison.Ordinal) && IsEnabled && CreateDay(date).IsSelectable)
             {
                 SelectedDate = date;
                 OnSelectionChanged(new Calendar.SelectedDatesEventArgs());
             }
         }
 
-        private RadCalendarDay CreateDay(TableCell cell, DateTime date)
+        private RadCalendarDay CreateDay(DateTime date)
         {
             var day = new RadCalendarDay(date, date == SelectedDate);
-            OnDayRender(new Calendar.DayRenderEventArgs(cell, day));
+            OnDayRender(new Calendar.DayRenderEventArgs(day));
             return day;
         }
 
@@ -164,7 +156,7 @@ namespace Telerik.Web.UI
                 for (int i = 0; i < 7; i++, date = date.AddDays(1))
                 {
                     var cell = new TableCell();
-                    RadCalendarDay day = CreateDay(cell, date);
+                    RadCalendarDay day = CreateDay(date);
                     string dayText = date.Day.ToString(culture);
                     if (day.IsSelectable && IsEnabled)
                     {

@@ -81,13 +81,7 @@ namespace Telerik.Web.UI
             set { ViewState["ItemCount"] = value; }
         }
 
-        public bool ReadOnly
-        {
-            get { return ViewState["ReadOnly"] is bool && (bool)ViewState["ReadOnly"]; }
-            set { ViewState["ReadOnly"] = value; }
-        }
-
-        public decimal Value
+        private decimal Value
         {
             get { return ViewState["Value"] is decimal ? (decimal)ViewState["Value"] : 0m; }
             set { ViewState["Value"] = value; }
@@ -117,7 +111,7 @@ namespace Telerik.Web.UI
                 {
                     writer.AddAttribute(HtmlTextWriterAttribute.Checked, "checked");
                 }
-                if (!IsEnabled || ReadOnly)
+                if (!IsEnabled)
                 {
                     writer.AddAttribute(HtmlTextWriterAttribute.Disabled, "disabled");
                 }
@@ -129,7 +123,7 @@ namespace Telerik.Web.UI
         bool IPostBackDataHandler.LoadPostData(string postDataKey, NameValueCollection postCollection)
         {
             decimal posted;
-            if (!ReadOnly && decimal.TryParse(postCollection[postDataKey], NumberStyles.Number, CultureInfo.InvariantCulture, out posted))
+            if (decimal.TryParse(postCollection[postDataKey], NumberStyles.Number, CultureInfo.InvariantCulture, out posted))
             {
                 Value = posted;
             }

@@ -2,7 +2,6 @@
 // the form's enctype to multipart/form-data, and hands over the files posted through its inputs as
 // UploadedFiles. RadBinaryImage shows the bytes given in DataValue as an inline data: URI image.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
@@ -31,46 +30,6 @@ namespace Telerik.Web.UI
         {
             get { return Path.GetFileName(file.FileName.Replace('\\', '/')); }
         }
-
-        public int ContentLength
-        {
-            get { return file.ContentLength; }
-        }
-
-        public string ContentType
-        {
-            get { return file.ContentType; }
-        }
-    }
-
-    public class UploadedFileCollection : IEnumerable<UploadedFile>
-    {
-        private readonly List<UploadedFile> files;
-
-        internal UploadedFileCollection(List<UploadedFile> files)
-        {
-            this.files = files;
-        }
-
-        public int Count
-        {
-            get { return files.Count; }
-        }
-
-        public UploadedFile this[int index]
-        {
-            get { return files[index]; }
-        }
-
-        public IEnumerator<UploadedFile> GetEnumerator()
-        {
-            return files.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
-        }
     }
 
     public class RadUpload : WebControl
@@ -84,7 +43,7 @@ namespace Telerik.Web.UI
         }
 
         /// <summary>The non-empty files posted through this control's inputs.</summary>
-        public UploadedFileCollection UploadedFiles
+        public List<UploadedFile> UploadedFiles
         {
             get
             {
@@ -103,7 +62,7 @@ namespace Telerik.Web.UI
                         }
                     }
                 }
-                return new UploadedFileCollection(files);
+                return files;
             }
         }
 
