@@ -1,9 +1,11 @@
 // Stand-in for the shared plumbing of Telerik RadControls (Telerik.Web.UI.dll): ControlItem, the base of
-// combo box items, list box items, tree nodes and tabs, plus small data and markup helpers used by the
-// controls of this assembly. Items are kept in their owner's view state, so they survive postbacks.
+// combo box items, list box items, tree nodes and tabs, RadListControl, the base of the combo box and the
+// list box, plus small data and markup helpers used by the controls of this assembly. Items are kept in
+// their owner's view state, so they survive postbacks.
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Globalization;
 using System.Web;
@@ -20,12 +22,11 @@ namespace Telerik.Web.Data
 
 namespace Telerik.Web.UI
 {
-    /// <summary>Text, value, enabled state and free attributes of a list item, tree node or tab.</summary>
+    /// <summary>Text, value and enabled state of a list item, tree node or tab.</summary>
     [ParseChildren(true)]
     [PersistChildren(false)]
-    public abstract class ControlItem : Control, IAttributeAccessor
+    public abstract class ControlItem : Control
     {
-        private System.Web.UI.AttributeCollection attributes;
         private string text = string.Empty;
         private string value = string.Empty;
         private bool enabled = true;
@@ -48,34 +49,9 @@ namespace Telerik.Web.UI
             set { enabled = value; }
         }
 
-        [Browsable(false)]
-        public System.Web.UI.AttributeCollection Attributes
-        {
-            get { return attributes ?? (attributes = new System.Web.UI.AttributeCollection(new StateBag(true))); }
-        }
-
-        string IAttributeAccessor.GetAttribute(string key)
-        {
-            return Attributes[key];
-        }
-
-        void IAttributeAccessor.SetAttribute(string key, string value)
-        {
-            Attributes[key] = value;
-        }
-
         internal virtual object SaveItemState()
         {
-            var pairs = new ArrayList();
-            if (attributes != null)
-            {
-                foreach (string key in attributes.Keys)
-                {
-                    pairs.Add(key);
-                    pairs.Add(attributes[key]);
-                }
-            }
-            return new object[] { text, value, enabled, pairs };
+            return new object[] { text, value, enabled };
         }
 
         internal virtual void LoadItemState(object state)
@@ -84,12 +60,43 @@ namespace Telerik.Web.UI
             text = (string)parts[0];
             value = (string)parts[1];
             enabled = (bool)parts[2];
-            var pairs = (ArrayList)parts[3];
-            attributes = null;
-            for (int i = 0; i + 1 < pairs.Count; i += 2)
+        }
+
+        /// <summary>The state of items (of a control, or a tree node's children) to keep in view state.</summary>
+        internal static ArrayList SaveItems(IEnumerable items)
+        {
+            var saved = new ArrayList();
+            foreach (ControlItem item in items)
             {
-                Attributes[(string)pairs[i]] = (string)pairs[i + 1];
+                saved.Add(item.SaveItemState());
             }
+            return saved;
+        }
+
+        /// <summary>Replaces the items by new ones made from the state SaveItems gave.</summary>
+        internal static void LoadItems<T>(ICollection<T> items, object saved) where T : ControlItem, new()
+        {
+            items.Clear();
+            foreach (object state in (ArrayList)saved)
+            {
+                var item = new T();
+                item.LoadItemState(state);
+                items.Add(item);
+            }
+        }
+
+        /// <summary>The view state of a control holding items: the control's own state and its items'.</summary>
+        internal static object SaveState(object controlState, IEnumerable items)
+        {
+            return new object[] { controlState, SaveItems(items) };
+        }
+
+        /// <summary>Loads the items from the state SaveState gave and returns the control's own part.</summary>
+        internal static object LoadState<T>(object savedState, ICollection<T> items) where T : ControlItem, new()
+        {
+            var parts = (object[])savedState;
+            LoadItems(items, parts[1]);
+            return parts[0];
         }
     }
 
@@ -114,6 +121,54 @@ namespace Telerik.Web.UI
         {
             base.PerformDataBinding(data);
             ViewState["Bound"] = true;
+        }
+    }
+
+    /// <summary>Base of RadComboBox and RadListBox: items from markup or data binding (each row's DataTextField
+    /// and DataValueField), kept in view state.</summary>
+    public abstract class RadListControl<TItem, TItems> : RadDataBoundControl
+        where TItem : ControlItem, new()
+        where TItems : Collection<TItem>, new()
+    {
+        private readonly TItems items = new TItems();
+
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public TItems Items
+        {
+            get { return items; }
+        }
+
+        public string DataTextField { get; set; }
+
+        public string DataValueField { get; set; }
+
+        public bool AppendDataBoundItems { get; set; }
+
+        protected override void PerformDataBinding(IEnumerable data)
+        {
+            base.PerformDataBinding(data);
+            if (!AppendDataBoundItems)
+            {
+                items.Clear();
+            }
+            foreach (object row in DataHelper.ToList(data))
+            {
+                var item = new TItem();
+                item.Text = Convert.ToString(DataHelper.Eval(row, DataTextField));
+                item.Value = string.IsNullOrEmpty(DataValueField) ? item.Text : Convert.ToString(DataHelper.Eval(row, DataValueField));
+                items.Add(item);
+            }
+        }
+
+        protected override object SaveViewState()
+        {
+            return ControlItem.SaveState(base.SaveViewState(), items);
+        }
+
+        protected override void LoadViewState(object savedState)
+        {
+            base.LoadViewState(ControlItem.LoadState(savedState, items));
         }
     }
 

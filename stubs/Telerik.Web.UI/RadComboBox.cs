@@ -6,7 +6,6 @@ using System;
 using System.Collections;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
-using System.ComponentModel;
 using System.Web;
 using System.Web.UI;
 
@@ -14,7 +13,7 @@ namespace Telerik.Web.UI
 {
     public class RadComboBoxItem : ControlItem
     {
-        public bool Selected { get; set; }
+        internal bool Selected { get; set; }
 
         internal override object SaveItemState()
         {
@@ -29,67 +28,31 @@ namespace Telerik.Web.UI
         }
     }
 
-    public class RadComboBoxItemCollection : Collection<RadComboBoxItem>
-    {
-    }
-
     public class RadComboBoxSelectedIndexChangedEventArgs : EventArgs
     {
-        public RadComboBoxSelectedIndexChangedEventArgs(string text, string oldText, string value, string oldValue)
+        public RadComboBoxSelectedIndexChangedEventArgs(string value)
         {
-            Text = text;
-            OldText = oldText;
             Value = value;
-            OldValue = oldValue;
         }
 
-        public string Text { get; private set; }
-
-        public string OldText { get; private set; }
-
         public string Value { get; private set; }
-
-        public string OldValue { get; private set; }
     }
 
     public delegate void RadComboBoxSelectedIndexChangedEventHandler(object sender, RadComboBoxSelectedIndexChangedEventArgs e);
 
     public class RadComboBoxItemsRequestedEventArgs : EventArgs
     {
-        public RadComboBoxItemsRequestedEventArgs(string text)
-        {
-            Text = text;
-        }
-
-        public string Text { get; private set; }
     }
 
     public delegate void RadComboBoxItemsRequestedEventHandler(object sender, RadComboBoxItemsRequestedEventArgs e);
 
-    [ValidationProperty("Text")]
-    public class RadComboBox : RadDataBoundControl, IPostBackDataHandler
+    public class RadComboBox : RadListControl<RadComboBoxItem, Collection<RadComboBoxItem>>, IPostBackDataHandler
     {
-        private readonly RadComboBoxItemCollection items = new RadComboBoxItemCollection();
         private string pendingValue;
-        private string oldText;
-        private string oldValue;
 
         public event RadComboBoxSelectedIndexChangedEventHandler SelectedIndexChanged;
 
         public event RadComboBoxItemsRequestedEventHandler ItemsRequested;
-
-        [PersistenceMode(PersistenceMode.InnerProperty)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public RadComboBoxItemCollection Items
-        {
-            get { return items; }
-        }
-
-        public string DataTextField { get; set; }
-
-        public string DataValueField { get; set; }
-
-        public bool AppendDataBoundItems { get; set; }
 
         public bool AutoPostBack { get; set; }
 
@@ -97,13 +60,13 @@ namespace Telerik.Web.UI
 
         public string EmptyMessage { get; set; }
 
-        public int SelectedIndex
+        private int SelectedIndex
         {
             get
             {
-                for (int i = 0; i < items.Count; i++)
+                for (int i = 0; i < Items.Count; i++)
                 {
-                    if (items[i].Selected)
+                    if (Items[i].Selected)
                     {
                         return i;
                     }
@@ -112,9 +75,9 @@ namespace Telerik.Web.UI
             }
             set
             {
-                for (int i = 0; i < items.Count; i++)
+                for (int i = 0; i < Items.Count; i++)
                 {
-                    items[i].Selected = i == value;
+                    Items[i].Selected = i == value;
                 }
             }
         }
@@ -124,7 +87,7 @@ namespace Telerik.Web.UI
             get
             {
                 int index = SelectedIndex;
-                return index < 0 ? null : items[index];
+                return index < 0 ? null : Items[index];
             }
         }
 
@@ -152,31 +115,11 @@ namespace Telerik.Web.UI
             }
         }
 
-        public string Text
-        {
-            get
-            {
-                RadComboBoxItem item = SelectedItem;
-                return item == null ? string.Empty : item.Text;
-            }
-            set
-            {
-                for (int i = 0; i < items.Count; i++)
-                {
-                    if (items[i].Text == value)
-                    {
-                        SelectedIndex = i;
-                        return;
-                    }
-                }
-            }
-        }
-
         private int IndexOfValue(string value)
         {
-            for (int i = 0; i < items.Count; i++)
+            for (int i = 0; i < Items.Count; i++)
             {
-                if (items[i].Value == value)
+                if (Items[i].Value == value)
                 {
                     return i;
                 }
@@ -193,17 +136,6 @@ namespace Telerik.Web.UI
         protected override void PerformDataBinding(IEnumerable data)
         {
             base.PerformDataBinding(data);
-            if (!AppendDataBoundItems)
-            {
-                items.Clear();
-            }
-            foreach (object row in DataHelper.ToList(data))
-            {
-                var item = new RadComboBoxItem();
-                item.Text = Convert.ToString(DataHelper.Eval(row, DataTextField));
-                item.Value = string.IsNullOrEmpty(DataValueField) ? item.Text : Convert.ToString(DataHelper.Eval(row, DataValueField));
-                items.Add(item);
-            }
             if (pendingValue != null)
             {
                 SelectedValue = pendingValue;
@@ -232,35 +164,22 @@ namespace Telerik.Web.UI
             if (EnableLoadOnDemand && ItemsRequested != null)
             {
                 string value = SelectedValue;
-                string text = Text;
-                items.Clear();
-                OnItemsRequested(new RadComboBoxItemsRequestedEventArgs(text));
+                Items.Clear();
+                OnItemsRequested(new RadComboBoxItemsRequestedEventArgs());
                 SelectedValue = value;
             }
         }
 
         protected override object SaveViewState()
         {
-            var saved = new ArrayList();
-            foreach (RadComboBoxItem item in items)
-            {
-                saved.Add(item.SaveItemState());
-            }
-            return new object[] { base.SaveViewState(), saved, pendingValue };
+            return new object[] { base.SaveViewState(), pendingValue };
         }
 
         protected override void LoadViewState(object savedState)
         {
             var parts = (object[])savedState;
             base.LoadViewState(parts[0]);
-            items.Clear();
-            foreach (object state in (ArrayList)parts[1])
-            {
-                var item = new RadComboBoxItem();
-                item.LoadItemState(state);
-                items.Add(item);
-            }
-            pendingValue = (string)parts[2];
+            pendingValue = (string)parts[1];
         }
 
         bool IPostBackDataHandler.LoadPostData(string postDataKey, NameValueCollection postCollection)
@@ -271,9 +190,9 @@ namespace Telerik.Web.UI
                 return false;
             }
             int index = -1;
-            for (int i = 0; i < items.Count && index < 0; i++)
+            for (int i = 0; i < Items.Count && index < 0; i++)
             {
-                if (PostedValue(items[i]) == posted)
+                if (PostedValue(Items[i]) == posted)
                 {
                     index = i;
                 }
@@ -288,8 +207,6 @@ namespace Telerik.Web.UI
                 }
                 return false;
             }
-            oldText = Text;
-            oldValue = SelectedValue;
             SelectedIndex = index;
             pendingValue = null;
             return true;
@@ -297,7 +214,7 @@ namespace Telerik.Web.UI
 
         void IPostBackDataHandler.RaisePostDataChangedEvent()
         {
-            OnSelectedIndexChanged(new RadComboBoxSelectedIndexChangedEventArgs(Text, oldText, SelectedValue, oldValue));
+            OnSelectedIndexChanged(new RadComboBoxSelectedIndexChangedEventArgs(SelectedValue));
         }
 
         protected override HtmlTextWriterTag TagKey
@@ -326,9 +243,9 @@ namespace Telerik.Web.UI
             {
                 RenderOption(writer, string.Empty, EmptyMessage, true, true);
             }
-            for (int i = 0; i < items.Count; i++)
+            for (int i = 0; i < Items.Count; i++)
             {
-                RenderOption(writer, PostedValue(items[i]), items[i].Text, i == selected, items[i].Enabled);
+                RenderOption(writer, PostedValue(Items[i]), Items[i].Text, i == selected, Items[i].Enabled);
             }
         }
 

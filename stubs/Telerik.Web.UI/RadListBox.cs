@@ -24,7 +24,7 @@ namespace Telerik.Web.UI
             Value = value;
         }
 
-        public bool Selected { get; set; }
+        internal bool Selected { get; set; }
 
         public bool Checked { get; set; }
 
@@ -49,22 +49,11 @@ namespace Telerik.Web.UI
     public enum ListBoxButtonPosition
     {
         Left,
-        Right,
-        Top,
-        Bottom
+        Right
     }
 
     public class ListBoxButtonSettings
     {
-        private bool showTransfer = true;
-
-        [NotifyParentProperty(true)]
-        public bool ShowTransfer
-        {
-            get { return showTransfer; }
-            set { showTransfer = value; }
-        }
-
         [NotifyParentProperty(true)]
         public bool ShowTransferAll { get; set; }
 
@@ -72,17 +61,9 @@ namespace Telerik.Web.UI
         public ListBoxButtonPosition Position { get; set; }
     }
 
-    public class RadListBox : RadDataBoundControl, IPostBackDataHandler, IPostBackEventHandler
+    public class RadListBox : RadListControl<RadListBoxItem, RadListBoxItemCollection>, IPostBackDataHandler, IPostBackEventHandler
     {
-        private readonly RadListBoxItemCollection items = new RadListBoxItemCollection();
         private readonly ListBoxButtonSettings buttonSettings = new ListBoxButtonSettings { Position = ListBoxButtonPosition.Right };
-
-        [PersistenceMode(PersistenceMode.InnerProperty)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public RadListBoxItemCollection Items
-        {
-            get { return items; }
-        }
 
         [PersistenceMode(PersistenceMode.InnerProperty)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -90,12 +71,6 @@ namespace Telerik.Web.UI
         {
             get { return buttonSettings; }
         }
-
-        public string DataTextField { get; set; }
-
-        public string DataValueField { get; set; }
-
-        public bool AppendDataBoundItems { get; set; }
 
         public bool CheckBoxes { get; set; }
 
@@ -106,21 +81,6 @@ namespace Telerik.Web.UI
         public bool EnableDragAndDrop { get; set; }
 
         public string TransferToID { get; set; }
-
-        protected override void PerformDataBinding(IEnumerable data)
-        {
-            base.PerformDataBinding(data);
-            if (!AppendDataBoundItems)
-            {
-                items.Clear();
-            }
-            foreach (object row in DataHelper.ToList(data))
-            {
-                string text = Convert.ToString(DataHelper.Eval(row, DataTextField));
-                string value = string.IsNullOrEmpty(DataValueField) ? text : Convert.ToString(DataHelper.Eval(row, DataValueField));
-                items.Add(new RadListBoxItem(text, value));
-            }
-        }
 
         private bool IsMarked(RadListBoxItem item)
         {
@@ -149,12 +109,7 @@ namespace Telerik.Web.UI
                 {
                     from.Items.Remove(item);
                 }
-                var copy = new RadListBoxItem(item.Text, item.Value);
-                foreach (string key in item.Attributes.Keys)
-                {
-                    copy.Attributes[key] = item.Attributes[key];
-                }
-                to.Items.Add(copy);
+                to.Items.Add(new RadListBoxItem(item.Text, item.Value));
             }
         }
 
@@ -189,7 +144,7 @@ namespace Telerik.Web.UI
                 return false;
             }
             string[] posted = postCollection.GetValues(postDataKey) ?? new string[0];
-            foreach (RadListBoxItem item in items)
+            foreach (RadListBoxItem item in Items)
             {
                 bool marked = Array.IndexOf(posted, item.Value) >= 0;
                 if (CheckBoxes)
@@ -217,29 +172,6 @@ namespace Telerik.Web.UI
             }
         }
 
-        protected override object SaveViewState()
-        {
-            var saved = new ArrayList();
-            foreach (RadListBoxItem item in items)
-            {
-                saved.Add(item.SaveItemState());
-            }
-            return new object[] { base.SaveViewState(), saved };
-        }
-
-        protected override void LoadViewState(object savedState)
-        {
-            var parts = (object[])savedState;
-            base.LoadViewState(parts[0]);
-            items.Clear();
-            foreach (object state in (ArrayList)parts[1])
-            {
-                var item = new RadListBoxItem();
-                item.LoadItemState(state);
-                items.Add(item);
-            }
-        }
-
         protected override HtmlTextWriterTag TagKey
         {
             get { return HtmlTextWriterTag.Div; }
@@ -248,7 +180,7 @@ namespace Telerik.Web.UI
         protected override void RenderContents(HtmlTextWriter writer)
         {
             bool buttons = AllowTransfer && Destination != null;
-            bool buttonsFirst = buttonSettings.Position == ListBoxButtonPosition.Left || buttonSettings.Position == ListBoxButtonPosition.Top;
+            bool buttonsFirst = buttonSettings.Position == ListBoxButtonPosition.Left;
             if (buttons && buttonsFirst)
             {
                 RenderButtons(writer);
@@ -271,13 +203,13 @@ namespace Telerik.Web.UI
         {
             writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
             writer.AddAttribute("multiple", "multiple");
-            writer.AddAttribute(HtmlTextWriterAttribute.Size, Math.Max(4, Math.Min(items.Count, 12)).ToString());
+            writer.AddAttribute(HtmlTextWriterAttribute.Size, Math.Max(4, Math.Min(Items.Count, 12)).ToString());
             if (!IsEnabled)
             {
                 writer.AddAttribute(HtmlTextWriterAttribute.Disabled, "disabled");
             }
             writer.RenderBeginTag(HtmlTextWriterTag.Select);
-            foreach (RadListBoxItem item in items)
+            foreach (RadListBoxItem item in Items)
             {
                 writer.Write("<option value=\"" + HttpUtility.HtmlAttributeEncode(item.Value) + "\"" + (item.Selected ? " selected=\"selected\"" : string.Empty)
                     + ">" + HttpUtility.HtmlEncode(item.Text) + "</option>");
@@ -288,7 +220,7 @@ namespace Telerik.Web.UI
         private void RenderCheckBoxes(HtmlTextWriter writer)
         {
             writer.RenderBeginTag(HtmlTextWriterTag.Ul);
-            foreach (RadListBoxItem item in items)
+            foreach (RadListBoxItem item in Items)
             {
                 writer.RenderBeginTag(HtmlTextWriterTag.Li);
                 writer.RenderBeginTag(HtmlTextWriterTag.Label);
@@ -316,11 +248,8 @@ namespace Telerik.Web.UI
         {
             writer.AddAttribute(HtmlTextWriterAttribute.Class, "rlbButtons");
             writer.RenderBeginTag(HtmlTextWriterTag.Span);
-            if (buttonSettings.ShowTransfer)
-            {
-                RenderButton(writer, "\u203a", "ToRight");
-                RenderButton(writer, "\u2039", "ToLeft");
-            }
+            RenderButton(writer, "\u203a", "ToRight");
+            RenderButton(writer, "\u2039", "ToLeft");
             if (buttonSettings.ShowTransferAll)
             {
                 RenderButton(writer, "\u00bb", "AllToRight");

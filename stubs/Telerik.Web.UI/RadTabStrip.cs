@@ -3,7 +3,6 @@
 // (or the view at the tab's index) in the RadMultiPage named by MultiPageID. Tabs and the selected view are
 // kept in view state; all page views are rendered, the unselected ones hidden.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -20,8 +19,6 @@ namespace Telerik.Web.UI
         private bool selected;
 
         public string PageViewID { get; set; }
-
-        public string NavigateUrl { get; set; }
 
         public bool Selected
         {
@@ -41,7 +38,7 @@ namespace Telerik.Web.UI
 
         internal override object SaveItemState()
         {
-            return new object[] { base.SaveItemState(), PageViewID, NavigateUrl, selected };
+            return new object[] { base.SaveItemState(), PageViewID, selected };
         }
 
         internal override void LoadItemState(object state)
@@ -49,8 +46,7 @@ namespace Telerik.Web.UI
             var parts = (object[])state;
             base.LoadItemState(parts[0]);
             PageViewID = (string)parts[1];
-            NavigateUrl = (string)parts[2];
-            selected = (bool)parts[3];
+            selected = (bool)parts[2];
         }
     }
 
@@ -89,8 +85,6 @@ namespace Telerik.Web.UI
 
         public string MultiPageID { get; set; }
 
-        public bool AutoPostBack { get; set; }
-
         public int SelectedIndex
         {
             get
@@ -124,15 +118,6 @@ namespace Telerik.Web.UI
             }
         }
 
-        public RadTab SelectedTab
-        {
-            get
-            {
-                int index = SelectedIndex;
-                return index < 0 ? null : tabs[index];
-            }
-        }
-
         public RadTab FindTabByText(string text)
         {
             foreach (RadTab tab in tabs)
@@ -157,7 +142,7 @@ namespace Telerik.Web.UI
             if (multiPage != null)
             {
                 RadPageView view = string.IsNullOrEmpty(tabs[index].PageViewID)
-                    ? (index < multiPage.PageViews.Count ? multiPage.PageViews[index] : null)
+                    ? (index < multiPage.PageViews.Views.Count ? multiPage.PageViews.Views[index] : null)
                     : multiPage.FindPageViewByID(tabs[index].PageViewID);
                 if (view != null)
                 {
@@ -168,25 +153,12 @@ namespace Telerik.Web.UI
 
         protected override object SaveViewState()
         {
-            var saved = new ArrayList();
-            foreach (RadTab tab in tabs)
-            {
-                saved.Add(tab.SaveItemState());
-            }
-            return new object[] { base.SaveViewState(), saved };
+            return ControlItem.SaveState(base.SaveViewState(), tabs);
         }
 
         protected override void LoadViewState(object savedState)
         {
-            var parts = (object[])savedState;
-            base.LoadViewState(parts[0]);
-            tabs.Clear();
-            foreach (object state in (ArrayList)parts[1])
-            {
-                var tab = new RadTab();
-                tab.LoadItemState(state);
-                tabs.Add(tab);
-            }
+            base.LoadViewState(ControlItem.LoadState(savedState, tabs));
         }
 
         protected override HtmlTextWriterTag TagKey
@@ -214,9 +186,7 @@ namespace Telerik.Web.UI
                 writer.RenderBeginTag(HtmlTextWriterTag.Li);
                 if (tab.Enabled && IsEnabled)
                 {
-                    writer.AddAttribute(HtmlTextWriterAttribute.Href, string.IsNullOrEmpty(tab.NavigateUrl)
-                        ? DataHelper.PostBackHref(this, i.ToString(CultureInfo.InvariantCulture))
-                        : ResolveClientUrl(tab.NavigateUrl));
+                    writer.AddAttribute(HtmlTextWriterAttribute.Href, DataHelper.PostBackHref(this, i.ToString(CultureInfo.InvariantCulture)));
                     writer.RenderBeginTag(HtmlTextWriterTag.A);
                 }
                 else
@@ -233,7 +203,7 @@ namespace Telerik.Web.UI
     }
 
     /// <summary>The page views of a RadMultiPage (its child controls).</summary>
-    public class PageViewCollection : IEnumerable<RadPageView>
+    public class PageViewCollection
     {
         private readonly RadMultiPage owner;
 
@@ -242,7 +212,7 @@ namespace Telerik.Web.UI
             this.owner = owner;
         }
 
-        private List<RadPageView> Views
+        internal List<RadPageView> Views
         {
             get
             {
@@ -259,34 +229,9 @@ namespace Telerik.Web.UI
             }
         }
 
-        public int Count
-        {
-            get { return Views.Count; }
-        }
-
-        public RadPageView this[int index]
-        {
-            get { return Views[index]; }
-        }
-
         public void Add(RadPageView pageView)
         {
             owner.Controls.Add(pageView);
-        }
-
-        internal int IndexOf(RadPageView pageView)
-        {
-            return Views.IndexOf(pageView);
-        }
-
-        public IEnumerator<RadPageView> GetEnumerator()
-        {
-            return Views.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
         }
     }
 
@@ -315,7 +260,7 @@ namespace Telerik.Web.UI
 
         public RadPageView FindPageViewByID(string id)
         {
-            foreach (RadPageView view in pageViews)
+            foreach (RadPageView view in pageViews.Views)
             {
                 if (view.ID == id)
                 {
@@ -342,7 +287,7 @@ namespace Telerik.Web.UI
 
         public bool Selected
         {
-            get { return MultiPage != null && MultiPage.SelectedIndex == MultiPage.PageViews.IndexOf(this); }
+            get { return MultiPage != null && MultiPage.SelectedIndex == MultiPage.PageViews.Views.IndexOf(this); }
             set
             {
                 RadMultiPage multiPage = MultiPage;
@@ -350,7 +295,7 @@ namespace Telerik.Web.UI
                 {
                     if (value)
                     {
-                        multiPage.SelectedIndex = multiPage.PageViews.IndexOf(this);
+                        multiPage.SelectedIndex = multiPage.PageViews.Views.IndexOf(this);
                     }
                     else if (Selected)
                     {

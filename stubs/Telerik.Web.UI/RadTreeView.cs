@@ -62,6 +62,7 @@ namespace Telerik.Web.UI
     public class RadTreeNode : ControlItem, IRadTreeNodeContainer
     {
         private readonly RadTreeNodeCollection nodes;
+        private readonly System.Web.UI.AttributeCollection attributes = new System.Web.UI.AttributeCollection(new StateBag(true));
 
         public RadTreeNode()
         {
@@ -82,9 +83,14 @@ namespace Telerik.Web.UI
             get { return nodes; }
         }
 
-        public string ImageUrl { get; set; }
+        /// <summary>Free attributes (kept in view state and rendered on the node's link).</summary>
+        [Browsable(false)]
+        public System.Web.UI.AttributeCollection Attributes
+        {
+            get { return attributes; }
+        }
 
-        public string NavigateUrl { get; set; }
+        public string ImageUrl { get; set; }
 
         public bool Expanded { get; set; }
 
@@ -105,8 +111,7 @@ namespace Telerik.Web.UI
             }
         }
 
-        [Browsable(false)]
-        public RadTreeNode ParentNode { get; internal set; }
+        internal RadTreeNode ParentNode { get; set; }
 
         private RadTreeView TreeView
         {
@@ -134,29 +139,28 @@ namespace Telerik.Web.UI
 
         internal override object SaveItemState()
         {
-            var children = new ArrayList();
-            foreach (RadTreeNode node in nodes)
+            var pairs = new ArrayList();
+            foreach (string key in attributes.Keys)
             {
-                children.Add(node.SaveItemState());
+                pairs.Add(key);
+                pairs.Add(attributes[key]);
             }
-            return new object[] { base.SaveItemState(), ImageUrl, NavigateUrl, Expanded, Selected, children };
+            return new object[] { base.SaveItemState(), pairs, ImageUrl, Expanded, Selected, SaveItems(nodes) };
         }
 
         internal override void LoadItemState(object state)
         {
             var parts = (object[])state;
             base.LoadItemState(parts[0]);
-            ImageUrl = (string)parts[1];
-            NavigateUrl = (string)parts[2];
+            var pairs = (ArrayList)parts[1];
+            for (int i = 0; i + 1 < pairs.Count; i += 2)
+            {
+                attributes[(string)pairs[i]] = (string)pairs[i + 1];
+            }
+            ImageUrl = (string)parts[2];
             Expanded = (bool)parts[3];
             selected = (bool)parts[4];
-            nodes.Clear();
-            foreach (object child in (ArrayList)parts[5])
-            {
-                var node = new RadTreeNode();
-                node.LoadItemState(child);
-                nodes.Add(node);
-            }
+            LoadItems(nodes, parts[5]);
         }
     }
 
@@ -198,8 +202,6 @@ namespace Telerik.Web.UI
         public string DataTextField { get; set; }
 
         public string DataValueField { get; set; }
-
-        public string DataNavigateUrlField { get; set; }
 
         public RadTreeNode SelectedNode
         {
@@ -263,10 +265,6 @@ namespace Telerik.Web.UI
                 node.Value = !string.IsNullOrEmpty(DataValueField)
                     ? Convert.ToString(DataHelper.Eval(row, DataValueField), CultureInfo.InvariantCulture)
                     : id ?? node.Text;
-                if (!string.IsNullOrEmpty(DataNavigateUrlField))
-                {
-                    node.NavigateUrl = Convert.ToString(DataHelper.Eval(row, DataNavigateUrlField));
-                }
                 if (id != null && !byId.ContainsKey(id))
                 {
                     byId.Add(id, node);
@@ -338,25 +336,12 @@ namespace Telerik.Web.UI
 
         protected override object SaveViewState()
         {
-            var saved = new ArrayList();
-            foreach (RadTreeNode node in nodes)
-            {
-                saved.Add(node.SaveItemState());
-            }
-            return new object[] { base.SaveViewState(), saved };
+            return ControlItem.SaveState(base.SaveViewState(), nodes);
         }
 
         protected override void LoadViewState(object savedState)
         {
-            var parts = (object[])savedState;
-            base.LoadViewState(parts[0]);
-            nodes.Clear();
-            foreach (object state in (ArrayList)parts[1])
-            {
-                var node = new RadTreeNode();
-                node.LoadItemState(state);
-                nodes.Add(node);
-            }
+            base.LoadViewState(ControlItem.LoadState(savedState, nodes));
         }
 
         protected override HtmlTextWriterTag TagKey
@@ -396,7 +381,7 @@ namespace Telerik.Web.UI
                 }
                 if (node.Enabled && IsEnabled)
                 {
-                    writer.AddAttribute(HtmlTextWriterAttribute.Href, string.IsNullOrEmpty(node.NavigateUrl) ? DataHelper.PostBackHref(this, "c:" + path) : ResolveClientUrl(node.NavigateUrl));
+                    writer.AddAttribute(HtmlTextWriterAttribute.Href, DataHelper.PostBackHref(this, "c:" + path));
                 }
                 if (node.Selected)
                 {
