@@ -5,71 +5,16 @@
 // the cell. The two leading structure columns (row indicator, expand/collapse) come first in every row.
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
-using System.Text;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 
 namespace Telerik.Web.UI
 {
-    [ParseChildren(true)]
-    [PersistChildren(false)]
-    public abstract class GridColumn : IAttributeAccessor
+    public abstract class GridColumn : TableColumn
     {
-        private readonly Dictionary<string, string> otherAttributes = new Dictionary<string, string>();
-        private bool visible = true;
-        private TableItemStyle headerStyle;
-        private TableItemStyle itemStyle;
-        private TableItemStyle footerStyle;
-
-        public string UniqueName { get; set; }
-
-        public string HeaderText { get; set; }
-
-        // Other markup attributes (sorting, filtering, ...) are accepted and ignored.
-        string IAttributeAccessor.GetAttribute(string key)
-        {
-            string value;
-            return otherAttributes.TryGetValue(key, out value) ? value : null;
-        }
-
-        void IAttributeAccessor.SetAttribute(string key, string value)
-        {
-            otherAttributes[key] = value;
-        }
-
-        public string FooterText { get; set; }
-
-        public bool Visible
-        {
-            get { return visible; }
-            set { visible = value; }
-        }
-
-        [PersistenceMode(PersistenceMode.InnerProperty)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public TableItemStyle HeaderStyle
-        {
-            get { return headerStyle ?? (headerStyle = new TableItemStyle()); }
-        }
-
-        [PersistenceMode(PersistenceMode.InnerProperty)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public TableItemStyle ItemStyle
-        {
-            get { return itemStyle ?? (itemStyle = new TableItemStyle()); }
-        }
-
-        [PersistenceMode(PersistenceMode.InnerProperty)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public TableItemStyle FooterStyle
-        {
-            get { return footerStyle ?? (footerStyle = new TableItemStyle()); }
-        }
-
         /// <summary>True when the column edits a field (it is shown in auto-generated edit forms).</summary>
         internal virtual bool IsEditable
         {
@@ -87,35 +32,16 @@ namespace Telerik.Web.UI
             return item is GridEditFormItem || (item is GridDataItem && item.IsInEditMode);
         }
 
-        internal static string ControlId(string prefix, string uniqueName)
-        {
-            var id = new StringBuilder(prefix);
-            foreach (char c in uniqueName ?? string.Empty)
-            {
-                id.Append(char.IsLetterOrDigit(c) ? c : '_');
-            }
-            return id.ToString();
-        }
-
-        internal void ApplyStyle(TableCell cell, GridItem item)
-        {
-            TableItemStyle style = item is GridHeaderItem ? headerStyle : item is GridFooterItem ? footerStyle : itemStyle;
-            if (style != null)
-            {
-                cell.ApplyStyle(style);
-            }
-        }
-
         /// <summary>Creates the cell's content (without data).</summary>
         internal virtual void InitializeCell(TableCell cell, GridItem item)
         {
             if (item is GridHeaderItem)
             {
-                cell.Text = string.IsNullOrEmpty(HeaderText) ? "&nbsp;" : HeaderText;
+                cell.Text = HeaderCellText;
             }
             else if (item is GridFooterItem)
             {
-                cell.Text = string.IsNullOrEmpty(FooterText) ? "&nbsp;" : FooterText;
+                cell.Text = "&nbsp;";
             }
         }
 
@@ -137,48 +63,16 @@ namespace Telerik.Web.UI
         {
             return cell.Text == "&nbsp;" ? string.Empty : HttpUtility.HtmlDecode(cell.Text);
         }
-
-        internal static Control CreateButton(GridButtonColumnType type, string id, string commandName, string commandArgument, string text, string imageUrl, string confirmText)
-        {
-            string confirm = string.IsNullOrEmpty(confirmText) ? null : "if(!confirm('" + HttpUtility.JavaScriptStringEncode(confirmText) + "'))return false;";
-            bool validates = commandName == RadGrid.UpdateCommandName || commandName == RadGrid.PerformInsertCommandName;
-            switch (type)
-            {
-                case GridButtonColumnType.PushButton:
-                    return new Button { ID = id, CommandName = commandName, CommandArgument = commandArgument, Text = text, OnClientClick = confirm, CausesValidation = validates };
-                case GridButtonColumnType.ImageButton:
-                    return new ImageButton { ID = id, CommandName = commandName, CommandArgument = commandArgument, AlternateText = text, ImageUrl = imageUrl, OnClientClick = confirm, CausesValidation = validates };
-                default:
-                    return new LinkButton { ID = id, CommandName = commandName, CommandArgument = commandArgument, Text = text, OnClientClick = confirm, CausesValidation = validates };
-            }
-        }
     }
 
     /// <summary>Shows a field as cell text; in edit mode, a RadTextBox.</summary>
     public class GridBoundColumn : GridColumn
     {
-        private string emptyDataText = "&nbsp;";
-        private bool convertEmptyStringToNull = true;
-
         public string DataField { get; set; }
 
         public string DataFormatString { get; set; }
 
         public bool ReadOnly { get; set; }
-
-        public bool HtmlEncode { get; set; }
-
-        public string EmptyDataText
-        {
-            get { return emptyDataText; }
-            set { emptyDataText = value; }
-        }
-
-        public bool ConvertEmptyStringToNull
-        {
-            get { return convertEmptyStringToNull; }
-            set { convertEmptyStringToNull = value; }
-        }
 
         internal override bool IsEditable
         {
@@ -213,7 +107,7 @@ namespace Telerik.Web.UI
                 return;
             }
             string text = DataHelper.ToText(value, DataFormatString, culture);
-            cell.Text = text.Length == 0 ? EmptyDataText : HtmlEncode ? HttpUtility.HtmlEncode(text) : text;
+            cell.Text = text.Length == 0 ? "&nbsp;" : text;
         }
 
         internal override void ExtractValues(IDictionary values, TableCell cell)
@@ -221,7 +115,7 @@ namespace Telerik.Web.UI
             var box = cell.Controls.Count > 0 ? cell.Controls[0] as TextBox : null;
             if (box != null)
             {
-                values[DataField] = box.Text.Length == 0 && ConvertEmptyStringToNull ? null : box.Text;
+                values[DataField] = box.Text.Length == 0 ? null : box.Text;
             }
         }
 
@@ -237,11 +131,9 @@ namespace Telerik.Web.UI
     {
         public string DataField { get; set; }
 
-        public bool ReadOnly { get; set; }
-
         internal override bool IsEditable
         {
-            get { return !ReadOnly; }
+            get { return true; }
         }
 
         internal override bool IsExported
@@ -254,7 +146,7 @@ namespace Telerik.Web.UI
             base.InitializeCell(cell, item);
             if (item is GridDataItem || item is GridEditFormItem)
             {
-                cell.Controls.Add(new CheckBox { ID = ControlId("CB_", UniqueName), Enabled = !ReadOnly && IsEditing(item) });
+                cell.Controls.Add(new CheckBox { ID = ControlId("CB_", UniqueName), Enabled = IsEditing(item) });
             }
         }
 
@@ -283,8 +175,6 @@ namespace Telerik.Web.UI
     /// <summary>Instantiates ItemTemplate (EditItemTemplate in edit mode) into the cell.</summary>
     public class GridTemplateColumn : GridColumn
     {
-        public string DataField { get; set; }
-
         [PersistenceMode(PersistenceMode.InnerProperty)]
         [TemplateContainer(typeof(GridItem), BindingDirection.TwoWay)]
         [Browsable(false)]
@@ -298,11 +188,6 @@ namespace Telerik.Web.UI
         [PersistenceMode(PersistenceMode.InnerProperty)]
         [TemplateContainer(typeof(GridItem))]
         [Browsable(false)]
-        public ITemplate HeaderTemplate { get; set; }
-
-        [PersistenceMode(PersistenceMode.InnerProperty)]
-        [TemplateContainer(typeof(GridItem))]
-        [Browsable(false)]
         public ITemplate FooterTemplate { get; set; }
 
         internal override bool IsEditable
@@ -312,16 +197,12 @@ namespace Telerik.Web.UI
 
         internal override void InitializeCell(TableCell cell, GridItem item)
         {
-            ITemplate template;
-            if (item is GridHeaderItem)
-            {
-                template = HeaderTemplate;
-            }
-            else if (item is GridFooterItem)
+            ITemplate template = null;
+            if (item is GridFooterItem)
             {
                 template = FooterTemplate;
             }
-            else
+            else if (!(item is GridHeaderItem))
             {
                 template = IsEditing(item) && EditItemTemplate != null ? EditItemTemplate : ItemTemplate;
             }
@@ -353,17 +234,7 @@ namespace Telerik.Web.UI
     {
         public string CommandName { get; set; }
 
-        public string CommandArgument { get; set; }
-
         public string Text { get; set; }
-
-        public string DataTextField { get; set; }
-
-        public string DataTextFormatString { get; set; }
-
-        public GridButtonColumnType ButtonType { get; set; }
-
-        public string ImageUrl { get; set; }
 
         public string ConfirmText { get; set; }
 
@@ -372,24 +243,7 @@ namespace Telerik.Web.UI
             base.InitializeCell(cell, item);
             if (item is GridDataItem)
             {
-                cell.Controls.Add(CreateButton(ButtonType, ControlId("BT_", UniqueName), CommandName, CommandArgument, Text ?? CommandName, ImageUrl, ConfirmText));
-            }
-        }
-
-        internal override void BindCell(TableCell cell, GridItem item, object row, CultureInfo culture)
-        {
-            if (!string.IsNullOrEmpty(DataTextField))
-            {
-                var button = (IButtonControl)cell.Controls[0];
-                string text = DataHelper.ToText(DataHelper.Eval(row, DataTextField), DataTextFormatString, culture);
-                if (button is ImageButton)
-                {
-                    ((ImageButton)button).AlternateText = text;
-                }
-                else
-                {
-                    button.Text = text;
-                }
+                cell.Controls.Add(CreateButton(ControlId("BT_", UniqueName), CommandName, Text ?? CommandName, ConfirmText));
             }
         }
     }
@@ -398,43 +252,11 @@ namespace Telerik.Web.UI
     public class GridEditCommandColumn : GridColumn
     {
         private string editText = "Edit";
-        private string updateText = "Update";
-        private string insertText = "Insert";
-        private string cancelText = "Cancel";
 
-        public GridEditCommandColumn()
-        {
-            UniqueName = "EditCommandColumn";
-        }
-
-        public GridButtonColumnType ButtonType { get; set; }
-
-        [NotifyParentProperty(true)]
         public string EditText
         {
             get { return editText; }
             set { editText = value; }
-        }
-
-        [NotifyParentProperty(true)]
-        public string UpdateText
-        {
-            get { return updateText; }
-            set { updateText = value; }
-        }
-
-        [NotifyParentProperty(true)]
-        public string InsertText
-        {
-            get { return insertText; }
-            set { insertText = value; }
-        }
-
-        [NotifyParentProperty(true)]
-        public string CancelText
-        {
-            get { return cancelText; }
-            set { cancelText = value; }
         }
 
         internal override void InitializeCell(TableCell cell, GridItem item)
@@ -450,23 +272,23 @@ namespace Telerik.Web.UI
             }
             else
             {
-                cell.Controls.Add(CreateButton(ButtonType, "EditButton", RadGrid.EditCommandName, null, EditText, null, null));
+                cell.Controls.Add(CreateButton("EditButton", RadGrid.EditCommandName, EditText, null));
             }
         }
 
         /// <summary>Adds Update (or Insert) and Cancel buttons, as in-place editors and auto-generated edit forms show.</summary>
-        internal void AddUpdateButtons(Control container, bool inserting)
+        internal static void AddUpdateButtons(Control container, bool inserting)
         {
             container.Controls.Add(inserting
-                ? CreateButton(ButtonType, "PerformInsertButton", RadGrid.PerformInsertCommandName, null, InsertText, null, null)
-                : CreateButton(ButtonType, "UpdateButton", RadGrid.UpdateCommandName, null, UpdateText, null, null));
+                ? CreateButton("PerformInsertButton", RadGrid.PerformInsertCommandName, "Insert", null)
+                : CreateButton("UpdateButton", RadGrid.UpdateCommandName, "Update", null));
             container.Controls.Add(new LiteralControl(" "));
-            container.Controls.Add(CreateButton(ButtonType, "CancelButton", RadGrid.CancelCommandName, null, CancelText, null, null));
+            container.Controls.Add(CreateButton("CancelButton", RadGrid.CancelCommandName, "Cancel", null));
         }
     }
 
     /// <summary>The hidden first structure column.</summary>
-    public class GridRowIndicatorColumn : GridColumn
+    internal class GridRowIndicatorColumn : GridColumn
     {
         public GridRowIndicatorColumn()
         {
@@ -476,7 +298,7 @@ namespace Telerik.Web.UI
     }
 
     /// <summary>The second structure column: the expand/collapse button of rows that have detail tables.</summary>
-    public class GridExpandColumn : GridColumn
+    internal class GridExpandColumn : GridColumn
     {
         public GridExpandColumn()
         {
@@ -487,7 +309,7 @@ namespace Telerik.Web.UI
         {
             if (item is GridDataItem && !(item is GridDataInsertItem))
             {
-                cell.Controls.Add(CreateButton(GridButtonColumnType.LinkButton, "ExpandButton", RadGrid.ExpandCollapseCommandName, null, item.IsExpanded ? "-" : "+", null, null));
+                cell.Controls.Add(CreateButton("ExpandButton", RadGrid.ExpandCollapseCommandName, item.IsExpanded ? "-" : "+", null));
             }
         }
     }

@@ -1,34 +1,18 @@
 // Stand-in for Telerik RadControls' RadGrid support types: event arguments and delegates, enums, the
-// settings written in markup (edit form, command item, export, client settings, parent-child relations)
-// and the collections RadGrid hands out (columns, detail tables, items, data keys).
+// settings written in markup (command item, export, parent-child relations), the collections of columns
+// and detail tables, and the editors RadGrid hands out.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
-using System.Globalization;
-using System.Web.UI;
 using System.Web.UI.WebControls;
 
 namespace Telerik.Web.UI
 {
-    public enum GridItemType
-    {
-        Header,
-        Footer,
-        Item,
-        AlternatingItem,
-        EditFormItem,
-        CommandItem,
-        NestedView,
-        NoRecordsItem
-    }
-
     public enum GridEditMode
     {
         EditForms,
-        InPlace,
-        PopUp
+        InPlace
     }
 
     public enum GridEditFormType
@@ -41,40 +25,18 @@ namespace Telerik.Web.UI
     public enum GridCommandItemDisplay
     {
         None,
-        Top,
-        Bottom,
-        TopAndBottom
+        Top
     }
 
-    public enum GridButtonColumnType
+    public class GridCommandEventArgs : TableCommandEventArgs
     {
-        LinkButton,
-        PushButton,
-        ImageButton
-    }
-
-    public enum GridRebindReason
-    {
-        InitialLoad,
-        PostBackEvent,
-        ExplicitRebind
-    }
-
-    public class GridCommandEventArgs : CommandEventArgs
-    {
-        public GridCommandEventArgs(GridItem item, object commandSource, CommandEventArgs originalArgs)
+        public GridCommandEventArgs(GridItem item, CommandEventArgs originalArgs)
             : base(originalArgs)
         {
             Item = item;
-            CommandSource = commandSource;
         }
 
         public GridItem Item { get; private set; }
-
-        public object CommandSource { get; private set; }
-
-        /// <summary>Set by a handler to stop the grid's own action (entering edit mode, updating, ...).</summary>
-        public bool Canceled { get; set; }
     }
 
     public delegate void GridCommandEventHandler(object sender, GridCommandEventArgs e);
@@ -93,61 +55,20 @@ namespace Telerik.Web.UI
 
     public class GridNeedDataSourceEventArgs : EventArgs
     {
-        public GridNeedDataSourceEventArgs(GridRebindReason rebindReason)
-        {
-            RebindReason = rebindReason;
-        }
-
-        public GridRebindReason RebindReason { get; private set; }
     }
 
     public delegate void GridNeedDataSourceEventHandler(object sender, GridNeedDataSourceEventArgs e);
 
-    /// <summary>How rows are edited: the edit form's kind, its user control or template, and the edit buttons' texts.</summary>
-    [ParseChildren(true)]
-    public class GridEditFormSettings
-    {
-        private readonly GridEditCommandColumn editColumn = new GridEditCommandColumn();
-
-        [NotifyParentProperty(true)]
-        public GridEditFormType EditFormType { get; set; }
-
-        [NotifyParentProperty(true)]
-        public string UserControlName { get; set; }
-
-        [PersistenceMode(PersistenceMode.InnerProperty)]
-        [TemplateContainer(typeof(GridEditFormItem), BindingDirection.TwoWay)]
-        [Browsable(false)]
-        public ITemplate FormTemplate { get; set; }
-
-        [PersistenceMode(PersistenceMode.InnerProperty)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        [NotifyParentProperty(true)]
-        public GridEditCommandColumn EditColumn
-        {
-            get { return editColumn; }
-        }
-    }
-
     public class GridCommandItemSettings
     {
         private string addNewRecordText = "Add new record";
-        private string refreshText = "Refresh";
         private bool showAddNewRecordButton = true;
-        private bool showRefreshButton = true;
 
         [NotifyParentProperty(true)]
         public string AddNewRecordText
         {
             get { return addNewRecordText; }
             set { addNewRecordText = value; }
-        }
-
-        [NotifyParentProperty(true)]
-        public string RefreshText
-        {
-            get { return refreshText; }
-            set { refreshText = value; }
         }
 
         [NotifyParentProperty(true)]
@@ -159,13 +80,6 @@ namespace Telerik.Web.UI
 
         [NotifyParentProperty(true)]
         public bool ShowExportToCsvButton { get; set; }
-
-        [NotifyParentProperty(true)]
-        public bool ShowRefreshButton
-        {
-            get { return showRefreshButton; }
-            set { showRefreshButton = value; }
-        }
     }
 
     public class GridExportSettings
@@ -175,30 +89,6 @@ namespace Telerik.Web.UI
 
         [NotifyParentProperty(true)]
         public string FileName { get; set; }
-    }
-
-    public class GridClientSelecting
-    {
-        [NotifyParentProperty(true)]
-        public bool AllowRowSelect { get; set; }
-    }
-
-    /// <summary>With EnablePostBackOnRowClick, a click on a data row posts back (ItemCommand "RowClick", and selects the row if Selecting-AllowRowSelect).</summary>
-    [ParseChildren(true)]
-    public class GridClientSettings
-    {
-        private readonly GridClientSelecting selecting = new GridClientSelecting();
-
-        [NotifyParentProperty(true)]
-        public bool EnablePostBackOnRowClick { get; set; }
-
-        [PersistenceMode(PersistenceMode.InnerProperty)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        [NotifyParentProperty(true)]
-        public GridClientSelecting Selecting
-        {
-            get { return selecting; }
-        }
     }
 
     /// <summary>Links a detail table's rows (DetailKeyField) to its parent row (MasterKeyField).</summary>
@@ -228,100 +118,12 @@ namespace Telerik.Web.UI
                     return column;
                 }
             }
-            throw new GridException("Cannot find a column with UniqueName '" + uniqueName + "'.");
-        }
-
-        protected override void InsertItem(int index, GridColumn item)
-        {
-            if (string.IsNullOrEmpty(item.UniqueName))
-            {
-                item.UniqueName = "column" + (Count == 0 ? string.Empty : Count.ToString(CultureInfo.InvariantCulture));
-            }
-            base.InsertItem(index, item);
-        }
-    }
-
-    public class GridException : Exception
-    {
-        public GridException(string message)
-            : base(message)
-        {
-        }
-    }
-
-    /// <summary>The data key values of a table's rows, by item index; each is a Hashtable keyed by DataKeyNames.</summary>
-    public class GridDataKeyArray
-    {
-        private readonly List<Hashtable> keys;
-
-        internal GridDataKeyArray(List<Hashtable> keys)
-        {
-            this.keys = keys;
-        }
-
-        public Hashtable this[int index]
-        {
-            get { return keys[index]; }
-        }
-
-        public int Count
-        {
-            get { return keys.Count; }
-        }
-    }
-
-    public class GridItemCollection : IEnumerable
-    {
-        private readonly List<GridItem> items;
-
-        internal GridItemCollection(List<GridItem> items)
-        {
-            this.items = items;
-        }
-
-        public GridItem this[int index]
-        {
-            get { return items[index]; }
-        }
-
-        public int Count
-        {
-            get { return items.Count; }
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return items.GetEnumerator();
-        }
-    }
-
-    public class GridDataItemCollection : IEnumerable
-    {
-        private readonly List<GridDataItem> items;
-
-        internal GridDataItemCollection(List<GridDataItem> items)
-        {
-            this.items = items;
-        }
-
-        public GridDataItem this[int index]
-        {
-            get { return items[index]; }
-        }
-
-        public int Count
-        {
-            get { return items.Count; }
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return items.GetEnumerator();
+            throw new InvalidOperationException("Cannot find a column with UniqueName '" + uniqueName + "'.");
         }
     }
 
     /// <summary>The data item of an insert form: every field of the grid's row type reads as null.</summary>
-    public class GridInsertionObject : ICustomTypeDescriptor
+    internal class GridInsertionObject : ICustomTypeDescriptor
     {
         private readonly PropertyDescriptorCollection properties;
 
@@ -492,7 +294,7 @@ namespace Telerik.Web.UI
                     return column.GetEditor(item[columnUniqueName]);
                 }
             }
-            throw new GridException("Cannot find a column with UniqueName '" + columnUniqueName + "'.");
+            throw new InvalidOperationException("Cannot find a column with UniqueName '" + columnUniqueName + "'.");
         }
     }
 }
