@@ -14,46 +14,28 @@ namespace Telerik.Charting.Styles
     /// <summary>A length in pixels.</summary>
     public struct Unit
     {
-        public Unit(float value)
+        private Unit(float value)
             : this()
         {
             Value = value;
         }
 
-        public float Value { get; private set; }
+        internal float Value { get; private set; }
 
         public static implicit operator Unit(float value)
         {
             return new Unit(value);
         }
-
-        public override string ToString()
-        {
-            return Value.ToString(CultureInfo.InvariantCulture) + "px";
-        }
     }
 
     public enum AlignedPositions
     {
-        None,
-        Top,
-        Bottom,
-        Left,
-        Right,
-        Center,
-        TopLeft,
-        TopRight,
-        BottomLeft,
-        BottomRight
+        Bottom
     }
 
     public enum FillType
     {
-        Solid,
-        Gradient,
-        Hatch,
-        Image,
-        ComplexGradient
+        Solid
     }
 
     public class ChartPosition
@@ -65,16 +47,7 @@ namespace Telerik.Charting.Styles
     public class ChartMargins
     {
         [NotifyParentProperty(true)]
-        public Unit Top { get; set; }
-
-        [NotifyParentProperty(true)]
         public Unit Bottom { get; set; }
-
-        [NotifyParentProperty(true)]
-        public Unit Left { get; set; }
-
-        [NotifyParentProperty(true)]
-        public Unit Right { get; set; }
     }
 
     [ParseChildren(true)]
@@ -201,20 +174,6 @@ namespace Telerik.Charting.Styles
         [NotifyParentProperty(true)]
         public ChartSeriesLegendDisplayMode LegendDisplayMode { get; set; }
     }
-
-    [ParseChildren(true)]
-    public class StyleMarkedZone
-    {
-        private readonly StyleFill fillStyle = new StyleFill();
-
-        [PersistenceMode(PersistenceMode.InnerProperty)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        [NotifyParentProperty(true)]
-        public StyleFill FillStyle
-        {
-            get { return fillStyle; }
-        }
-    }
 }
 
 namespace Telerik.Charting
@@ -223,17 +182,12 @@ namespace Telerik.Charting
     {
         Bar,
         Line,
-        Spline,
-        Area,
-        Point,
         Pie
     }
 
     public enum ChartSeriesLegendDisplayMode
     {
-        SeriesName,
-        ItemLabels,
-        Nothing
+        ItemLabels
     }
 
     public class ChartTextBlock
@@ -308,9 +262,6 @@ namespace Telerik.Charting
         /// <summary>The field giving the items' values when the chart is bound.</summary>
         public string DataYColumn { get; set; }
 
-        /// <summary>The field giving the items' labels when the chart is bound.</summary>
-        public string DataLabelsColumn { get; set; }
-
         [PersistenceMode(PersistenceMode.InnerProperty)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public ChartSeriesItemsCollection Items
@@ -371,8 +322,6 @@ namespace Telerik.Charting
     {
         private readonly ChartTextBlock textBlock = new ChartTextBlock();
 
-        public double Value { get; set; }
-
         [PersistenceMode(PersistenceMode.InnerProperty)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public ChartTextBlock TextBlock
@@ -407,9 +356,6 @@ namespace Telerik.Charting
         public double MaxValue { get; set; }
 
         [NotifyParentProperty(true)]
-        public double Step { get; set; }
-
-        [NotifyParentProperty(true)]
         public int LabelStep { get; set; }
 
         [PersistenceMode(PersistenceMode.InnerProperty)]
@@ -428,10 +374,7 @@ namespace Telerik.Charting
             get { return axisLabel; }
         }
 
-        [PersistenceMode(PersistenceMode.InnerProperty)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        [NotifyParentProperty(true)]
-        public ChartAxisItemsCollection Items
+        internal ChartAxisItemsCollection Items
         {
             get { return items; }
         }
@@ -447,10 +390,9 @@ namespace Telerik.Charting
             items.Clear();
             MinValue = minValue;
             MaxValue = maxValue;
-            Step = step;
             for (double value = minValue; step > 0 && value <= maxValue; value += step)
             {
-                var item = new ChartAxisItem { Value = value };
+                var item = new ChartAxisItem();
                 item.TextBlock.Text = value.ToString(CultureInfo.CurrentCulture);
                 items.Add(item);
             }
@@ -458,13 +400,8 @@ namespace Telerik.Charting
 
         public void AddItem(string text)
         {
-            var item = new ChartAxisItem { Value = items.Count + 1 };
+            var item = new ChartAxisItem();
             item.TextBlock.Text = text;
-            items.Add(item);
-        }
-
-        public void AddItem(ChartAxisItem item)
-        {
             items.Add(item);
         }
     }
@@ -484,7 +421,6 @@ namespace Telerik.Charting
     public class ChartMarkedZone
     {
         private readonly ChartLabel label = new ChartLabel();
-        private readonly StyleMarkedZone appearance = new StyleMarkedZone();
 
         public double ValueStartY { get; set; }
 
@@ -495,13 +431,6 @@ namespace Telerik.Charting
         public ChartLabel Label
         {
             get { return label; }
-        }
-
-        [PersistenceMode(PersistenceMode.InnerProperty)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public StyleMarkedZone Appearance
-        {
-            get { return appearance; }
         }
     }
 

@@ -144,7 +144,7 @@ namespace Telerik.Web.UI
                         groups.Add(group, groupSeries);
                         series.Add(groupSeries);
                     }
-                    groupSeries.Items.Add(NewItem(row, valueColumn, groupSeries.DataLabelsColumn));
+                    groupSeries.Items.Add(NewItem(row, valueColumn));
                 }
                 return;
             }
@@ -188,19 +188,14 @@ namespace Telerik.Web.UI
             }
             foreach (object row in rows)
             {
-                target.Items.Add(NewItem(row, column, target.DataLabelsColumn));
+                target.Items.Add(NewItem(row, column));
             }
         }
 
-        private static ChartSeriesItem NewItem(object row, string valueColumn, string labelColumn)
+        private static ChartSeriesItem NewItem(object row, string valueColumn)
         {
             object value = valueColumn == null ? null : DataHelper.Eval(row, valueColumn);
-            var item = new ChartSeriesItem { YValue = value == null || value is DBNull ? 0 : Convert.ToDouble(value, CultureInfo.InvariantCulture) };
-            if (!string.IsNullOrEmpty(labelColumn))
-            {
-                item.Name = DataHelper.ToText(DataHelper.Eval(row, labelColumn), null, CultureInfo.CurrentCulture);
-            }
-            return item;
+            return new ChartSeriesItem { YValue = value == null || value is DBNull ? 0 : Convert.ToDouble(value, CultureInfo.InvariantCulture) };
         }
 
         protected override object SaveViewState()
@@ -215,7 +210,7 @@ namespace Telerik.Web.UI
                 }
                 savedSeries.Add(new object[]
                 {
-                    s.Name, (int)s.Type, s.DataYColumn, s.DataLabelsColumn, s.AutoCreated, s.Appearance.ShowLabels,
+                    s.Name, (int)s.Type, s.DataYColumn, s.AutoCreated, s.Appearance.ShowLabels,
                     s.Appearance.LineSeriesAppearance.Color.ToArgb(), s.Appearance.FillStyle.MainColor.ToArgb(), items
                 });
             }
@@ -234,11 +229,11 @@ namespace Telerik.Web.UI
             series.Clear();
             foreach (object[] saved in (ArrayList)parts[1])
             {
-                var s = new ChartSeries { Name = (string)saved[0], Type = (ChartSeriesType)(int)saved[1], DataYColumn = (string)saved[2], DataLabelsColumn = (string)saved[3], AutoCreated = (bool)saved[4] };
-                s.Appearance.ShowLabels = (bool)saved[5];
-                s.Appearance.LineSeriesAppearance.Color = ColorFromArgb((int)saved[6]);
-                s.Appearance.FillStyle.MainColor = ColorFromArgb((int)saved[7]);
-                foreach (object[] item in (ArrayList)saved[8])
+                var s = new ChartSeries { Name = (string)saved[0], Type = (ChartSeriesType)(int)saved[1], DataYColumn = (string)saved[2], AutoCreated = (bool)saved[3] };
+                s.Appearance.ShowLabels = (bool)saved[4];
+                s.Appearance.LineSeriesAppearance.Color = ColorFromArgb((int)saved[5]);
+                s.Appearance.FillStyle.MainColor = ColorFromArgb((int)saved[6]);
+                foreach (object[] item in (ArrayList)saved[7])
                 {
                     var point = new ChartSeriesItem { YValue = (double)item[0], Name = (string)item[1] };
                     point.Label.TextBlock.Text = (string)item[2];
