@@ -16,7 +16,7 @@ namespace Telerik.Web.UI.Calendar
 
     public class DayRenderEventArgs : EventArgs
     {
-        public DayRenderEventArgs(RadCalendarDay day)
+        internal DayRenderEventArgs(RadCalendarDay day)
         {
             Day = day;
         }
@@ -31,7 +31,7 @@ namespace Telerik.Web.UI
 {
     public class RadCalendarDay
     {
-        public RadCalendarDay(DateTime date, bool isSelected)
+        internal RadCalendarDay(DateTime date, bool isSelected)
         {
             Date = date;
             IsSelected = isSelected;

@@ -30,7 +30,7 @@ namespace Telerik.Web.UI
 
     public class RadComboBoxSelectedIndexChangedEventArgs : EventArgs
     {
-        public RadComboBoxSelectedIndexChangedEventArgs(string value)
+        internal RadComboBoxSelectedIndexChangedEventArgs(string value)
         {
             Value = value;
         }

@@ -54,7 +54,7 @@ namespace Telerik.Web.UI
     {
         private readonly RadTabStrip owner;
 
-        public RadTabCollection(RadTabStrip owner)
+        internal RadTabCollection(RadTabStrip owner)
         {
             this.owner = owner;
         }

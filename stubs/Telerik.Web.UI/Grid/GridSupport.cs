@@ -30,7 +30,7 @@ namespace Telerik.Web.UI
 
     public class GridCommandEventArgs : TableCommandEventArgs
     {
-        public GridCommandEventArgs(GridItem item, CommandEventArgs originalArgs)
+        internal GridCommandEventArgs(GridItem item, CommandEventArgs originalArgs)
             : base(originalArgs)
         {
             Item = item;
@@ -43,7 +43,7 @@ namespace Telerik.Web.UI
 
     public class GridItemEventArgs : EventArgs
     {
-        public GridItemEventArgs(GridItem item)
+        internal GridItemEventArgs(GridItem item)
         {
             Item = item;
         }

@@ -35,7 +35,7 @@ namespace Telerik.Web.UI
 
     public class TreeListItemDataBoundEventArgs : EventArgs
     {
-        public TreeListItemDataBoundEventArgs(TreeListItem item)
+        internal TreeListItemDataBoundEventArgs(TreeListItem item)
         {
             Item = item;
         }
@@ -47,7 +47,7 @@ namespace Telerik.Web.UI
 
     public class TreeListCommandEventArgs : TableCommandEventArgs
     {
-        public TreeListCommandEventArgs(TreeListItem item, CommandEventArgs originalArgs)
+        internal TreeListCommandEventArgs(TreeListItem item, CommandEventArgs originalArgs)
             : base(originalArgs)
         {
             Item = item;
