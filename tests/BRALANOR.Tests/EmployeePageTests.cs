@@ -85,12 +85,33 @@ namespace BRALANOR.Tests
             string renamed = Database.Unique("Renamed");
             page = Save(browser, page, Values("RadTextBoxName", renamed, "RadNumericTextBoxCurrentValue", "15"));
             Assert.Contains(renamed + " calls 60 0 20 15", page.Text);
+            Assert.Equal(15.0, Database.Open().Personal_KPI.Single(p => p.Personal_KPI_ID == kept.Personal_KPI_ID).CurrentValue);
+            // Start and current value left empty are saved empty.
+            page = browser.Post(page, eventTarget: RowButton(page, renamed, "EditButton", "RadGridPersonalKPIs"));
+            page = Save(browser, page, Values("RadNumericTextBoxStartValue", "", "RadNumericTextBoxCurrentValue", ""));
             page = browser.Post(page, eventTarget: RowButton(page, dropped.Name, "BT_Delete", "RadGridPersonalKPIs"));
 
             var left = Database.Open().Personal_KPI.Where(p => p.User_FK == employee.ID).ToList();
             Assert.Equal(kept.Personal_KPI_ID, left.Single().Personal_KPI_ID);
-            Assert.Equal(new object[] { renamed, 15.0 }, new object[] { left[0].Name, left[0].CurrentValue });
+            Assert.Equal(new object[] { renamed, null, 20.0, null }, new object[] { left[0].Name, left[0].StartValue, left[0].TargetValue, left[0].CurrentValue });
             Assert.DoesNotContain(dropped.Name, page.Text);
+        }
+
+        [Fact]
+        public void EmployeeWithoutManagerOpensOwnPersonalKpiWithPropertiesDisabled()
+        {
+            User employee = Database.AddUser("Employee");
+            string name = Database.Unique("Own");
+            using (BSCEntities db = Database.Open())
+            {
+                db.Personal_KPI.AddObject(new Personal_KPI { Name = name, Weight = 100, User_FK = employee.ID });
+                db.SaveChanges();
+            }
+            Browser browser = new Browser();
+            Page page = browser.SignIn(employee.Login, "secret", Profile);
+            page = browser.Post(page, eventTarget: RowButton(page, name, "EditButton", "RadGridPersonalKPIs"));
+            Assert.Matches("<input[^>]*RadTextBoxName\"[^>]*disabled", page.Html);
+            Assert.Matches("<input[^>]*RadNumericTextBoxCurrentValue\"[^>]*disabled", page.Html);
         }
 
         [Fact]

@@ -52,7 +52,7 @@ namespace BRALANOR.Tests
         [Fact]
         public void PersonalKpiIsEditedAndDeletedInTheScratchTab()
         {
-            User user = Database.AddUser("Employee");
+            User user = Database.AddUser("Manager");
             string name = Database.Unique("pkpi");
             using (BSCEntities db = Database.Open())
             {
@@ -64,10 +64,10 @@ namespace BRALANOR.Tests
             Assert.Contains(name, page.Text);
 
             page = browser.Post(page, eventTarget: "r0$EditButton");
-            page = browser.Post(page, Values("RadTextBoxName", name + "x", "RadNumericTextBoxCurrentValue", "4", "ButtonUpdate", "Save"));
+            page = browser.Post(page, Values("RadTextBoxName", name + "x", "RadNumericTextBoxStartValue", "", "RadNumericTextBoxCurrentValue", "4", "ButtonUpdate", "Save"));
             Personal_KPI saved = Database.Open().Personal_KPI.Single(p => p.User_FK == user.ID);
             Assert.Equal(name + "x", saved.Name);
-            Assert.Equal(4, saved.CurrentValue);
+            Assert.Equal(new double?[] { null, 4 }, new[] { saved.StartValue, saved.CurrentValue });
 
             page = browser.Post(page, eventTarget: "r0$BT_Delete");
             Assert.False(Database.Open().Personal_KPI.Any(p => p.User_FK == user.ID));

@@ -46,7 +46,7 @@ namespace BRALANOR.Web.Pages
             {
                 long inStreamSize = uploadImage.UploadedFiles[0].InputStream.Length;
                 byte[] blob = new byte[inStreamSize];
-                uploadImage.UploadedFiles[0].InputStream.Read(blob, 0, (int)inStreamSize);
+                uploadImage.UploadedFiles[0].InputStream.CopyTo(new System.IO.MemoryStream(blob));
                 u.Photo = blob;
                 context.SaveChanges();
             }

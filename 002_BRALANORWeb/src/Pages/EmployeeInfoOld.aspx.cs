@@ -72,7 +72,7 @@ namespace BRALANOR.Web.Pages
             {
                 long imageSize = RadUpload1.UploadedFiles[0].InputStream.Length;
                 byte[] image = new byte[imageSize];
-                RadUpload1.UploadedFiles[0].InputStream.Read(image, 0, (int)imageSize);
+                RadUpload1.UploadedFiles[0].InputStream.CopyTo(new System.IO.MemoryStream(image));
 
                 selectedUser.Photo = image;
                 context.SaveChanges();

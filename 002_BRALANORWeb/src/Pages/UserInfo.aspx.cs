@@ -40,12 +40,10 @@ namespace BRALANOR.Web.Pages
                                                          where user1.Login == User.Identity.Name
                                                          select user1).Single();
 
-                // The whole file is read into memory; the Int32 cast fails on files of 2 GB or
-                // more.
+                // The whole file is read into memory.
                 long ilFailo = RadUpload1.UploadedFiles[0].InputStream.Length;
                 byte[] fileBytes = new byte[ilFailo];
-                // One Read call may return fewer bytes than asked, with the rest left as zeros.
-                RadUpload1.UploadedFiles[0].InputStream.Read(fileBytes, 0, (Int32)ilFailo);
+                RadUpload1.UploadedFiles[0].InputStream.CopyTo(new System.IO.MemoryStream(fileBytes));
                 user.Photo = fileBytes;
                 BSCentities.SaveChanges();
 

@@ -114,8 +114,8 @@ namespace BRALANOR.Web.Pages.BSC_Setup
             newPKPI.Weight = editForm.Weight;
             
             newPKPI.Measure = editForm.Measure;
-            newPKPI.StartValue = editForm.StartValue.Value;
-            newPKPI.TargetValue = editForm.TargetValue.Value;
+            newPKPI.StartValue = editForm.StartValue;
+            newPKPI.TargetValue = editForm.TargetValue;
             newPKPI.CurrentValue = editForm.CurrentValue;
             newPKPI.User_FK = int.Parse(RadComboBoxEmployee.SelectedValue); ;
             newPKPI.KPI_FK = editForm.KPI_FK;
@@ -151,8 +151,8 @@ namespace BRALANOR.Web.Pages.BSC_Setup
                 targetPKPI.Description = editForm.Description;
                 targetPKPI.Weight = editForm.Weight;
                 targetPKPI.Measure = editForm.Measure;
-                targetPKPI.StartValue = editForm.StartValue.Value;
-                targetPKPI.TargetValue = editForm.TargetValue.Value;
+                targetPKPI.StartValue = editForm.StartValue;
+                targetPKPI.TargetValue = editForm.TargetValue;
                 targetPKPI.CurrentValue = editForm.CurrentValue;
                 targetPKPI.KPI_FK = editForm.KPI_FK;
 

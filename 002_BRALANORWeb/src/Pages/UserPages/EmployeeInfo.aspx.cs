@@ -81,7 +81,7 @@ namespace BRALANOR.Web.Pages.UserPages
             {
                 Int64 length = RadUpload1.UploadedFiles[0].InputStream.Length;
                 byte[] binaryImage = new Byte[length];
-                RadUpload1.UploadedFiles[0].InputStream.Read(binaryImage, 0, (int)length);
+                RadUpload1.UploadedFiles[0].InputStream.CopyTo(new System.IO.MemoryStream(binaryImage));
                 
                 selectedUser.Photo = binaryImage;
                 RadBinaryImage1.DataValue = selectedUser.Photo;

@@ -52,10 +52,8 @@ namespace BRALANOR.Web.Pages.working
                 p.Name = pkpidetails.Name;
                 p.Description = pkpidetails.Description;
                 p.Measure = pkpidetails.Measure;
-                // StartValue and TargetValue are read with .Value, so an empty entry in the edit
-                // form throws here; CurrentValue is copied as is and may stay empty.
-                p.StartValue = pkpidetails.StartValue.Value;
-                p.TargetValue = pkpidetails.TargetValue.Value;
+                p.StartValue = pkpidetails.StartValue;
+                p.TargetValue = pkpidetails.TargetValue;
                 p.CurrentValue = pkpidetails.CurrentValue;
                 try
                 {

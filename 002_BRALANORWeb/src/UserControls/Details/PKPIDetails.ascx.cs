@@ -51,7 +51,7 @@ namespace BRALANOR.Web.UserControls.Details
             }
         }
 
-        public int CurrentValue
+        public int? CurrentValue
         {
             get
             {                
@@ -59,7 +59,7 @@ namespace BRALANOR.Web.UserControls.Details
                    
                     return (int)RadNumericTextBoxCurrentValue.Value;
                 
-                return (int)RadNumericTextBoxStartValue.Value;
+                return (int?)RadNumericTextBoxStartValue.Value;
             }
         }
 
@@ -77,7 +77,8 @@ namespace BRALANOR.Web.UserControls.Details
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            System.Web.Security.Roles.IsUserInRole("Manager");
+            if (!System.Web.Security.Roles.IsUserInRole("Manager"))
+                DisablePKPIProperties();
         }
 
         private void DisablePKPIProperties()

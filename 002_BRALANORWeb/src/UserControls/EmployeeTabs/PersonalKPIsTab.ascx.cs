@@ -35,13 +35,15 @@ namespace BRALANOR.Web.UserControls.EmployeeTabs
                 // 1. Is the current user the supervisor of the current employee, or has the employee no supervisor?
                 int EmployeeID = Convert.ToInt32(Request.QueryString["EmployeeID"]);
                 int currentUserID = (int)(Session["loggedUserID"]);
-                BSCEntities context = new BSCEntities();
-                User employee = context.Users.Where(users => users.ID == EmployeeID).SingleOrDefault();
-                if (employee == null)
-                    return;
-                if ((employee.Manager_FK == null) || (employee.Manager_FK == currentUserID))
+                using (BSCEntities context = new BSCEntities())
                 {
-                    this.HiddenFieldIsCurrentSupervisor.Value = "true";
+                    User employee = context.Users.Where(users => users.ID == EmployeeID).SingleOrDefault();
+                    if (employee == null)
+                        return;
+                    if ((employee.Manager_FK == null) || (employee.Manager_FK == currentUserID))
+                    {
+                        this.HiddenFieldIsCurrentSupervisor.Value = "true";
+                    }
                 }
             }
         }
@@ -57,26 +59,28 @@ namespace BRALANOR.Web.UserControls.EmployeeTabs
             GridEditableItem editedItem = e.Item as GridEditableItem;
             PKPIDetails userControl = (PKPIDetails)e.Item.FindControl(GridEditFormItem.EditFormUserControlID);
             int pkpi_ID = Convert.ToInt32(editedItem.OwnerTableView.DataKeyValues[editedItem.ItemIndex]["Personal_KPI_ID"].ToString());
-            BSCEntities context = new BSCEntities();
-            Personal_KPI current_personalKPI = context.Personal_KPI.Where(p => p.Personal_KPI_ID == pkpi_ID).SingleOrDefault();
-
-            if (current_personalKPI == null)
-                return;
-
-            current_personalKPI.Name = userControl.Name;
-            current_personalKPI.Description = userControl.Description;
-            current_personalKPI.Measure = userControl.Measure;
-            current_personalKPI.StartValue = (double)userControl.StartValue;
-            current_personalKPI.TargetValue = (double)userControl.TargetValue;
-            current_personalKPI.CurrentValue = userControl.CurrentValue;
-
-            try
+            using (BSCEntities context = new BSCEntities())
             {
-                context.SaveChanges();
-            }
-            catch
-            {
-                throw new InconsistentDatabaseException("Couldn't save personal KPI");
+                Personal_KPI current_personalKPI = context.Personal_KPI.Where(p => p.Personal_KPI_ID == pkpi_ID).SingleOrDefault();
+
+                if (current_personalKPI == null || !IsCurrentSupervisor(context, current_personalKPI))
+                    return;
+
+                current_personalKPI.Name = userControl.Name;
+                current_personalKPI.Description = userControl.Description;
+                current_personalKPI.Measure = userControl.Measure;
+                current_personalKPI.StartValue = userControl.StartValue;
+                current_personalKPI.TargetValue = userControl.TargetValue;
+                current_personalKPI.CurrentValue = userControl.CurrentValue;
+
+                try
+                {
+                    context.SaveChanges();
+                }
+                catch
+                {
+                    throw new InconsistentDatabaseException("Couldn't save personal KPI");
+                }
             }
         }
 
@@ -86,23 +90,32 @@ namespace BRALANOR.Web.UserControls.EmployeeTabs
             PKPIDetails userControl = (PKPIDetails)e.Item.FindControl(GridEditFormItem.EditFormUserControlID);
 
             int pkpi_ID = Convert.ToInt32(editedItem.OwnerTableView.DataKeyValues[editedItem.ItemIndex]["Personal_KPI_ID"].ToString());
-            BSCEntities context = new BSCEntities();
-            Personal_KPI current_personalKPI = context.Personal_KPI.Where(p => p.Personal_KPI_ID == pkpi_ID).SingleOrDefault();
-
-            if (current_personalKPI == null)
-                return;
-
-            //remove the selected personalKPI from the context and save changes
-            context.DeleteObject(current_personalKPI);
-            
-            try
+            using (BSCEntities context = new BSCEntities())
             {
-                context.SaveChanges();
+                Personal_KPI current_personalKPI = context.Personal_KPI.Where(p => p.Personal_KPI_ID == pkpi_ID).SingleOrDefault();
+
+                if (current_personalKPI == null || !IsCurrentSupervisor(context, current_personalKPI))
+                    return;
+
+                //remove the selected personalKPI from the context and save changes
+                context.DeleteObject(current_personalKPI);
+                
+                try
+                {
+                    context.SaveChanges();
+                }
+                catch
+                {
+                    throw new InconsistentDatabaseException("Couldn't delete personal KPI");
+                }
             }
-            catch
-            {
-                throw new InconsistentDatabaseException("Couldn't delete personal KPI");
-            }
+        }
+
+        // The rule of Page_Load, checked on the server: the current user supervises the KPI's employee, or the employee has no supervisor.
+        private bool IsCurrentSupervisor(BSCEntities context, Personal_KPI personalKPI)
+        {
+            int currentUserID = (int)(Session["loggedUserID"]);
+            return !context.Users.Any(u => u.ID == personalKPI.User_FK && u.Manager_FK != null && u.Manager_FK != currentUserID);
         }
 
         protected void RadGridPersonalKPIs_ItemDataBound(object sender, GridItemEventArgs e)

@@ -120,6 +120,7 @@ namespace BRALANOR.Web.UserControls.Selections
         {
             if (type == "All")
             {
+                LabelAll.Visible = true;
                 PlaceHolderSBU.Visible = false;
                 RadComboBoxEmployee.Visible = false;
             }
@@ -236,7 +237,8 @@ namespace BRALANOR.Web.UserControls.Selections
 
         protected void CheckBoxInferiorSBUs_CheckedChanged(object sender, EventArgs e)
         { //změna zobrazení podřízených středisek
-            PopulateAccordingSBU();
+            if (RadTreeViewSBU.SelectedValue != "")
+                PopulateAccordingSBU();
         }
 
         protected void RadButton2_Click(object sender, EventArgs e)

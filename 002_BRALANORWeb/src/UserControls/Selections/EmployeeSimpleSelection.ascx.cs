@@ -48,7 +48,8 @@ namespace BRALANOR.Web.UserControls.Selections
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            PopulateEmployees(null);
+            if (this.RadComboBoxEmployee.Items.Count == 0)
+                PopulateEmployees(null);
             if (this._selectedUserID != null)
             {
                 this.RadComboBoxEmployee.SelectedValue = this._selectedUserID.ToString();
