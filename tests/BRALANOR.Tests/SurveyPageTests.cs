@@ -116,6 +116,27 @@ namespace BRALANOR.Tests
             Assert.Equal("Because", db.Survey_Answer.Single(a => a.Question_FK == question.ID).Answer);
         }
 
+        [Fact]
+        public void EvaluatorSeesTheQuestionTextAsTyped()
+        {
+            BSCEntities db = Database.Open();
+            Evaluation_Period period = new Evaluation_Period { Name = Database.Unique("Period"), StartDate = DateTime.Today, EndDate = DateTime.Today.AddDays(30), Competencies = true };
+            db.AddToEvaluation_Period(period);
+            db.SaveChanges();
+            Evaluation_Category category = new Evaluation_Category { Evaluation_FK = period.ID, Name = "R&D <core>", NumberOfQuestions = 1, Min = 1, Max = 5 };
+            db.AddToEvaluation_Category(category);
+            db.SaveChanges();
+            db.AddToEvaluation_Question(new Evaluation_Question { Evaluation_Category_FK = category.ID, Question = "Uses <b>bold</b> words" });
+            User evaluator = Database.AddUser("Manager"), employee = Database.AddUser("Employee");
+            Evaluation_Evaluator_Employee eee = new Evaluation_Evaluator_Employee { Evaluation_FK = period.ID, Employee_FK = employee.ID, Evaluator_FK = evaluator.ID };
+            db.AddToEvaluation_Evaluator_Employee(eee);
+            db.SaveChanges();
+
+            Page page = new Browser().SignIn(evaluator.Login, "secret", "/Pages/Evaluation_Setup/EvaluationFillingMode.aspx?EvaluationEvaluatorEmployee=" + eee.ID);
+            Assert.Contains("Category: R&D <core>", page.Text);
+            Assert.Contains("Uses <b>bold</b> words", page.Text);
+        }
+
         /// <summary>A survey with one question "name?" answered Good or Bad.</summary>
         private static Survey_Form AddSurvey(string name)
         {

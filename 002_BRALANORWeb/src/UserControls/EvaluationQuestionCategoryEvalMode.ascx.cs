@@ -17,7 +17,7 @@ namespace BRALANOR.Web.UserControls
         public string CategoryName
         {
             get { return LabelCurrentCategory.Text; }
-            set { LabelCurrentCategory.Text = value; }
+            set { LabelCurrentCategory.Text = HttpUtility.HtmlEncode(value); }
         }
 
         public List<Evaluation_Question> SavedQuestions
@@ -68,7 +68,7 @@ namespace BRALANOR.Web.UserControls
             {
                 Label l = new Label();
                 l.ID = "LabelQuestion" + i.ToString();
-                l.Text = savedQuestions[i].Question;
+                l.Text = HttpUtility.HtmlEncode(savedQuestions[i].Question);
                 TableRow mrow = new TableRow();
                 TableCell mc1 = new TableCell();
                 mc1.Controls.Add(l);
