@@ -103,6 +103,10 @@ namespace BRALANOR.Tests
             page = browser.Post(page, Values("RadTextBox5", "Often", "ButtonApplyAnswers", "Apply answers"));
             Assert.Equal("Often", page.Fields[page.Name("r1$RadTextBoxQuestion")]);
             Assert.Equal("one", page.Fields[page.Name("r0$RadTextBoxQuestion")]);
+            box = box.Replace("r1", "r0");
+            page = browser.Post(page, Values(box, "on"), box);
+            page = browser.Post(page, Values("RadTextBox5", "Often", "ButtonApplyAnswers", "Apply answers"));
+            Assert.Equal(2, Regex.Matches(page.Html, ">Often</label>").Count);
         }
     }
 }

@@ -23,14 +23,13 @@ namespace BRALANOR.Web.Pages
         
         protected void ButtonApplyAnswers_Click(object sender, EventArgs e)
         {
-            RadioButton p = new RadioButton();
-            p.GroupName = "gn";
-            p.Text = RadTextBox5.Text;
-            
             foreach (GridDataItem item in RadGrid1.MasterTableView.Items)
             {
                 if (((CheckBox)item.Cells[3].Controls[1]).Checked)
                 {
+                    RadioButton p = new RadioButton();
+                    p.GroupName = "gn";
+                    p.Text = RadTextBox5.Text;
                     item.Cells[2].Controls.Add(p);
                     ((RadTextBox)item.Cells[2].Controls[1]).Text = RadTextBox5.Text;                    
                 }
