@@ -11,10 +11,9 @@ namespace BRALANOR.Web.UserControls
     public partial class EvaluationQuestionCategory : System.Web.UI.UserControl
     {
         /// <summary>
-        /// Static, so the flag is shared by every instance and every request in the application,
-        /// not held per control or per user.
+        /// Held by each control, so one request's table building does not affect another's.
         /// </summary>
-        private static Boolean create = true;
+        private Boolean create = true;
         public Panel PublicPanelQuestions { get { return PanelQuestions; } }
 
         public List<Evaluation_Question> SavedQuestions

@@ -8,7 +8,7 @@ namespace BRALANOR.Web.UserControls
 {
     public partial class EvaluationQuestions : System.Web.UI.UserControl
     {
-        private static bool create = true;
+        private bool create = true;
         public event EventHandler EventChange;
 
         public Panel PublicPanelQuestion
