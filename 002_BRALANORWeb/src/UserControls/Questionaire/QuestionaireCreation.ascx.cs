@@ -14,7 +14,7 @@ namespace BRALANOR.Web.UserControls.Questionaire
     public partial class QuestionaireCreation : System.Web.UI.UserControl
     {
         private int numberOfQuestions;
-        private static int? questionNumber = null;
+        private int? questionNumber { get { return (int?)ViewState["questionNumber"]; } set { ViewState["questionNumber"] = value; } }
 
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -30,7 +30,8 @@ namespace BRALANOR.Web.UserControls.Questionaire
 
         protected void RadButton1_Click(object sender, EventArgs e)
         {
-            questionNumber = (int)RadNumericTextBox1.Value;
+            questionNumber = (int?)RadNumericTextBox1.Value;
+            PanelQuestions.Controls.Clear();
             CreateQuestions();
         }
 
@@ -150,6 +151,7 @@ namespace BRALANOR.Web.UserControls.Questionaire
                             tabCellAnswers.Controls.Add(item);
                             
                         }
+                        Session["tcAnswers" + i.ToString()] = tabCellAnswers;
                     }
                     
                 }
