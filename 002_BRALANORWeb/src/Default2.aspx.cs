@@ -32,8 +32,12 @@ namespace BRALANOR.Web
             List<string[]> lines = new List<string[]>();
             Core.BusinessLayer.CSVReader reader;
             string[] line1,str;
+            if (RadUploadCSV.UploadedFiles.Count == 0)
+                return;
             reader = new Core.BusinessLayer.CSVReader(RadUploadCSV.UploadedFiles[0].InputStream);
             line1 = reader.GetCSVLine();
+            if (line1 == null)
+                return;
 
             DataTable dt = new DataTable();
             DataTable dt2 = new DataTable();

@@ -81,15 +81,18 @@ namespace BRALANOR.Tests
                 db.AddToSBUs(new SBU { Name = department });
                 db.SaveChanges();
             }
-            string good1 = Database.Unique("im"), good2 = Database.Unique("im"), bad = Database.Unique("im");
+            string good1 = Database.Unique("im"), good2 = Database.Unique("im"), good3 = Database.Unique("im"), bad = Database.Unique("im");
             string csv = "Firstname,Lastname,Email,Role,Login,Password,EmployeeID,Department,Job position,Hire date\n"
                 + "Ann,Good,ann@example.com,Employee," + good1 + ",pw,E1," + department + ",Clerk,2020-01-15\n"
                 + "Bob,Good,bob@example.com,," + good2 + ",pw,E2,,,\n"
+                + "Dan,Good,dan@example.com,Manager;Employee," + good3 + ",pw,E4,,,\n"
                 + "Cid,Bad,cid@example.com,Employee," + bad + ",pw,E3,No such department,Clerk,2020-01-15\n";
 
             Browser browser = new Browser();
             Page page = browser.SignIn("admin", "admin", "/Pages/Administration/UserImport.aspx");
             Assert.Contains("Hire date", page.Text);
+            page.Attach("RadUploadCSV$file0", "empty.csv", new byte[0]);
+            page = browser.Post(page, Values("ButtonShowPreview", "Preview"));
             page.Attach("RadUploadCSV$file0", "users.csv", Encoding.UTF8.GetBytes(csv));
             page = browser.Post(page, Values("ButtonShowPreview", "Preview"));
             Assert.Contains(bad, page.Text);
@@ -102,6 +105,8 @@ namespace BRALANOR.Tests
             Assert.Equal(2020, ann.HireDate.Value.Year);
             int role = UserByLogin(good2).Role_FK;
             Assert.Equal("Employee", Database.Open().Roles.Single(r => r.Role_ID == role).Name);
+            role = UserByLogin(good3).Role_FK;
+            Assert.Equal("Manager", Database.Open().Roles.Single(r => r.Role_ID == role).Name);
             Assert.Null(UserByLogin(bad));
 
             Page export = browser.Post(page, Values("RadButtonExportCSV", "Export as CSV"));
@@ -111,10 +116,34 @@ namespace BRALANOR.Tests
         }
 
         [Fact]
+        public void TwoAdministratorsEachImportTheFileTheyPreviewed()
+        {
+            User other = Database.AddUser("Manager");
+            string first = Database.Unique("im"), second = Database.Unique("im");
+            string header = "Firstname,Lastname,Email,Role,Login,Password,EmployeeID,Department,Job position,Hire date\n";
+            Browser browser1 = new Browser(), browser2 = new Browser();
+            Page page1 = browser1.SignIn("admin", "admin", "/Pages/Administration/UserImport.aspx");
+            Page page2 = browser2.SignIn(other.Login, "secret", "/Pages/Administration/UserImport.aspx");
+            page1.Attach("RadUploadCSV$file0", "a.csv", Encoding.UTF8.GetBytes(header + "Ann,First,ann@example.com,," + first + ",pw,,,,\n"));
+            page2.Attach("RadUploadCSV$file0", "b.csv", Encoding.UTF8.GetBytes(header + "Bob,Second,bob@example.com,," + second + ",pw,,,,\n"));
+            page1 = browser1.Post(page1, Values("ButtonShowPreview", "Preview"));
+            page2 = browser2.Post(page2, Values("ButtonShowPreview", "Preview"));
+
+            browser1.Post(page1, Values("RadButtonConfirmUpload", "Import"));
+            Assert.NotNull(UserByLogin(first));
+            Assert.Null(UserByLogin(second));
+            browser2.Post(page2, Values("RadButtonConfirmUpload", "Import"));
+            Assert.NotNull(UserByLogin(second));
+        }
+
+        [Fact]
         public void CsvPreviewShowsTheFirstTenRows()
         {
             Browser browser = new Browser();
             Page page = browser.SignIn("admin", "admin", "/Default2.aspx");
+            page = browser.Post(page, Values("BUttonImportUsers", "Preview"));
+            page.Attach("RadUploadCSV$file0", "empty.csv", new byte[0]);
+            page = browser.Post(page, Values("BUttonImportUsers", "Preview"));
             page.Attach("RadUploadCSV$file0", "t.csv", Encoding.UTF8.GetBytes("Name,Value\n" + string.Concat(Enumerable.Range(0, 12).Select(i => "row" + i + ",v\n"))));
 
             page = browser.Post(page, Values("BUttonImportUsers", "Preview"));

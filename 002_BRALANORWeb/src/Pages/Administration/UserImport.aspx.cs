@@ -49,9 +49,9 @@ namespace BRALANOR.Web.Pages.Administration
             PanelErrors.Visible = false;
 
             //delete cache if exists
-            if (HttpContext.Current.Cache["pokus"] != null)
+            if (HttpContext.Current.Cache["pokus" + User.Identity.Name] != null)
             {
-                HttpContext.Current.Cache.Remove("pokus");
+                HttpContext.Current.Cache.Remove("pokus" + User.Identity.Name);
             }
 
             List<string[]> líč = new List<string[]>();
@@ -69,6 +69,12 @@ namespace BRALANOR.Web.Pages.Administration
 
                 // Stores the headers
                 string[] headers = csv.GetCSVLine();
+
+                // an empty file has no header line
+                if (headers == null)
+                {
+                    return;
+                }
 
                 // Create a DataTable for whole file
                 DataTable dt = new DataTable();
@@ -107,7 +113,7 @@ namespace BRALANOR.Web.Pages.Administration
                 }
 
                 HttpContext.Current.Cache.Add(
-                    "pokus",
+                    "pokus" + User.Identity.Name,
                     dt,
                     null,
                     DateTime.Now.AddMinutes(10),
@@ -124,7 +130,7 @@ namespace BRALANOR.Web.Pages.Administration
 
         protected void RadButtonConfirmUpload_Click(object sender, EventArgs e)
         {
-            DataTable dt = (DataTable)HttpContext.Current.Cache["pokus"];
+            DataTable dt = (DataTable)HttpContext.Current.Cache["pokus" + User.Identity.Name];
 
             if (dt == null)
             {
@@ -132,7 +138,7 @@ namespace BRALANOR.Web.Pages.Administration
             }
 
             //delete cache
-            HttpContext.Current.Cache.Remove("pokus");
+            HttpContext.Current.Cache.Remove("pokus" + User.Identity.Name);
 
             // Upload data to database
             UploadDataIntoSql(dt);
@@ -157,7 +163,8 @@ namespace BRALANOR.Web.Pages.Administration
 
                 RoleManager roleManager = new RoleManager();
 
-                string role = dr.ItemArray[3].ToString();
+                // a user holds one role: the first one listed
+                string role = dr.ItemArray[3].ToString().Split(';')[0];
 
                 // Default value - Every user has to have at least role Employee
                 if (role == "")
