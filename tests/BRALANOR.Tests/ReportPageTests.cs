@@ -108,8 +108,9 @@ namespace BRALANOR.Tests
             Ensure("Survey_Question", "ID", 21, "\"Form_FK\", \"Question\", \"Order\"", 5, "Would you recommend us as an employer?", 1);
             int answer = AddAnswers(21, 3)[0];
             Page page = new Browser().SignIn("admin", "admin", Reporting + "nakup.aspx");
-            Assert.Equal(new[] { "1", "3" }, Table(page.Html, "RadChart" + answer)[1]);
+            Assert.Equal(new[] { answer.ToString(), "3" }, Table(page.Html, "RadChart" + answer)[1]);
             Assert.Contains("Sales Internet 120 Retail 140 Wholesale 35", page.Text);
+            Assert.Equal(new[] { "Internet", "120" }, Table(page.Html, "RadChartSales")[1]);
         }
 
         /// <summary>The report menu leads to the report viewer; a name leaving the report folder is refused.</summary>

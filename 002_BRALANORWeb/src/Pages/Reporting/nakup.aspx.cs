@@ -50,10 +50,10 @@ namespace BRALANOR.Web.Pages.Reporting
                 RadChart rchart = new RadChart();
                 // Control IDs are made from the answer key, so each answer gets its own chart ID.
                 rchart.ID = "RadChart" + item.odpoved.ToString();
-                rchart.DataSource = item;
+                rchart.DataSource = new[] { item };
                 rchart.Series.Add(new ChartSeries());
                 rchart.Series[0].DataYColumn = "pocet";
-                RadChart1.PlotArea.XAxis.DataLabelsColumn = "Name";
+                rchart.PlotArea.XAxis.DataLabelsColumn = "odpoved";
                 rchart.DataBind();
 
                 PlaceHolderCharts.Controls.Add(rchart);
@@ -63,7 +63,7 @@ namespace BRALANOR.Web.Pages.Reporting
 
 // This pie chart is built from fixed in-code values, not from the survey data.
 RadChart rchart_k = new RadChart();
-                rchart_k.ID = "RadChart1";
+                rchart_k.ID = "RadChartSales";
 
                 ChartSeries series = new ChartSeries();
                 series.Name = "Sales";
