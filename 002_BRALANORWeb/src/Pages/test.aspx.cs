@@ -24,6 +24,7 @@ namespace BRALANOR.Web.Pages
             u = context.Users.Where(user => user.ID == 2).Single();
             List<User> lol = new List<User>();
             lol.Add(u);
+            context.Dispose();
         }
 
         protected void RadButton1_Click(object sender, EventArgs e)
@@ -46,6 +47,7 @@ namespace BRALANOR.Web.Pages
             perspectiveList = context.Perspectives.Select(k => k).ToList();
             foreach (Perspective p in perspectiveList) newList.Add(new MyItem(p.Perspective_ID, p.Name, p.Name,0));
             newList.Add(new MyItem(0, "Balance Scorecard"));
+            context.Dispose();
             return newList;
         }
     }

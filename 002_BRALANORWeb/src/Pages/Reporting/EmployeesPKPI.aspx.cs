@@ -35,10 +35,11 @@ namespace BRALANOR.Web.Pages.Reporting
                           pkpi = g.Sum(epk => (double)epk.Weight * (double?)epk.Score) / 10,
                       };
 
-            // The query is deferred and runs only inside DataBind, so the context must not be
-            // disposed before then.
+            // The query is deferred and runs only inside DataBind, so the context is disposed
+            // only after it.
             RadGrid1.DataSource = lst;
             RadGrid1.DataBind();
+            _context.Dispose();
         }
     }
 }

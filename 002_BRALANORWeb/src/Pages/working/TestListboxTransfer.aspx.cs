@@ -30,6 +30,7 @@ namespace BRALANOR.Web.Pages.working
 
                 RadListBox1.DataBind();
                 RadListBox2.DataBind();
+                db.Dispose();
             }
         }
 

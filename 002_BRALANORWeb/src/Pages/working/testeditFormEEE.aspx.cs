@@ -3,6 +3,7 @@ using BRALANOR.Core.DataAccessLayer;
 using BRALANOR.Web.UserControls.Details;
 using System.Collections.Generic;
 using System.Linq;
+using System.Data.Objects;
 using System.Data.Objects.DataClasses;
 using Telerik.Web.UI;
 
@@ -40,7 +41,7 @@ namespace BRALANOR.Web.Pages.working
               BSCEntities bscEnt = new BSCEntities();
               // User.SBU and the manager (User.User2) are loaded eagerly so the grid can bind them after the context
               // is gone.
-              List<User> listOfEmployees = bscEnt.Evaluation_Evaluator_Employee.Include("User.SBU").Include("User.User2").Where(eu => eu.Evaluation_FK == evalID).Select(eu => eu.User).ToList();
+              List<User> listOfEmployees = ((ObjectQuery<User>)bscEnt.Evaluation_Evaluator_Employee.Where(eu => eu.Evaluation_FK == evalID).Select(eu => eu.User)).Include("SBU").Include("User2").ToList();
 
               Session.Add("source", listOfEmployees);
             }

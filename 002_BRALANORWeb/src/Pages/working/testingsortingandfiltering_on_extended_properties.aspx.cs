@@ -31,6 +31,7 @@ namespace BRALANOR.Web.Pages.working
 
             RadGrid1.DataSource = origin;
             RadGrid1.DataBind();
+            db.Dispose();
         }
         }
     }
