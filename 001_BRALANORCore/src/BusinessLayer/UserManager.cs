@@ -19,43 +19,49 @@ namespace BRALANOR.Core.BusinessLayer
         public int CreateUser(User newUser)
         {
 
-            BSCEntities context = new BSCEntities();
-            context.Users.AddObject(newUser);
-            context.SaveChanges();
+            using (BSCEntities context = new BSCEntities())
+            {
+                context.Users.AddObject(newUser);
+                context.SaveChanges();
             
-            return newUser.ID;
+                return newUser.ID;
+            }
         }
 
         public bool Delete(int deletedUserID)
         {          
-            BSCEntities context = new BSCEntities();
-            User deletedUser = context.Users.Where(user => user.ID == deletedUserID).Single();
-            context.Users.DeleteObject( deletedUser);
-            try
+            using (BSCEntities context = new BSCEntities())
             {
-                context.SaveChanges();
+                User deletedUser = context.Users.Where(user => user.ID == deletedUserID).Single();
+                context.Users.DeleteObject( deletedUser);
+                try
+                {
+                    context.SaveChanges();
+                }
+                catch (Exception ex)
+                {
+                    throw ex;
+                }
+                return true;
             }
-            catch (Exception ex)
-            {
-                throw ex;
-            }
-            return true;
         }
 
         public User Update(User u)
         {
 
-            BSCEntities context = new BSCEntities();
-            User modified =  context.Users.Where(user => user.ID == u.ID).Single();
-            modified.Login = u.Login;
-            modified.Firstname =u.Firstname;
-            modified.Lastname = u.Lastname;
-            modified.Email = u.Email;
-            modified.Role_FK = u.Role_FK;
-            modified.Password = u.Password;
+            using (BSCEntities context = new BSCEntities())
+            {
+                User modified =  context.Users.Where(user => user.ID == u.ID).Single();
+                modified.Login = u.Login;
+                modified.Firstname =u.Firstname;
+                modified.Lastname = u.Lastname;
+                modified.Email = u.Email;
+                modified.Role_FK = u.Role_FK;
+                modified.Password = u.Password;
 
-            context.SaveChanges();
-            return u;
+                context.SaveChanges();
+                return u;
+            }
         }
 
         public User GetUserByLogin(string login)
