@@ -66,22 +66,28 @@ namespace BRALANOR.Core.BusinessLayer
 
         public User GetUserByLogin(string login)
         {
-            BSCEntities context = new BSCEntities();
-            return context.Users.Where(user => user.Login == login).SingleOrDefault();
+            using (BSCEntities context = new BSCEntities())
+            {
+                return context.Users.Where(user => user.Login == login).SingleOrDefault();
+            }
         }
 
         public IList<User> GetAllUsers()
         {
-            BSCEntities context = new BSCEntities();
-           List<User> users = context.Users.Select( user => user).ToList();
-           return users;
+            using (BSCEntities context = new BSCEntities())
+            {
+               List<User> users = context.Users.Select( user => user).ToList();
+               return users;
+            }
         }
 
         public IList<User> GetAllUsersByDepartment(int SBU_ID)
         {
-            BSCEntities context = new BSCEntities();
-           List<User> users = context.Users.Where(user =>user.SBU_FK == SBU_ID).ToList();
-           return users;
+            using (BSCEntities context = new BSCEntities())
+            {
+               List<User> users = context.Users.Where(user =>user.SBU_FK == SBU_ID).ToList();
+               return users;
+            }
         }
     }
 }
