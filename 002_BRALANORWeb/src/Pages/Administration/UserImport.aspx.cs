@@ -292,7 +292,7 @@ namespace BRALANOR.Web.Pages.Administration
                     }
                 }
 
-                // a user can have 1...n roles therefore splitting each role name
+                // a row can list 1...n roles therefore splitting each role name
                 string[] roles = ia[3].ToString().Split(';');
 
                 // checking each role name if it exists in database
