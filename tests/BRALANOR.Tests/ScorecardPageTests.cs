@@ -179,6 +179,28 @@ namespace BRALANOR.Tests
         }
 
         [Fact]
+        public void ScorecardAndPerspectiveChartsShowTheWeightedProgress()
+        {
+            KPI a = AddKpi(Database.Unique("kpi"), 30, 0, 100, 50), b = AddKpi(Database.Unique("kpi"), 10, 0, 100, 90);
+            DateTime day = DateTime.Today.AddDays(-100 - new Random().Next(2000));
+            BSCEntities context = Database.Open();
+            foreach (KPI kpi in new[] { a, b })
+                context.KPI_Progress.AddObject(new KPI_Progress { KPI_FK = kpi.KPI_ID, Date = day, Start_Value = 0,
+                    Target_Value = 100, Current_Value = kpi.Current_Value, Max = 100, Weight = kpi.Weight });
+            context.SaveChanges();
+            string perspective = context.Perspectives.Single(p => p.Perspective_ID == a.Perspective_FK).Name;
+            Browser browser = new Browser();
+            Page page = browser.SignIn("admin", "admin", "/Pages/BSC_Setup/Manager/BSCProgress.aspx");
+            page = browser.Post(page, eventTarget: "RadCalendar1", eventArgument: "d:" + day.AddDays(1).ToString("yyyyMMdd"));
+
+            foreach (string row in new[] { "Balance Scorecard", perspective })
+            {
+                page = browser.Post(page, eventTarget: RowButton(page, row, "BT_Select"));
+                Assert.Contains(day.ToString("d", new CultureInfo("en-US")) + " 60 ", page.Text);
+            }
+        }
+
+        [Fact]
         public void WeightsNotAddingUpTo100AreWarnedAboutAndEvened()
         {
             int others = Database.Open().KPIs.Select(k => k.Weight).DefaultIfEmpty(0).Sum();

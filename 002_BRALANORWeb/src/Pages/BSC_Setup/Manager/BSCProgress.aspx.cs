@@ -171,9 +171,9 @@ namespace BRALANOR.Web.Pages.BSC_Setup.Manager
 
         protected void RadCalendar1_SelectionChanged(object sender, SelectedDatesEventArgs e)
         {
-            // Changing the date calls the data source handler directly, so bscdata and the weight
-            // warning follow the new date.
-            RadTreeList1_NeedDataSource(sender, new TreeListNeedDataSourceEventArgs(TreeListRebindReason.ExplicitRebind));
+            // Changing the date rebinds the tree, so its rows, bscdata and the weight warning
+            // follow the new date.
+            RadTreeList1.Rebind();
         }
 
         protected void RadTreeList1_ItemCommand(object sender, TreeListCommandEventArgs e)
@@ -214,7 +214,7 @@ namespace BRALANOR.Web.Pages.BSC_Setup.Manager
                                 select new
                                 {
                                     Date = g.Key.Date,
-                                    Progress = (int)g.Sum(kp => (kp.Current_Value - kp.Start_Value) * kp.Weight / (kp.Target_Value - kp.Start_Value) * 100) / g.Count() / g.Sum(kp => kp.Weight)
+                                    Progress = g.Sum(kp => (kp.Current_Value - kp.Start_Value) * kp.Weight / (kp.Target_Value - kp.Start_Value) * 100) / g.Sum(kp => kp.Weight)
                                 }).ToList();
 
             int limit;
@@ -358,7 +358,7 @@ namespace BRALANOR.Web.Pages.BSC_Setup.Manager
                                 {
                                     Date = g.Key.Date,
                                     Progress =
-                                        (int)g.Sum(kpips => (kpips.Current_Value - kpips.Start_Value) * kpips.Weight / (kpips.Target_Value - kpips.Start_Value) * 100) / g.Count() / g.Sum(kpips => kpips.Weight)
+                                        g.Sum(kpips => (kpips.Current_Value - kpips.Start_Value) * kpips.Weight / (kpips.Target_Value - kpips.Start_Value) * 100) / g.Sum(kpips => kpips.Weight)
                                 }).ToList();
             
             int limit;
