@@ -20,8 +20,8 @@ namespace BRALANOR.Web.Pages.BSC_Setup
         protected void RadButtonCreateLink_Click(object sender, EventArgs e)
         {
             BSCEntities context = new BSCEntities();
-            // One Personal_KPI is added per employee in the selected list, so running this twice
-            // links the same employee twice.
+            // One Personal_KPI is added per employee in the selected list who is not yet linked to
+            // this KPI.
             foreach( RadListBoxItem selectedItem in EGS.RadListBoxSelectedEmployees.Items)
             {
                 User user = new User();
@@ -36,18 +36,19 @@ namespace BRALANOR.Web.Pages.BSC_Setup
                 pkpi.User_FK = user.ID;
 
                 // create a Personal_KPI for each chosen user.
+                if (context.Personal_KPI.Any( p => p.KPI_FK == pkpi.KPI_FK && p.User_FK == user.ID ))
+                    continue;
                 context.AddToPersonal_KPI( pkpi );
             }
             try
             {
                 // All links go in one SaveChanges, then the grid is refreshed to show them.
                 context.SaveChanges();
-                UpdatePKPIs();
+                RadGridPKPIs.Rebind();
             }
             catch
             {
-                // The original exception is thrown away and replaced by one with no message.
-                throw new Exception();
+                throw;
             }
         }
 
@@ -75,7 +76,7 @@ namespace BRALANOR.Web.Pages.BSC_Setup
 
                 PanelCascade.Visible = true;
                 
-                UpdatePKPIs();
+                RadGridPKPIs.Rebind();
             }
         }
 
@@ -92,7 +93,6 @@ namespace BRALANOR.Web.Pages.BSC_Setup
             List<Personal_KPI> pkpis = context.Personal_KPI.Include("User").Where( 
                 pkpi => pkpi.KPI_FK != null && pkpi.KPI_FK == selectedKPIID ).ToList();
             RadGridPKPIs.DataSource = pkpis;
-            RadGridPKPIs.Rebind();
         }
 
     }

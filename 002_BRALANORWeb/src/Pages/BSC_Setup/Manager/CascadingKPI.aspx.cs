@@ -46,19 +46,21 @@ namespace BRALANOR.Web.Pages.BSC_Setup.Manager
                 pkpi.Weight = 1;
                 pkpi.TargetValue = 100;
 
+                if (myContext.Personal_KPI.Any(p => p.KPI_FK == pkpi.KPI_FK && p.User_FK == tmpUser.ID))
+                    continue;
                 myContext.AddToPersonal_KPI(pkpi);
             }
 
 
-            // Employees already linked get a further row; nothing here checks for existing links.
+            // Employees already linked to this KPI were skipped above.
             try
             {
                 myContext.SaveChanges();
-                UpdatePKPIs();
+                RadGridPKPIs.Rebind();
             }
             catch
             {
-                throw new Exception();
+                throw;
             }
 
         }
@@ -85,7 +87,7 @@ namespace BRALANOR.Web.Pages.BSC_Setup.Manager
 
                     PanelCascade.Visible = true;
 
-                    UpdatePKPIs();
+                    RadGridPKPIs.Rebind();
                 }
         }
 
@@ -95,8 +97,8 @@ namespace BRALANOR.Web.Pages.BSC_Setup.Manager
         }
 
         /// <summary>
-        /// Reloads the personal KPIs of the KPI in dkpi, with User loaded for display, and rebinds
-        /// the grid.
+        /// Reloads the personal KPIs of the KPI in dkpi, with User loaded for display, as the
+        /// grid's data source.
         /// </summary>
         private void UpdatePKPIs()
         {
@@ -108,7 +110,6 @@ namespace BRALANOR.Web.Pages.BSC_Setup.Manager
             List<Personal_KPI> pkpis = myContext.Personal_KPI.Include("User").Where(pkpi => pkpi.KPI_FK != null && pkpi.KPI_FK == selectedKPIID).ToList<Personal_KPI>();
 
             RadGridPKPIs.DataSource = pkpis;
-            RadGridPKPIs.Rebind();
         }
         
     }
