@@ -214,6 +214,7 @@ namespace BRALANOR.Tests
             Assert.DoesNotContain("Sum of weights", page.Text);
             var weights = Database.Open().KPIs.Select(k => k.Weight).ToList();
             Assert.Equal(100, weights.Sum());
+            Assert.InRange(weights.Max() - weights.Min(), 0, 1);
         }
 
         [Fact]
@@ -283,6 +284,16 @@ namespace BRALANOR.Tests
             page = browser.Post(page, Values("RadButtonAssignEvenWeights", "Assign even weights"));
             Assert.Contains("Total 100", page.Text);
             Assert.Equal(new[] { 33, 33, 34 }, Database.Open().Personal_KPI.Where(p => p.User_FK == employee.ID).Select(p => p.Weight).OrderBy(w => w));
+
+            User many = Database.AddUser("Employee", manager: manager.ID);
+            for (int i = 0; i < 30; i++)
+                context.AddToPersonal_KPI(new Personal_KPI { Name = Database.Unique("pkpi"), Weight = 1, User_FK = many.ID });
+            context.SaveChanges();
+            page = browser.Post(browser.Get("/Pages/BSC_Setup/PersonalKPIs_new.aspx"), Values("RadComboBoxEmployee", many.ID.ToString()), "RadComboBoxEmployee");
+            page = browser.Post(page, Values("RadButtonAssignEvenWeights", "Assign even weights"));
+            var weights = Database.Open().Personal_KPI.Where(p => p.User_FK == many.ID).Select(p => p.Weight).ToList();
+            Assert.Equal(100, weights.Sum());
+            Assert.All(weights, w => Assert.InRange(w, 3, 4));
         }
 
         [Fact]

@@ -261,7 +261,7 @@ namespace BRALANOR.Web.Pages.BSC_Setup
             // assign them to each PKPI but the last
             for(int i=0; i<targetedPKPIs.Count-1; i++)
             {
-                int currWeight = i % 2 == 0 ? minWeight : maxWeight;
+                int currWeight = i < 100 % targetedPKPIs.Count ? minWeight : maxWeight;
 
                 targetedPKPIs[i].Weight = currWeight;
 

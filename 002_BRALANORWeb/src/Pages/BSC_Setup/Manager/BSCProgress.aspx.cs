@@ -84,8 +84,8 @@ namespace BRALANOR.Web.Pages.BSC_Setup.Manager
                     return;
 
                 // Spreads 100 over the KPIs so the total is always exactly 100. With 7 KPIs, ceil
-                // is 15 and floor is 14. The first six alternate 15,14,15,14,15,14 for a sum of
-                // 87, and the last KPI gets the remainder of 13.
+                // is 15 and floor is 14. The first two get 15 and the other four 14 for a sum of
+                // 86, and the last KPI gets the remainder of 14.
                 int input_weight_ceil = (int)Math.Ceiling(100 / (decimal)KPIListCount);
                 int input_weight_floor = (int)Math.Floor(100 / (decimal)KPIListCount);
 
@@ -93,7 +93,7 @@ namespace BRALANOR.Web.Pages.BSC_Setup.Manager
                 int tmp_weight_sum = 0;
                 for (int i = 0; i < KPIListCount - 1; i++)
                 {
-                    int curr_weight = (i % 2 == 0) ? input_weight_ceil : input_weight_floor;
+                    int curr_weight = (i < 100 % KPIListCount) ? input_weight_ceil : input_weight_floor;
                     KPIList[i].Weight = curr_weight;
                     tmp_weight_sum = tmp_weight_sum + curr_weight;
                 }
