@@ -28,6 +28,15 @@ namespace BRALANOR.Web.UserControls.Details
         protected void RadButtonSave_Click(object sender, EventArgs e)
         {
             BSCEntities entities = new BSCEntities();
+            // The bound KPI_Progress takes the edited values; as on the scorecard page, an empty
+            // current value or Min falls back to the start value and an empty Max to the target.
+            entities.KPI_Progress.Attach(kpip);
+            kpip.Weight = (int)RadNumericTextBoxWeight.Value;
+            kpip.Start_Value = (double)RadNumericTextBoxStartValue.Value;
+            kpip.Target_Value = (double)RadNumericTextBoxTargetValue.Value;
+            kpip.Current_Value = RadNumericTextBoxCurrentValue.Value ?? kpip.Start_Value;
+            kpip.Min = RadNumericTextBoxMin.Value ?? kpip.Start_Value;
+            kpip.Max = RadNumericTextBoxMax.Value ?? kpip.Target_Value;
             try
             {
                 entities.SaveChanges();
