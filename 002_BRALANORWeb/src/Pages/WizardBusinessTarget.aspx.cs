@@ -120,6 +120,7 @@ namespace BRALANOR.Web.Pages
             {
                 LabelResult.Text = "There was a problem with saving data !";
                 LabelResult.ForeColor = Color.Red;
+                return;
             }
 
 
@@ -150,7 +151,7 @@ namespace BRALANOR.Web.Pages
                         }
                         catch
                         {
-                            throw new Exception();
+                            throw;
                         }
                     }
 
@@ -183,7 +184,7 @@ namespace BRALANOR.Web.Pages
             }
             catch
             {
-                throw new Exception();
+                throw;
             }
         }
 
