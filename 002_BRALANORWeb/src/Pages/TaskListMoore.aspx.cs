@@ -38,6 +38,7 @@ namespace BRALANOR.Web.Pages
 
             kontext.Tasks.AddObject(newTask);
             kontext.SaveChanges();
+            kontext.Dispose();
         }
 
         protected void RadGrid1_DeleteCommand(object source, GridCommandEventArgs e)
@@ -53,6 +54,7 @@ namespace BRALANOR.Web.Pages
             Task taskToDelete = kontext.Tasks.Where(t => t.Task_ID == task_ID).Single();
             kontext.DeleteObject(taskToDelete);
             kontext.SaveChanges();
+            kontext.Dispose();
         }
 
         protected void RadGrid1_UpdateCommand(object source, GridCommandEventArgs e)
@@ -72,6 +74,7 @@ namespace BRALANOR.Web.Pages
             taskToUpdate.Date_EndExpected = ((RadDatePicker)userControl.FindControl("RadDatePickerEndExpected")).SelectedDate;
             taskToUpdate.User_FK = Convert.ToInt32(((RadComboBox)userControl.FindControl("ComboBoxUsers")).SelectedValue);
             kontext.SaveChanges();
+            kontext.Dispose();
         }
 
 

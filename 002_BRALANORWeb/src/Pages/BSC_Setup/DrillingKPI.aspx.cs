@@ -94,6 +94,7 @@ namespace BRALANOR.Web.Pages.BSC_Setup
                     }
                 }
             }
+            baseContext.Dispose();
         }
     }
 }
