@@ -35,9 +35,9 @@ namespace BRALANOR.Web.Pages.BSC_Setup
                 pkpi.KPI_FK = dkpi.KPI.KPI_ID;
                 pkpi.User_FK = user.ID;
 
-                // create a Personal_KPI for each chosen user.
                 if (context.Personal_KPI.Any( p => p.KPI_FK == pkpi.KPI_FK && p.User_FK == user.ID ))
                     continue;
+                // create a Personal_KPI for each chosen user.
                 context.AddToPersonal_KPI( pkpi );
             }
             try
