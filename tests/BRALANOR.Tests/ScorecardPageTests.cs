@@ -179,6 +179,28 @@ namespace BRALANOR.Tests
         }
 
         [Fact]
+        public void ScorecardAndPerspectiveChartsShowTheWeightedProgress()
+        {
+            KPI a = AddKpi(Database.Unique("kpi"), 30, 0, 100, 50), b = AddKpi(Database.Unique("kpi"), 10, 0, 100, 90);
+            DateTime day = DateTime.Today.AddDays(-100 - new Random().Next(2000));
+            BSCEntities context = Database.Open();
+            foreach (KPI kpi in new[] { a, b })
+                context.KPI_Progress.AddObject(new KPI_Progress { KPI_FK = kpi.KPI_ID, Date = day, Start_Value = 0,
+                    Target_Value = 100, Current_Value = kpi.Current_Value, Max = 100, Weight = kpi.Weight });
+            context.SaveChanges();
+            string perspective = context.Perspectives.Single(p => p.Perspective_ID == a.Perspective_FK).Name;
+            Browser browser = new Browser();
+            Page page = browser.SignIn("admin", "admin", "/Pages/BSC_Setup/Manager/BSCProgress.aspx");
+            page = browser.Post(page, eventTarget: "RadCalendar1", eventArgument: "d:" + day.AddDays(1).ToString("yyyyMMdd"));
+
+            foreach (string row in new[] { "Balance Scorecard", perspective })
+            {
+                page = browser.Post(page, eventTarget: RowButton(page, row, "BT_Select"));
+                Assert.Contains(day.ToString("d", new CultureInfo("en-US")) + " 60 ", page.Text);
+            }
+        }
+
+        [Fact]
         public void WeightsNotAddingUpTo100AreWarnedAboutAndEvened()
         {
             int others = Database.Open().KPIs.Select(k => k.Weight).DefaultIfEmpty(0).Sum();
@@ -192,6 +214,7 @@ namespace BRALANOR.Tests
             Assert.DoesNotContain("Sum of weights", page.Text);
             var weights = Database.Open().KPIs.Select(k => k.Weight).ToList();
             Assert.Equal(100, weights.Sum());
+            Assert.InRange(weights.Max() - weights.Min(), 0, 1);
         }
 
         [Fact]
@@ -261,6 +284,16 @@ namespace BRALANOR.Tests
             page = browser.Post(page, Values("RadButtonAssignEvenWeights", "Assign even weights"));
             Assert.Contains("Total 100", page.Text);
             Assert.Equal(new[] { 33, 33, 34 }, Database.Open().Personal_KPI.Where(p => p.User_FK == employee.ID).Select(p => p.Weight).OrderBy(w => w));
+
+            User many = Database.AddUser("Employee", manager: manager.ID);
+            for (int i = 0; i < 30; i++)
+                context.AddToPersonal_KPI(new Personal_KPI { Name = Database.Unique("pkpi"), Weight = 1, User_FK = many.ID });
+            context.SaveChanges();
+            page = browser.Post(browser.Get("/Pages/BSC_Setup/PersonalKPIs_new.aspx"), Values("RadComboBoxEmployee", many.ID.ToString()), "RadComboBoxEmployee");
+            page = browser.Post(page, Values("RadButtonAssignEvenWeights", "Assign even weights"));
+            var weights = Database.Open().Personal_KPI.Where(p => p.User_FK == many.ID).Select(p => p.Weight).ToList();
+            Assert.Equal(100, weights.Sum());
+            Assert.All(weights, w => Assert.InRange(w, 3, 4));
         }
 
         [Fact]

@@ -84,8 +84,8 @@ namespace BRALANOR.Web.Pages.BSC_Setup.Manager
                     return;
 
                 // Spreads 100 over the KPIs so the total is always exactly 100. With 7 KPIs, ceil
-                // is 15 and floor is 14. The first six alternate 15,14,15,14,15,14 for a sum of
-                // 87, and the last KPI gets the remainder of 13.
+                // is 15 and floor is 14. The first two get 15 and the other four 14 for a sum of
+                // 86, and the last KPI gets the remainder of 14.
                 int input_weight_ceil = (int)Math.Ceiling(100 / (decimal)KPIListCount);
                 int input_weight_floor = (int)Math.Floor(100 / (decimal)KPIListCount);
 
@@ -93,7 +93,7 @@ namespace BRALANOR.Web.Pages.BSC_Setup.Manager
                 int tmp_weight_sum = 0;
                 for (int i = 0; i < KPIListCount - 1; i++)
                 {
-                    int curr_weight = (i % 2 == 0) ? input_weight_ceil : input_weight_floor;
+                    int curr_weight = (i < 100 % KPIListCount) ? input_weight_ceil : input_weight_floor;
                     KPIList[i].Weight = curr_weight;
                     tmp_weight_sum = tmp_weight_sum + curr_weight;
                 }
@@ -171,9 +171,9 @@ namespace BRALANOR.Web.Pages.BSC_Setup.Manager
 
         protected void RadCalendar1_SelectionChanged(object sender, SelectedDatesEventArgs e)
         {
-            // Changing the date calls the data source handler directly, so bscdata and the weight
-            // warning follow the new date.
-            RadTreeList1_NeedDataSource(sender, new TreeListNeedDataSourceEventArgs(TreeListRebindReason.ExplicitRebind));
+            // Changing the date rebinds the tree, so its rows, bscdata and the weight warning
+            // follow the new date.
+            RadTreeList1.Rebind();
         }
 
         protected void RadTreeList1_ItemCommand(object sender, TreeListCommandEventArgs e)
@@ -214,7 +214,7 @@ namespace BRALANOR.Web.Pages.BSC_Setup.Manager
                                 select new
                                 {
                                     Date = g.Key.Date,
-                                    Progress = (int)g.Sum(kp => (kp.Current_Value - kp.Start_Value) * kp.Weight / (kp.Target_Value - kp.Start_Value) * 100) / g.Count() / g.Sum(kp => kp.Weight)
+                                    Progress = g.Sum(kp => (kp.Current_Value - kp.Start_Value) * kp.Weight / (kp.Target_Value - kp.Start_Value) * 100) / g.Sum(kp => kp.Weight)
                                 }).ToList();
 
             int limit;
@@ -358,7 +358,7 @@ namespace BRALANOR.Web.Pages.BSC_Setup.Manager
                                 {
                                     Date = g.Key.Date,
                                     Progress =
-                                        (int)g.Sum(kpips => (kpips.Current_Value - kpips.Start_Value) * kpips.Weight / (kpips.Target_Value - kpips.Start_Value) * 100) / g.Count() / g.Sum(kpips => kpips.Weight)
+                                        g.Sum(kpips => (kpips.Current_Value - kpips.Start_Value) * kpips.Weight / (kpips.Target_Value - kpips.Start_Value) * 100) / g.Sum(kpips => kpips.Weight)
                                 }).ToList();
             
             int limit;
