@@ -97,6 +97,10 @@ namespace BRALANOR.Tests
 
                 page = browser.Post(page, eventTarget: RowButton(page, kpi.Name, "BT_Select"));
                 Assert.Equal(kpi.Name, page.Fields[page.Name("dkpi$TextBoxName")]);
+                // Ticking the inferior departments before choosing a department leaves the list empty.
+                page = browser.Post(page, Values("RadComboBoxType", "SBU"), "RadComboBoxType");
+                page = browser.Post(page, Values("CheckBoxInferiorSBUs", "on"), "CheckBoxInferiorSBUs");
+                page = browser.Post(page, Values("RadComboBoxType", "All"), "RadComboBoxType");
                 page = browser.Post(page, Values("RadListBoxFiltered", one.ID.ToString(), "RadButton1", "Add checked"));
                 page = browser.Post(page, Values("RadListBoxFiltered", two.ID.ToString(), "RadButton1", "Add checked"));
                 page = browser.Post(page, Values("RadButtonCreateLink", "Create personal KPIs"));
