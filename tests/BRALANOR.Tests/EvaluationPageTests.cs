@@ -347,6 +347,25 @@ namespace BRALANOR.Tests
             Assert.Equal("Attitude", page.Fields[page.Name("EQC0$RadTextBoxCategory")]);
         }
 
+        [Fact]
+        public void OlderPageSavesAPeriodWithItsOwnEmployeesWhileAnotherIsStarted()
+        {
+            Evaluation_Period period = NewPeriod(false, true, false);
+            AddCategory(period.ID, "Q1");
+            AddCategory(period.ID, "Q2");
+            User employee = Database.AddUser("Employee");
+            BSCEntities context = Database.Open();
+            context.AddToEvaluation_User(new Evaluation_User { Evaluation_FK = period.ID, User_FK = employee.ID });
+            context.SaveChanges();
+            Browser browser = new Browser();
+            Page page = browser.SignIn("admin", "admin", Setup + "CreateEvaluation_I.aspx?EvaluationID=" + period.ID);
+            new Browser().SignIn("admin", "admin", Setup + "CreateEvaluation_I.aspx");
+            browser.Post(page, new Dictionary<string, string> { { "RadButtonCreate", "Save" } });
+
+            Assert.Equal(new[] { "Category: Q1", "Category: Q2" }, Categories(period.ID));
+            Assert.Equal(new[] { employee.ID }, Database.Open().Evaluation_User.Where(u => u.Evaluation_FK == period.ID).Select(u => u.User_FK).ToArray());
+        }
+
         private static Evaluation_Period NewPeriod(bool pkpis, bool competencies, bool reward, Action<Evaluation_Period> set = null)
         {
             BSCEntities context = Database.Open();

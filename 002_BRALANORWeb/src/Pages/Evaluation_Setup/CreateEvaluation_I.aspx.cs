@@ -40,13 +40,17 @@ namespace BRALANOR.Web.Pages.Evaluation_Setup
         protected RadButton RadButton2;
 
         /// <summary>
-        /// Static, so one counter is shared by every user and request in the application domain,
-        /// not kept per page. It holds how many "EQC" controls PersistDynamicCategories recreates.
+        /// Kept in the page's view state, so each user's page has its own counter. It holds how many
+        /// "EQC" controls PersistDynamicCategories recreates.
         /// </summary>
-        private static int categories = 0;
+        private int categories
+        {
+            get { return ViewState["categories"] == null ? 0 : (int)ViewState["categories"]; }
+            set { ViewState["categories"] = value; }
+        }
 
         /// <summary>
-        /// Read-only view of the shared static counter.
+        /// Read-only view of the counter.
         /// </summary>
         public int Categories
         {
@@ -110,13 +114,12 @@ namespace BRALANOR.Web.Pages.Evaluation_Setup
         }
 
         /// <summary>
-        /// Adds every user to the selected-employees list. The evaluation ID is not used as a
-        /// filter.
+        /// Adds the users linked to the evaluation to the selected-employees list.
         /// </summary>
         private void LoadUsers(int evalID)
         {
             BSCEntities ctx = new BSCEntities();
-            List<User> users = ctx.Users.Select(u => u).ToList();
+            List<User> users = ctx.Users.Where(u => ctx.Evaluation_User.Any(eu => eu.Evaluation_FK == evalID && eu.User_FK == u.ID)).ToList();
 
             foreach (User item in users)
             {
