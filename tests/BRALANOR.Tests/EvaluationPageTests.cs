@@ -76,6 +76,19 @@ namespace BRALANOR.Tests
         }
 
         [Fact]
+        public void CategoryIsAddedWhileAnotherUserStartsAPeriod()
+        {
+            Evaluation_Period period = NewPeriod(false, true, false);
+            AddCategory(period.ID, "Q1");
+            AddCategory(period.ID, "Q2");
+            Browser browser = new Browser();
+            Page page = browser.SignIn("admin", "admin", Personalist + "EvaluationEditMode.aspx?EvaluationID=" + period.ID + "&Command=Edit");
+            new Browser().SignIn("admin", "admin", Personalist + "EvaluationEditMode.aspx?Command=InitInsert");
+            page = browser.Post(page, new Dictionary<string, string> { { "RadButtonAddCategory", "Add category" } });
+            Assert.Equal("", page.Fields[page.Name("EvaluationQuestionCategory2$RadTextBoxCategory")]);
+        }
+
+        [Fact]
         public void AssignedEmployeesGetTheirEvaluatorAndAMail()
         {
             Evaluation_Period period = NewPeriod(false, true, false);

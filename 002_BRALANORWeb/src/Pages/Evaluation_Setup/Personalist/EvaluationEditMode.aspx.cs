@@ -15,12 +15,15 @@ namespace BRALANOR.Web.Pages.Evaluation_Setup.Personalist
     public partial class EvaluationEditMode : MultiLanguagePage
     {
         /// <summary>
-        /// Static, so its value lives on between requests and is shared by every instance of this
-        /// page in the process. It holds the index of the next EvaluationQuestionCategoryN control
-        /// to show; the designer declares only EvaluationQuestionCategory0 to
-        /// EvaluationQuestionCategory9.
+        /// Kept in the page's view state, so each user's page has its own value between its
+        /// requests. It holds the index of the next EvaluationQuestionCategoryN control to show;
+        /// the designer declares only EvaluationQuestionCategory0 to EvaluationQuestionCategory9.
         /// </summary>
-        private static int categories = 0;
+        private int categories
+        {
+            get { return ViewState["categories"] == null ? 0 : (int)ViewState["categories"]; }
+            set { ViewState["categories"] = value; }
+        }
 
         public int Categories
         {
@@ -172,15 +175,15 @@ namespace BRALANOR.Web.Pages.Evaluation_Setup.Personalist
         {
             var bsc = new BSCEntities();
             var categories = (from c in bsc.Evaluation_Category where c.Evaluation_FK == evalID select c).ToList();
-            // The local list named categories hides the static field here, so the field must be
-            // written with the class name. Resetting it to 0 makes the saved categories fill the
+            // The local list named categories hides the counter here, so the counter must be
+            // written with this. Resetting it to 0 makes the saved categories fill the
             // controls from index 0 upward, in the order the query returns them.
-            EvaluationEditMode.categories = 0; //Start counting for the snippets
+            this.categories = 0; //Start counting for the snippets
             foreach (var cat in categories)
             {
                 // Each saved category takes the next free control, and the counter ends equal to
                 // the number of saved categories.
-                var category = (EvaluationQuestionCategory) PlaceHolderCategories.FindControl("EvaluationQuestionCategory" + (EvaluationEditMode.categories++));
+                var category = (EvaluationQuestionCategory) PlaceHolderCategories.FindControl("EvaluationQuestionCategory" + (this.categories++));
                 category.CategoryName = cat.Name;
                 category.IsEditMode = true;
                 category.Visible = true;
