@@ -305,6 +305,9 @@ namespace BRALANOR.Tests
 
             page = SelectPeriod(browser, Setup + "EvaluationBonusCalculation1.aspx", period.ID);
             Assert.Equal("1.00", page.Fields[page.Name("RadNumericTextBoxNumberOfEmployees2")]);
+
+            page = SelectPeriod(browser, "/Pages/EvaluationPeriod/TopCompetencyEmployees.aspx", NewPeriod(false, true, false).ID);
+            Assert.Contains("This evaluation period gives no competency bonus.", page.Text);
         }
 
         [Fact]

@@ -27,10 +27,9 @@ namespace BRALANOR.Web.Pages.EvaluationPeriod
                 BRALANOR.Core.DataAccessLayer.Evaluation_Period ep = baseContext.Evaluation_Period.Where(eps => eps.ID == EvalSelection.PublicSelectedValue).SingleOrDefault();
 
                 // Evaluation can has different rewards but we want only TOP competency employees
-                SetBordersForEvaluation(ep);
-                // Either flag being null or false stops the page here, before any bonus is
-                // computed or the grid is filled.
-                if (!ep.Competencies.GetValueOrDefault() || !ep.Competencies.HasValue || !ep.Reward.GetValueOrDefault()  || !ep.Reward.HasValue)
+                // No period, no top percentage, or either flag being null or false stops the page
+                // here, before any bonus is computed or the grid is filled.
+                if (ep == null || !ep.CompetencyTop.HasValue || !ep.Competencies.GetValueOrDefault() || !ep.Competencies.HasValue || !ep.Reward.GetValueOrDefault()  || !ep.Reward.HasValue)
                 {
                     LabelNoCompetencyReward.Visible = true;
                     RadGridCompetencies.Visible = false;
@@ -40,6 +39,7 @@ namespace BRALANOR.Web.Pages.EvaluationPeriod
                 {
                     LabelNoCompetencyReward.Visible = false;
                 }
+                SetBordersForEvaluation(ep);
                 
                     
 
@@ -134,8 +134,7 @@ namespace BRALANOR.Web.Pages.EvaluationPeriod
         }
 
         /// <summary>
-        /// Throws if CompetencyTop is null, and it is called before the null checks in Page_Load
-        /// run.
+        /// Called after the checks in Page_Load, so CompetencyTop has a value.
         /// </summary>
         private void SetBordersForEvaluation(Evaluation_Period ep)
         {
