@@ -127,6 +127,7 @@ namespace BRALANOR.Tests
 
             Assert.Equal(other.ID, Database.Open().Evaluation_Evaluator_Employee.Single(e => e.ID == eee).Evaluator_FK);
             Assert.Contains("<td>" + other.Fullname + "</td>", page.Html);
+            Assert.Contains("<td>" + other.Fullname + "</td>", browser.Get(Personalist + "AssignEmployeeEvaluation_new.aspx?EvaluationID=" + period.ID).Html);
         }
 
         [Fact]

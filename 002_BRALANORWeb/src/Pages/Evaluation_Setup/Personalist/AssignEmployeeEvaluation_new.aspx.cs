@@ -22,6 +22,12 @@ namespace BRALANOR.Web.Pages.Evaluation_Setup.Personalist
 
         protected void Page_Load(object sender, EventArgs e)
         {
+            if (!Page.IsPostBack && Request.QueryString["EvaluationID"] != null)
+            {
+                EvalSelection.PublicSelectedValue = int.Parse(Request.QueryString["EvaluationID"]);
+                
+            }
+
             int selectedEval = EvalSelection.PublicSelectedValue;
             if (selectedEval != 0)
             {
@@ -36,12 +42,6 @@ namespace BRALANOR.Web.Pages.Evaluation_Setup.Personalist
                 EGS.Visible = false;
                 RadButtonConfirm.Visible = false;
                 return;
-            }
-
-            if (!Page.IsPostBack && Request.QueryString["EvaluationID"] != null)
-            {
-                EvalSelection.PublicSelectedValue = int.Parse(Request.QueryString["EvaluationID"]);
-                
             }
             
             if (Page.IsPostBack)
