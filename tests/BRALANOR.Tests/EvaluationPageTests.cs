@@ -226,6 +226,7 @@ namespace BRALANOR.Tests
             Browser browser = new Browser();
             browser.SignIn(evaluator.Login, "secret");
             Page page = SelectPeriod(browser, Setup + "EvaluateEmployees.aspx", period.ID);
+            Assert.Contains("/EvaluateEmployees.aspx", browser.Get(Setup + "EvaluationFillingMode.aspx").Url);
             Assert.Matches("Interview needed .*" + waiting.Fullname + ".* To evaluate .*" + filled.Fullname + ".* Evaluated .*" + done.Fullname, page.Text);
 
             Assert.Contains("EvaluationFillingMode.aspx?Step=Interview&Mode=Interview&EvaluationEvaluatorEmployee=" + first, browser.Post(page, eventTarget: RowButton(page, waiting.Fullname, "BT_Interview")).Url);

@@ -34,7 +34,7 @@ namespace BRALANOR.Web.Pages.Evaluation_Setup
                 return;
             }
             if (Request.QueryString["EvaluationID"] == null)
-                Response.Redirect("EvaluationFillingMode.aspx?EvaluationID=19");
+                Response.Redirect("EvaluateEmployees.aspx");
 
             int evalID = Convert.ToInt32(Request.QueryString["EvaluationID"]);
             BSCEntities bscEntities = new BSCEntities();
