@@ -10,9 +10,9 @@ namespace BRALANOR.Web.Pages.Evaluation_Setup
     {
         private int currentNumberOfQuestions;
         /// <summary>
-        /// Static, so it is shared across all users and requests.
+        /// Held per request: Page_Load sets it before it makes the questions again.
         /// </summary>
-        private static Boolean create=true;
+        private Boolean create=true;
         protected void Page_Load(object sender, EventArgs e)
         {
             // On postback a panel holding only its single markup child has lost its dynamic
