@@ -37,10 +37,10 @@ namespace BRALANOR.Web.Pages.Evaluation_Setup
             if (!Page.IsPostBack && Request.QueryString["EvaluationEvaluatorEmployee"] != null)
             {
                 int eeeID = int.Parse(Request.QueryString["EvaluationEvaluatorEmployee"]);
-                // SingleOrDefault returns null for an unknown ID, so the next line throws on a bad
-                // or stale link.
+                // SingleOrDefault returns null for an unknown ID; a bad or stale link then leaves
+                // the picker unset.
                 Evaluation_Evaluator_Employee eee = db.Evaluation_Evaluator_Employee.Where(ee => ee.ID == eeeID).SingleOrDefault();
-                EvalSelection.PublicSelectedValue = eee.Evaluation_FK;
+                if (eee != null) EvalSelection.PublicSelectedValue = eee.Evaluation_FK;
             }
             // Zero means no evaluation is chosen yet, so the grid panel stays hidden.
             if (EvalSelection.PublicSelectedValue != 0)
