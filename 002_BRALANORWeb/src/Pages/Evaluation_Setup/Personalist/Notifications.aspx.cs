@@ -39,6 +39,7 @@ namespace BRALANOR.Web.Pages.Evaluation_Setup.Personalist
 
             // With no matching period nothing is sent and the status stays blank.
             var eps = cnn.Evaluation_Period.Where(eps_ => eps_.ID == EvalSelection.PublicSelectedValue).SingleOrDefault();
+            cnn.Dispose();
 
             if (eps != null)
             {
@@ -73,6 +74,7 @@ namespace BRALANOR.Web.Pages.Evaluation_Setup.Personalist
             // assignments.
             var evaluators = cnn.Evaluation_Evaluator_Employee.Include("User").Where(eee => eee.Evaluation_FK == evalID).Select(eee => eee.User.Email).Distinct().ToList();
             var evaluees = cnn.Evaluation_Evaluator_Employee.Include("User1").Where(eee => eee.Evaluation_FK == evalID).Select(eee => eee.User1.Email).Distinct().ToList();
+            cnn.Dispose();
             // Union drops addresses shared by evaluators and evaluees, so a person in both roles
             // gets one e-mail.
             var emails = evaluators.Union(evaluees).ToList();
