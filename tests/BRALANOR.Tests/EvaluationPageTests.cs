@@ -76,6 +76,19 @@ namespace BRALANOR.Tests
         }
 
         [Fact]
+        public void CategoryIsAddedWhileAnotherUserStartsAPeriod()
+        {
+            Evaluation_Period period = NewPeriod(false, true, false);
+            AddCategory(period.ID, "Q1");
+            AddCategory(period.ID, "Q2");
+            Browser browser = new Browser();
+            Page page = browser.SignIn("admin", "admin", Personalist + "EvaluationEditMode.aspx?EvaluationID=" + period.ID + "&Command=Edit");
+            new Browser().SignIn("admin", "admin", Personalist + "EvaluationEditMode.aspx?Command=InitInsert");
+            page = browser.Post(page, new Dictionary<string, string> { { "RadButtonAddCategory", "Add category" } });
+            Assert.Equal("", page.Fields[page.Name("EvaluationQuestionCategory2$RadTextBoxCategory")]);
+        }
+
+        [Fact]
         public void AssignedEmployeesGetTheirEvaluatorAndAMail()
         {
             Evaluation_Period period = NewPeriod(false, true, false);
@@ -114,6 +127,7 @@ namespace BRALANOR.Tests
 
             Assert.Equal(other.ID, Database.Open().Evaluation_Evaluator_Employee.Single(e => e.ID == eee).Evaluator_FK);
             Assert.Contains("<td>" + other.Fullname + "</td>", page.Html);
+            Assert.Contains("<td>" + other.Fullname + "</td>", browser.Get(Personalist + "AssignEmployeeEvaluation_new.aspx?EvaluationID=" + period.ID).Html);
         }
 
         [Fact]
@@ -212,6 +226,7 @@ namespace BRALANOR.Tests
             Browser browser = new Browser();
             browser.SignIn(evaluator.Login, "secret");
             Page page = SelectPeriod(browser, Setup + "EvaluateEmployees.aspx", period.ID);
+            Assert.Contains("/EvaluateEmployees.aspx", browser.Get(Setup + "EvaluationFillingMode.aspx").Url);
             Assert.Matches("Interview needed .*" + waiting.Fullname + ".* To evaluate .*" + filled.Fullname + ".* Evaluated .*" + done.Fullname, page.Text);
 
             Assert.Contains("EvaluationFillingMode.aspx?Step=Interview&Mode=Interview&EvaluationEvaluatorEmployee=" + first, browser.Post(page, eventTarget: RowButton(page, waiting.Fullname, "BT_Interview")).Url);
@@ -292,6 +307,9 @@ namespace BRALANOR.Tests
 
             page = SelectPeriod(browser, Setup + "EvaluationBonusCalculation1.aspx", period.ID);
             Assert.Equal("1.00", page.Fields[page.Name("RadNumericTextBoxNumberOfEmployees2")]);
+
+            page = SelectPeriod(browser, "/Pages/EvaluationPeriod/TopCompetencyEmployees.aspx", NewPeriod(false, true, false).ID);
+            Assert.Contains("This evaluation period gives no competency bonus.", page.Text);
         }
 
         [Fact]
@@ -345,6 +363,25 @@ namespace BRALANOR.Tests
             Page page = browser.Get(Setup + "CreateEvaluation_I.aspx");
             page = browser.Post(page, new Dictionary<string, string> { { "EQC0$RadTextBoxCategory", "Attitude" }, { "EQC0$RadButtonUpdateQuestions", "Update questions" } });
             Assert.Equal("Attitude", page.Fields[page.Name("EQC0$RadTextBoxCategory")]);
+        }
+
+        [Fact]
+        public void OlderPageSavesAPeriodWithItsOwnEmployeesWhileAnotherIsStarted()
+        {
+            Evaluation_Period period = NewPeriod(false, true, false);
+            AddCategory(period.ID, "Q1");
+            AddCategory(period.ID, "Q2");
+            User employee = Database.AddUser("Employee");
+            BSCEntities context = Database.Open();
+            context.AddToEvaluation_User(new Evaluation_User { Evaluation_FK = period.ID, User_FK = employee.ID });
+            context.SaveChanges();
+            Browser browser = new Browser();
+            Page page = browser.SignIn("admin", "admin", Setup + "CreateEvaluation_I.aspx?EvaluationID=" + period.ID);
+            new Browser().SignIn("admin", "admin", Setup + "CreateEvaluation_I.aspx");
+            browser.Post(page, new Dictionary<string, string> { { "RadButtonCreate", "Save" } });
+
+            Assert.Equal(new[] { "Category: Q1", "Category: Q2" }, Categories(period.ID));
+            Assert.Equal(new[] { employee.ID }, Database.Open().Evaluation_User.Where(u => u.Evaluation_FK == period.ID).Select(u => u.User_FK).ToArray());
         }
 
         private static Evaluation_Period NewPeriod(bool pkpis, bool competencies, bool reward, Action<Evaluation_Period> set = null)
