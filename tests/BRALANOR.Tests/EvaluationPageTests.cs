@@ -382,6 +382,17 @@ namespace BRALANOR.Tests
 
             Assert.Equal(new[] { "Category: Q1", "Category: Q2" }, Categories(period.ID));
             Assert.Equal(new[] { employee.ID }, Database.Open().Evaluation_User.Where(u => u.Evaluation_FK == period.ID).Select(u => u.User_FK).ToArray());
+
+            User leaving = Database.AddUser("Employee");
+            context = Database.Open();
+            context.AddToEvaluation_User(new Evaluation_User { Evaluation_FK = period.ID, User_FK = leaving.ID });
+            context.SaveChanges();
+            page = browser.Get(Setup + "CreateEvaluation_I.aspx?EvaluationID=" + period.ID);
+            context.DeleteObject(context.Users.Single(u => u.ID == leaving.ID));
+            context.SaveChanges();
+            Assert.ThrowsAny<Exception>(() => browser.Post(page, new Dictionary<string, string> { { "RadButtonCreate", "Save" } }));
+            Assert.Equal(new[] { "Category: Q1", "Category: Q2" }, Categories(period.ID));
+            Assert.Equal(new[] { employee.ID }, Database.Open().Evaluation_User.Where(u => u.Evaluation_FK == period.ID).Select(u => u.User_FK).ToArray());
         }
 
         private static Evaluation_Period NewPeriod(bool pkpis, bool competencies, bool reward, Action<Evaluation_Period> set = null)

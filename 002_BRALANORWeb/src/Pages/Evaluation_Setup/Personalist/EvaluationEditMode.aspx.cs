@@ -230,21 +230,27 @@ namespace BRALANOR.Web.Pages.Evaluation_Setup.Personalist
 
                 try
                 {
-                    // The period is saved first so that a new one has its generated ID before any
-                    // category refers to it through ev.ID.
-                    bscEntities.SaveChanges();
-
-                    //Delete all categories, questions, competencies and PKIs belonging to the evaluation
-                    if (evaluation != null) //Do this only if we are editing an existing evaluation
+                    // One transaction, so a failure partway leaves the stored period and its
+                    // categories as they were.
+                    using (System.Transactions.TransactionScope scope = new System.Transactions.TransactionScope())
                     {
-                        // On edit, all existing categories are removed and then rebuilt from the
-                        // controls. Saving is a full replacement, not a merge.
-                        DeleteAllEvaluationObjects(evaluation.ID);
-                    }
+                        // The period is saved first so that a new one has its generated ID before any
+                        // category refers to it through ev.ID.
+                        bscEntities.SaveChanges();
 
-                    // For a new period, ev.ID is the key produced by the SaveChanges above. For an
-                    // edited one, it is the ID that was already stored.
-                    CreateCategoryQuestions(ev.ID);
+                        //Delete all categories, questions, competencies and PKIs belonging to the evaluation
+                        if (evaluation != null) //Do this only if we are editing an existing evaluation
+                        {
+                            // On edit, all existing categories are removed and then rebuilt from the
+                            // controls. Saving is a full replacement, not a merge.
+                            DeleteAllEvaluationObjects(evaluation.ID);
+                        }
+
+                        // For a new period, ev.ID is the key produced by the SaveChanges above. For an
+                        // edited one, it is the ID that was already stored.
+                        CreateCategoryQuestions(ev.ID);
+                        scope.Complete();
+                    }
                 }
                 catch (Exception ex)
                 {
