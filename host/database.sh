@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Starts PostgreSQL and creates the bralanor database from 001_BRALANORCore/Database/bralanor.sql
+# Starts PostgreSQL and creates the bralanor database from BRALANOR.Core/Database/bralanor.sql
 # when it is absent. BRALANOR_RESET_DB=1 drops and creates it anew.
 set -euo pipefail
 here=$(cd "$(dirname "$0")/.." && pwd)
@@ -16,6 +16,6 @@ fi
 if ! as_postgres "psql -tAc \"SELECT 1 FROM pg_database WHERE datname='bralanor'\"" | grep -q 1; then
     as_postgres "psql -qc 'CREATE DATABASE bralanor OWNER bralanor'"
     PGPASSWORD=bralanor PGOPTIONS="-c client_min_messages=warning" psql -q -v ON_ERROR_STOP=1 -h 127.0.0.1 -U bralanor -d bralanor \
-        -f "$here/001_BRALANORCore/Database/bralanor.sql" >/dev/null
+        -f "$here/BRALANOR.Core/Database/bralanor.sql" >/dev/null
     echo "database bralanor created"
 fi

@@ -3,9 +3,9 @@
 # fastcgi-mono-server4 and nginx in front of it on http://127.0.0.1:8080/, then opens the browser.
 set -euo pipefail
 repo=$(cd "$(dirname "$0")/.." && pwd)
-web="$repo/002_BRALANORWeb/src"
+web="$repo/BRALANOR.Web/src"
 bash "$repo/host/database.sh"
-[ -f "$web/bin/BRALANOR.Web.dll" ] || dotnet build "$repo/002_BRALANORWeb/BRALANOR.Web.csproj" -nologo -v q
+[ -f "$web/bin/BRALANOR.Web.dll" ] || dotnet build "$repo/BRALANOR.Web/BRALANOR.Web.csproj" -nologo -v q
 mkdir -p "$repo/host/run" "$web/App_Data/mail"
 [ -f "$repo/host/run/nginx.pid" ] && nginx -p "$repo/" -c host/nginx.conf -s stop 2>/dev/null || true
 pkill -f "fastcgi-mono-server4.*tcp:127.0.0.1:9000" || true

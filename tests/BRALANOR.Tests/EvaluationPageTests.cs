@@ -443,8 +443,8 @@ namespace BRALANOR.Tests
         private static string Mail(string address)
         {
             DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!Directory.Exists(Path.Combine(dir.FullName, "002_BRALANORWeb"))) dir = dir.Parent;
-            string mail = Directory.GetFiles(Path.Combine(dir.FullName, "002_BRALANORWeb", "src", "App_Data", "mail"))
+            while (!Directory.Exists(Path.Combine(dir.FullName, "BRALANOR.Web"))) dir = dir.Parent;
+            string mail = Directory.GetFiles(Path.Combine(dir.FullName, "BRALANOR.Web", "src", "App_Data", "mail"))
                 .Select(File.ReadAllText).FirstOrDefault(m => m.Contains(address));
             Assert.True(mail != null, "no mail to " + address);
             return mail;
