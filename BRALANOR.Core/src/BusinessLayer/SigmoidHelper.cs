@@ -7,14 +7,12 @@ namespace BRALANOR.Core.BusinessLayer
     /// </summary>
     public static class SigmoidHelper
     {
-        private const double e = 2.718281828459045;
-
         public static double Sigmoid(int x, double A, double B)
         {
             // Example with A=50 and B=10: x=50 gives 50.0, x=60 gives about 73.1, and x=40 gives
             // about 26.9. A negative B reverses the curve. B=0 gives NaN at x=A and 0 or 100
             // elsewhere.
-            return 100.0 * (1.0 / (1.0 + Math.Pow(e, -1.0 * (x - A) / B)));
+            return 100.0 * (1.0 / (1.0 + Math.Pow(Math.E, -1.0 * (x - A) / B)));
         }
     }
 }
