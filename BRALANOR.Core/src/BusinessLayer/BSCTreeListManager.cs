@@ -17,11 +17,9 @@ namespace BRALANOR.Core.BusinessLayer
             List<BSCTreeListItem> list = new List<BSCTreeListItem>();
 
             BSCEntities context = new BSCEntities();
-            List<KPI> KPIs = new List<KPI>();
-            KPIs = context.KPIs.Select(k => k).ToList<KPI>();
+            List<KPI> KPIs = context.KPIs.Select(k => k).ToList<KPI>();
 
-            List<Perspective> perspectives = new List<Perspective>();
-            perspectives = context.Perspectives.Select(p => p).ToList<Perspective>();
+            List<Perspective> perspectives = context.Perspectives.Select(p => p).ToList<Perspective>();
             foreach (Perspective p in perspectives)
             {
                 list.Add(new BSCTreeListItem(p.Perspective_ID, p.Name, "Perspective", 0,0));
@@ -52,8 +50,7 @@ namespace BRALANOR.Core.BusinessLayer
 
         private static void AddPerspectives(List<BSCTreeListItem> list, BSCEntities context)
         {
-            List<Perspective> perspectives = new List<Perspective>();
-            perspectives = context.Perspectives.Select(k => k).ToList<Perspective>();
+            List<Perspective> perspectives = context.Perspectives.Select(k => k).ToList<Perspective>();
             foreach (Perspective p in perspectives)
             {
                 BSCTreeListItem item = new BSCTreeListItem();
@@ -140,13 +137,13 @@ namespace BRALANOR.Core.BusinessLayer
         /// Computes only the weighted progress, with the same rules as
         /// CalculateValuesForPerspective.
         /// </summary>
-        private static string CalculateProgressForPerspective(string p, List<BSCTreeListItem> list)
+        private static string CalculateProgressForPerspective(string perspectiveID, List<BSCTreeListItem> list)
         {
             int denominator = 0;
             double numerator = 0;
             foreach (BSCTreeListItem item in list)
             {
-                if (item.ParentID == p)
+                if (item.ParentID == perspectiveID)
                 {
                     // Weight is parsed back from its string with Convert.ToInt32, so a fractional
                     // weight stored upstream throws a FormatException here.
@@ -158,24 +155,24 @@ namespace BRALANOR.Core.BusinessLayer
             if (denominator == 0)
                 return "0";
             else
-                return Convert.ToDecimal((double)numerator / denominator).ToString("#0.00");
+                return Convert.ToDecimal(numerator / denominator).ToString("#0.00");
         }
 
-        private static Hashtable CalculateValuesForPerspective(string p, List<BSCTreeListItem> list)
+        private static Hashtable CalculateValuesForPerspective(string perspectiveID, List<BSCTreeListItem> list)
         {
             int denominator = 0;
-            double numerator = 0, n2 = 0, n3 = 0, n4 = 0;
+            double numerator = 0, performanceNumerator = 0, startNumerator = 0, targetNumerator = 0;
             foreach (BSCTreeListItem item in list)
             {
                 // Children are matched by ParentID "perspective" + id, the same string AddKPIs
                 // writes, so both prefixes must change together.
-                if (item.ParentID == p)
+                if (item.ParentID == perspectiveID)
                 {
                     denominator += Convert.ToInt32(item.Weight);
                     numerator += Convert.ToDouble(item.Progress) * Convert.ToInt32(item.Weight);
-                    n2 += Convert.ToDouble(item.Performance) * Convert.ToInt32(item.Weight);
-                    n3 += Convert.ToDouble(item.Start) * Convert.ToInt32(item.Weight);
-                    n4 += Convert.ToDouble(item.Target) * Convert.ToInt32(item.Weight);
+                    performanceNumerator += Convert.ToDouble(item.Performance) * Convert.ToInt32(item.Weight);
+                    startNumerator += Convert.ToDouble(item.Start) * Convert.ToInt32(item.Weight);
+                    targetNumerator += Convert.ToDouble(item.Target) * Convert.ToInt32(item.Weight);
                 }
             }
 
@@ -195,10 +192,10 @@ namespace BRALANOR.Core.BusinessLayer
                 // + 270) / 5 = 70.00.
                 // A KPI whose target equals its start has no progress (NaN), which the perspective
                 // then shows rather than failing.
-                data["progress"] = ((double)numerator / denominator).ToString("#0.00");
-                data["performance"] = ((double)n2 / denominator).ToString("#0.00");
-                data["start"] = ((double)n3 / denominator).ToString("#0.00");
-                data["target"] = ((double)n4 / denominator).ToString("#0.00");
+                data["progress"] = (numerator / denominator).ToString("#0.00");
+                data["performance"] = (performanceNumerator / denominator).ToString("#0.00");
+                data["start"] = (startNumerator / denominator).ToString("#0.00");
+                data["target"] = (targetNumerator / denominator).ToString("#0.00");
             }
 
             return data;
