@@ -13,7 +13,7 @@ namespace BRALANOR.Core.BusinessLayer
     {
         public void DeleteEvaluationEvaluatorEmployee(int eeeID)
         {
-            using (BRALANOR.Core.DataAccessLayer.BSCEntities bscEntities = new DataAccessLayer.BSCEntities())
+            using (BSCEntities bscEntities = new BSCEntities())
             {
 
                 // Delete evaluation values

@@ -11,7 +11,7 @@ namespace BRALANOR.Core.DataAccessLayer
     [EdmEntityType(NamespaceName = "BSCModel", Name = "Evaluation_Period")]
     public partial class Evaluation_Period : EntityObject
     {
-        #region staatus
+        #region Status
         /// <summary>
         /// Worked out from today's date on each read, so it is not stored and it changes with the
         /// calendar. It compares DateTime.Today, which has no time part, so StartDate and EndDate
@@ -45,7 +45,7 @@ namespace BRALANOR.Core.DataAccessLayer
             }
 
         }
-        #endregion staatus
+        #endregion Status
 
         #region Factory Method
 
