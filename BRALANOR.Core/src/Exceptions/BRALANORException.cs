@@ -4,18 +4,18 @@ using System.Runtime.Serialization;
 namespace BRALANOR.Core.Exceptions
 {
     /// <summary>
-    /// The serialization constructor lets the exception cross remoting or serialization boundaries.
+    /// Base type for the application's own exceptions, so callers can catch all of them with
+    /// one catch clause.
     /// </summary>
     [Serializable]
     public class BRALANORException : Exception
     {
-        /// <summary>
-        /// Base type for the application's own exceptions, so callers can catch all of them with
-        /// one catch clause.
-        /// </summary>
         public BRALANORException() { }
         public BRALANORException(string message) : base(message) { }
         public BRALANORException(string message, Exception inner) : base(message, inner) { }
+        /// <summary>
+        /// The serialization constructor lets the exception cross remoting or serialization boundaries.
+        /// </summary>
         protected BRALANORException(
           SerializationInfo info,
           StreamingContext context)
