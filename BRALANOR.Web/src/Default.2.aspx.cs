@@ -27,10 +27,10 @@ public partial class Default : System.Web.UI.Page
         jazyk.Text += "<br /> + CultureUI name:" + cultureUI.Name;
 
         BSCEntities myDatabase = new BSCEntities();
-        var roles =
+        var strategyNodes =
             from n in myDatabase.Strategy_Node
             select n;
-        nodes.DataSource = roles.ToList();
+        nodes.DataSource = strategyNodes.ToList();
         nodes.DataValueField = "Strategy_Node_ID";
         nodes.DataTextField = "Strategy_Node_ID";
         nodes.DataBind();

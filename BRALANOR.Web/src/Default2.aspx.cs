@@ -52,7 +52,7 @@ namespace BRALANOR.Web
             int cc = 0;
             while ((str = reader.GetCSVLine()) != null)
             {
-                if (CheckBox(str))
+                if (CheckRow(str))
                 {
                     dt.Rows.Add(str);
 
@@ -70,7 +70,7 @@ namespace BRALANOR.Web
         }
 
         //Chceck if row contain data of correct type (SBU,User,...). Prozatim nic nekontroluji
-        bool CheckBox(string[] data)
+        bool CheckRow(string[] data)
         {
             return true;
         }
