@@ -35,14 +35,14 @@ namespace BRALANOR.Web.UserControls
 
                 BSCEntities context = new BSCEntities();
 
-                SBU uu = new SBU(); //vytvoření nového objektu
-                uu.Name = RadTextBoxNode.Text;
+                SBU sbu = new SBU(); //vytvoření nového objektu
+                sbu.Name = RadTextBoxNode.Text;
 
-                uu.Superior_SBU_FK = RadTreeView1.SelectedNode != null ? (int?)int.Parse(RadTreeView1.SelectedNode.Value) : null;
+                sbu.Superior_SBU_FK = RadTreeView1.SelectedNode != null ? (int?)int.Parse(RadTreeView1.SelectedNode.Value) : null;
 
 
 
-                context.AddToSBUs(uu);
+                context.AddToSBUs(sbu);
                 try
                 {
                     context.SaveChanges();
@@ -52,7 +52,7 @@ namespace BRALANOR.Web.UserControls
                     throw new Exception();
                 }
 
-                Telerik.Web.UI.RadTreeNode newNode = new Telerik.Web.UI.RadTreeNode(uu.Name, uu.SBU_ID.ToString()); //vytvření nového uzlu
+                Telerik.Web.UI.RadTreeNode newNode = new Telerik.Web.UI.RadTreeNode(sbu.Name, sbu.SBU_ID.ToString()); //vytvření nového uzlu
                 newNode.Selected = true;
                 parent.Nodes.Add(newNode); //vložení nového uzlu na strom.
                 newNode.DataBind(); //provedení databindingu na uzel - tady sice nemám xml, čemuž by to prospělo
@@ -104,10 +104,10 @@ namespace BRALANOR.Web.UserControls
                 }
             }
             int sbu_id = int.Parse(selectedNode.Value);
-            SBU ss = context.SBUs.Where(s => s.SBU_ID == sbu_id).FirstOrDefault(); //před načtením musím najít konkrétní sud !
-            if (ss != null)
+            SBU sbu = context.SBUs.Where(s => s.SBU_ID == sbu_id).FirstOrDefault(); //před načtením musím najít konkrétní sud !
+            if (sbu != null)
             {
-                context.DeleteObject(ss);
+                context.DeleteObject(sbu);
             }
 
 

@@ -19,8 +19,8 @@ namespace BRALANOR.Web.UserControls.Details
         /// </summary>
         protected void Page_Load(object sender, EventArgs e)
         {
-            string s = this.LabelPriority.Text;
-            RatingBar rrrrr = (RatingBar)FindControl("RBPriority");
+            string priority = this.LabelPriority.Text;
+            RatingBar ratingBarPriority = (RatingBar)FindControl("RBPriority");
         }
 
         /// <summary>

@@ -11,13 +11,13 @@ namespace BRALANOR.Web.UserControls.EmployeeTabs
     {
         protected void Page_Load(object sender, EventArgs e)
         {
-            int employeerID = Convert.ToInt32(Request.QueryString["EmployeeID"]);
+            int employeeID = Convert.ToInt32(Request.QueryString["EmployeeID"]);
 
 
             RadDatePicker3.SelectedDate = DateTime.Today;
             BSCEntities context = new BSCEntities();
             var tasks = from t in context.Tasks
-                                where t.User_FK == employeerID
+                                where t.User_FK == employeeID
                                 select t;
             RadGrid1.DataSource = tasks;
 

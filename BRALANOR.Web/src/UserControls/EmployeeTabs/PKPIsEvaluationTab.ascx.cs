@@ -11,7 +11,7 @@ namespace BRALANOR.Web.UserControls.EmployeeTabs
     {
         protected void Page_Load(object sender, EventArgs e)
         {
-            BSCEntities _context = new BSCEntities();
+            BSCEntities context = new BSCEntities();
             
         }
     }

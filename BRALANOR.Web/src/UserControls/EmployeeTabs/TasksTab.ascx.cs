@@ -37,14 +37,14 @@ namespace BRALANOR.Web.UserControls.EmployeeTabs
             }
 
             // The direct cast throws if one of these column unique names is renamed in the markup.
-            GridBoundColumn gridBoundColumn = (GridBoundColumn)RadGrid1.Columns.FindByUniqueName("Date_Assigned");
-            gridBoundColumn.DataFormatString = dataFormatString;
+            GridBoundColumn dateAssignedColumn = (GridBoundColumn)RadGrid1.Columns.FindByUniqueName("Date_Assigned");
+            dateAssignedColumn.DataFormatString = dataFormatString;
 
-            GridBoundColumn gridBoundColumn1 = (GridBoundColumn)RadGrid1.Columns.FindByUniqueName("Date_EndExpected");
-            gridBoundColumn1.DataFormatString = dataFormatString;
+            GridBoundColumn dateEndExpectedColumn = (GridBoundColumn)RadGrid1.Columns.FindByUniqueName("Date_EndExpected");
+            dateEndExpectedColumn.DataFormatString = dataFormatString;
 
-            GridBoundColumn gridBoundColumn2 = (GridBoundColumn)RadGrid1.Columns.FindByUniqueName("Date_Completed");
-            gridBoundColumn2.DataFormatString = dataFormatString;
+            GridBoundColumn dateCompletedColumn = (GridBoundColumn)RadGrid1.Columns.FindByUniqueName("Date_Completed");
+            dateCompletedColumn.DataFormatString = dataFormatString;
         }
 
         protected void RadGrid1_InsertCommand(object source, GridCommandEventArgs e)
@@ -53,25 +53,25 @@ namespace BRALANOR.Web.UserControls.EmployeeTabs
             TaskDetails taskDetails = (TaskDetails)e.Item.FindControl("EditFormControl");
             BSCEntities context = new BSCEntities();
             
-            Task tasks = new Task();
+            Task task = new Task();
 
-            tasks.Name = taskDetails.Name;
-            tasks.Description = taskDetails.Description;
-            tasks.Weight = taskDetails.Weight;
-            tasks.Priority = taskDetails.Priority;
-            tasks.Date_Assigned = taskDetails.Assigned;
-            tasks.Date_EndExpected = taskDetails.Expected;
-            tasks.Date_Completed = taskDetails.Completed;
+            task.Name = taskDetails.Name;
+            task.Description = taskDetails.Description;
+            task.Weight = taskDetails.Weight;
+            task.Priority = taskDetails.Priority;
+            task.Date_Assigned = taskDetails.Assigned;
+            task.Date_EndExpected = taskDetails.Expected;
+            task.Date_Completed = taskDetails.Completed;
 
             // A SelectedUserID of 0 means no user is chosen, so User_FK keeps its default on
             // insert and is left unchanged on update.
             if (((EmployeeInfo)this.Page).SelectedUserID != 0)
             {
-                tasks.User_FK = ((EmployeeInfo)this.Page).SelectedUserID;
+                task.User_FK = ((EmployeeInfo)this.Page).SelectedUserID;
             }
 
             // Each command uses its own new context, so only this object is saved by SaveChanges.
-            context.Tasks.AddObject(tasks);
+            context.Tasks.AddObject(task);
 
             try
             {

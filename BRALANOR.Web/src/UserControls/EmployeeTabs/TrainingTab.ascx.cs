@@ -48,8 +48,8 @@ namespace BRALANOR.Web.UserControls.EmployeeTabs
         public void load_training()
         {
             context = new BSCEntities();
-            var obj = context.Settings.Where(a => a.Group == "EmployeeTraining");
-            lb_training_tabs.DataSource = obj;
+            var trainingTypes = context.Settings.Where(a => a.Group == "EmployeeTraining");
+            lb_training_tabs.DataSource = trainingTypes;
             lb_training_tabs.DataBind();
         }
         protected void rgTrainingSetting_AddTrainingSetting(object sender, GridCommandEventArgs e)
@@ -89,8 +89,8 @@ namespace BRALANOR.Web.UserControls.EmployeeTabs
             int ID = Convert.ToInt32(a);
             if (ID != 0)
             {
-                EmployeeTraining ua = context.EmployeeTrainings.Where(p => (p.ID) == ID).Single();
-                context.ObjectStateManager.ChangeObjectState(ua, System.Data.EntityState.Deleted);
+                EmployeeTraining employeeTraining = context.EmployeeTrainings.Where(p => (p.ID) == ID).Single();
+                context.ObjectStateManager.ChangeObjectState(employeeTraining, System.Data.EntityState.Deleted);
             }
             context.SaveChanges();
             releadGrid();

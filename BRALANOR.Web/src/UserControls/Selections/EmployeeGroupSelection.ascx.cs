@@ -186,11 +186,11 @@ namespace BRALANOR.Web.UserControls.Selections
             }
 
         }
-        private void AddUsers(List<User> users, int i)
+        private void AddUsers(List<User> users, int sbuID)
         {
             BSCEntities bsce = new BSCEntities();
-            List<Core.DataAccessLayer.User> users1 = bsce.Users.Where(u => u.SBU_FK == i).ToList();
-            foreach (User u in users1)
+            List<Core.DataAccessLayer.User> sbuUsers = bsce.Users.Where(u => u.SBU_FK == sbuID).ToList();
+            foreach (User u in sbuUsers)
             {
                 users.Add(u);
             }
@@ -218,10 +218,10 @@ namespace BRALANOR.Web.UserControls.Selections
             {
                 if (item.Checked==true && !AlreadyExist(item.Value))
                 {
-                    Telerik.Web.UI.RadListBoxItem item1 = new Telerik.Web.UI.RadListBoxItem();
-                    item1.Value = item.Value;
-                    item1.Text = item.Text;
-                    RadListBoxSelected.Items.Add(item1);
+                    Telerik.Web.UI.RadListBoxItem newItem = new Telerik.Web.UI.RadListBoxItem();
+                    newItem.Value = item.Value;
+                    newItem.Text = item.Text;
+                    RadListBoxSelected.Items.Add(newItem);
                 }
             }
         }
