@@ -50,7 +50,7 @@ namespace BRALANOR.Web.UserControls.Details
             get
             {
                 if (RadNumericTextBoxMin.Value == null)
-                    return (double)RadNumericTextBoxStartValue.Value.Value;
+                    return RadNumericTextBoxStartValue.Value.Value;
 
                 return (double)RadNumericTextBoxMin.Value; 
             }
@@ -64,7 +64,7 @@ namespace BRALANOR.Web.UserControls.Details
             get
             {
                 if (RadNumericTextBoxMax.Value == null)
-                    return (double)RadNumericTextBoxTargetValue.Value.Value;
+                    return RadNumericTextBoxTargetValue.Value.Value;
                 
                 return (double)RadNumericTextBoxMax.Value; 
             }
@@ -74,13 +74,13 @@ namespace BRALANOR.Web.UserControls.Details
         public double Start
         {
             // Start and Target are required inputs, and reading either one while empty throws.
-            get { return (double)RadNumericTextBoxStartValue.Value.Value; }
+            get { return RadNumericTextBoxStartValue.Value.Value; }
 
         }
 
         public double Target
         {
-            get { return (double)RadNumericTextBoxTargetValue.Value.Value; }
+            get { return RadNumericTextBoxTargetValue.Value.Value; }
 
         }
 
@@ -91,7 +91,7 @@ namespace BRALANOR.Web.UserControls.Details
             get 
             {
                 if (RadNumericTextBoxCurrentValue.Value == null)
-                    return (double)RadNumericTextBoxStartValue.Value.Value;
+                    return RadNumericTextBoxStartValue.Value.Value;
 
                 return (double)RadNumericTextBoxCurrentValue.Value; 
             }
