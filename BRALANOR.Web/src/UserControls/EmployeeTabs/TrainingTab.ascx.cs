@@ -85,8 +85,7 @@ namespace BRALANOR.Web.UserControls.EmployeeTabs
         protected void rgTrainingSetting_DeleteTrainingSetting(object sender, GridCommandEventArgs e)
         {
             GridEditableItem editedItem = ((GridEditableItem)e.Item);
-            string a = editedItem.GetDataKeyValue("ID").ToString();
-            int ID = Convert.ToInt32(a);
+            int ID = Convert.ToInt32(editedItem.GetDataKeyValue("ID").ToString());
             if (ID != 0)
             {
                 EmployeeTraining employeeTraining = context.EmployeeTrainings.Where(p => (p.ID) == ID).Single();

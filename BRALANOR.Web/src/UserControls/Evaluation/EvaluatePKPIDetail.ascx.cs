@@ -83,8 +83,7 @@ namespace BRALANOR.Web.UserControls.Evaluation
             {
                 // The cast drops the fractional part, so 7.9 becomes 7. It throws if the box is
                 // empty.
-                int score = (int)this.RadNumericTextBoxScore.Value;
-                return score;
+                return (int)this.RadNumericTextBoxScore.Value;
             }
         }
 

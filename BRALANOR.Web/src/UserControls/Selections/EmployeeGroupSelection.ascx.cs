@@ -78,9 +78,8 @@ namespace BRALANOR.Web.UserControls.Selections
             HideOthers("All");
             BSCEntities bsce = new BSCEntities();
             List<User> users = bsce.Users.Select(u => u).ToList();
-               List<User> users2 = RemoveAlreadySelectedUsers(users, RadListBoxSelectedEmployees.Items);
 
-               RadListBoxFiltered.DataSource = users2;
+               RadListBoxFiltered.DataSource = RemoveAlreadySelectedUsers(users, RadListBoxSelectedEmployees.Items);
                RadListBoxFiltered.DataValueField = "ID";
                RadListBoxFiltered.DataTextField = "Fullname";
                RadListBoxFiltered.DataBind(); //znovu se zobrazi po vyvolani

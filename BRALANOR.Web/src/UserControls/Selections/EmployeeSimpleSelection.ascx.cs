@@ -95,8 +95,7 @@ namespace BRALANOR.Web.UserControls.Selections
 
         public string more(object o)
         {
-            string s = "";
-            return s;
+            return "";
         }
     }
 }
