@@ -48,8 +48,8 @@ namespace BRALANOR.Web.UserControls.EmployeeTabs
         public void load_training()
         {
             context = new BSCEntities();
-            var obj = context.Settings.Where(a => a.Group == "EmployeeTraining");
-            lb_training_tabs.DataSource = obj;
+            var trainingTypes = context.Settings.Where(a => a.Group == "EmployeeTraining");
+            lb_training_tabs.DataSource = trainingTypes;
             lb_training_tabs.DataBind();
         }
         protected void rgTrainingSetting_AddTrainingSetting(object sender, GridCommandEventArgs e)
@@ -85,12 +85,11 @@ namespace BRALANOR.Web.UserControls.EmployeeTabs
         protected void rgTrainingSetting_DeleteTrainingSetting(object sender, GridCommandEventArgs e)
         {
             GridEditableItem editedItem = ((GridEditableItem)e.Item);
-            string a = editedItem.GetDataKeyValue("ID").ToString();
-            int ID = Convert.ToInt32(a);
+            int ID = Convert.ToInt32(editedItem.GetDataKeyValue("ID").ToString());
             if (ID != 0)
             {
-                EmployeeTraining ua = context.EmployeeTrainings.Where(p => (p.ID) == ID).Single();
-                context.ObjectStateManager.ChangeObjectState(ua, System.Data.EntityState.Deleted);
+                EmployeeTraining employeeTraining = context.EmployeeTrainings.Where(p => (p.ID) == ID).Single();
+                context.ObjectStateManager.ChangeObjectState(employeeTraining, System.Data.EntityState.Deleted);
             }
             context.SaveChanges();
             releadGrid();
