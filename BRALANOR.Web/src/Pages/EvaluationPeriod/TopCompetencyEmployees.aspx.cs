@@ -169,7 +169,7 @@ namespace BRALANOR.Web.Pages.EvaluationPeriod
                 GridDataItem item = e.Item as GridDataItem;
                 // The label text has to be a whole number; a decimal value makes Int32.Parse
                 // throw.
-                total = total + Int32.Parse(((item as GridEditableItem)["LabelBonus"].FindControl("LabelBonus") as Label).Text);
+                total = total + Int32.Parse((item["LabelBonus"].FindControl("LabelBonus") as Label).Text);
             }
 
             if (e.Item is GridFooterItem)

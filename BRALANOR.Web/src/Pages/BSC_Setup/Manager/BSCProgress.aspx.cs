@@ -228,7 +228,7 @@ namespace BRALANOR.Web.Pages.BSC_Setup.Manager
             RadChart1.PlotArea.XAxis.AddRange(1, limit, 1);
             for (int i = 0; i < progressList.Count; i++)
             {
-                ((ChartAxisItem)RadChart1.PlotArea.XAxis[i]).TextBlock.Text = progressList[i].Date.ToShortDateString();
+                RadChart1.PlotArea.XAxis[i].TextBlock.Text = progressList[i].Date.ToShortDateString();
                 RadChart1.PlotArea.XAxis.Appearance.LabelAppearance.RotationAngle = -45;
                 RadChart1.PlotArea.XAxis.Appearance.LabelAppearance.Position.AlignedPosition = AlignedPositions.Bottom;
             }
@@ -320,7 +320,7 @@ namespace BRALANOR.Web.Pages.BSC_Setup.Manager
            
             for (int i = 0; i < progressList.Count; i++)
             {
-                ((ChartAxisItem) RadChart1.PlotArea.XAxis[i]).TextBlock.Text = progressList[i].Date.ToShortDateString();
+                RadChart1.PlotArea.XAxis[i].TextBlock.Text = progressList[i].Date.ToShortDateString();
                 RadChart1.PlotArea.XAxis.Appearance.LabelAppearance.RotationAngle = -45;
                 RadChart1.PlotArea.XAxis.Appearance.LabelAppearance.Position.AlignedPosition = AlignedPositions.Bottom;
             }
@@ -371,7 +371,7 @@ namespace BRALANOR.Web.Pages.BSC_Setup.Manager
             RadChart1.PlotArea.XAxis.AddRange(1, limit, 1);
             for (int i = 0; i < progressList.Count; i++)
             {
-                ((ChartAxisItem)RadChart1.PlotArea.XAxis[i]).TextBlock.Text = progressList[i].Date.ToShortDateString();
+                RadChart1.PlotArea.XAxis[i].TextBlock.Text = progressList[i].Date.ToShortDateString();
                 RadChart1.PlotArea.XAxis.Appearance.LabelAppearance.RotationAngle = -45;
                 RadChart1.PlotArea.XAxis.Appearance.LabelAppearance.Position.AlignedPosition = AlignedPositions.Bottom;
             } 

@@ -35,7 +35,7 @@ namespace BRALANOR.Web.Pages.BSC_Setup.Manager
                 StrategicTargetDetails control = (StrategicTargetDetails)editedItem.FindControl("EditFormControl");
                 // The key comes from the owner table's data keys at this item's index, so the
                 // table must declare Strategic_Target_ID as a data key.
-                int stID = Convert.ToInt32(((System.Collections.Hashtable)e.Item.OwnerTableView.DataKeyValues[e.Item.ItemIndex])["Strategic_Target_ID"]);
+                int stID = Convert.ToInt32(e.Item.OwnerTableView.DataKeyValues[e.Item.ItemIndex]["Strategic_Target_ID"]);
 
 
                 // SingleOrDefault returns null for a row deleted meanwhile, and the assignment
@@ -67,7 +67,7 @@ namespace BRALANOR.Web.Pages.BSC_Setup.Manager
                 BusinessSolutionDetails control = (BusinessSolutionDetails)editedItem.FindControl("EditFormControl");
                 // Business solutions are keyed by ID, so the middle table must declare that data
                 // key.
-                int bsID = Convert.ToInt32(((System.Collections.Hashtable)e.Item.OwnerTableView.DataKeyValues[e.Item.ItemIndex])["ID"]);
+                int bsID = Convert.ToInt32(e.Item.OwnerTableView.DataKeyValues[e.Item.ItemIndex]["ID"]);
 
 
                 Business_Solution bss = ent.Business_Solution.Where(bs => bs.ID == bsID).SingleOrDefault();
@@ -90,7 +90,7 @@ namespace BRALANOR.Web.Pages.BSC_Setup.Manager
             {
                 KPIDetails_new control = (KPIDetails_new)editedItem.FindControl("EditFormControl");
                 // KPI rows are keyed by KPI_ID in their own table view.
-                int kpiID = Convert.ToInt32(((System.Collections.Hashtable)e.Item.OwnerTableView.DataKeyValues[e.Item.ItemIndex])["KPI_ID"]);
+                int kpiID = Convert.ToInt32(e.Item.OwnerTableView.DataKeyValues[e.Item.ItemIndex]["KPI_ID"]);
 
 
                 KPI kpi = ent.KPIs.Where(kpis => kpis.KPI_ID == kpiID).SingleOrDefault();
@@ -167,7 +167,7 @@ namespace BRALANOR.Web.Pages.BSC_Setup.Manager
             {
                 BusinessSolutionDetails control = (BusinessSolutionDetails)editedItem.FindControl("EditFormControl");
                 // The cast to Int32 throws if the parent key is missing or of another type.
-                int strID = (Int32)(((GridEditableItem)e.Item.OwnerTableView.ParentItem).GetDataKeyValue("Strategic_Target_ID"));
+                int strID = (Int32)(e.Item.OwnerTableView.ParentItem.GetDataKeyValue("Strategic_Target_ID"));
 
 
                 Business_Solution bss = new Business_Solution();
@@ -193,7 +193,7 @@ namespace BRALANOR.Web.Pages.BSC_Setup.Manager
                 KPIDetails_new control = (KPIDetails_new)editedItem.FindControl("EditFormControl");
                 // A new KPI hangs off the business solution of the enclosing row, taken from its
                 // ID key.
-                int bsID = (Int32)(((GridEditableItem)e.Item.OwnerTableView.ParentItem).GetDataKeyValue("ID"));
+                int bsID = (Int32)(e.Item.OwnerTableView.ParentItem.GetDataKeyValue("ID"));
 
 
                 KPI kpi = new KPI();
@@ -233,7 +233,7 @@ namespace BRALANOR.Web.Pages.BSC_Setup.Manager
             GridEditableItem editedItem = e.Item as GridEditableItem;
             BSCEntities ent = new BSCEntities();
 
-            int stID = Convert.ToInt32(((System.Collections.Hashtable)e.Item.OwnerTableView.DataKeyValues[e.Item.ItemIndex])["Strategic_Target_ID"]);
+            int stID = Convert.ToInt32(e.Item.OwnerTableView.DataKeyValues[e.Item.ItemIndex]["Strategic_Target_ID"]);
             Strategic_Target str = ent.Strategic_Target.Where(sts => sts.Strategic_Target_ID == stID).SingleOrDefault();
 
 

@@ -7,7 +7,6 @@ using System.Web.UI.WebControls;
 using BRALANOR.Core;
 using BRALANOR.Core.DataAccessLayer;
 using Telerik.Web.UI;
-using System.Collections;
 
 namespace BRALANOR.Web.Pages.BSC_Setup.Manager
 {
@@ -79,7 +78,7 @@ namespace BRALANOR.Web.Pages.BSC_Setup.Manager
                 {
                     // Reads the row's KPI_ID through the grid's DataKeyValues, so KPI_ID must be
                     // listed in DataKeyNames.
-                    int kpiID = Convert.ToInt32(((Hashtable)e.Item.OwnerTableView.DataKeyValues[e.Item.ItemIndex])["KPI_ID"].ToString());
+                    int kpiID = Convert.ToInt32(e.Item.OwnerTableView.DataKeyValues[e.Item.ItemIndex]["KPI_ID"].ToString());
 
                     BSCEntities myContext = new BSCEntities();
                     dkpi.KPI = myContext.KPIs.Where(kpi => kpi.KPI_ID == kpiID).SingleOrDefault();

@@ -298,7 +298,7 @@ namespace BRALANOR.Web.Pages.Evaluation_Setup.Personalist
                     }            
 
                     Evaluation_Evaluator_Employee eee = (from ee in bscEntities.Evaluation_Evaluator_Employee
-                                                           where ee.ID == (int)aee.EEEID
+                                                           where ee.ID == aee.EEEID
                                                            select ee).SingleOrDefault();
 
                     // Only the evaluator changes for an existing assignment; its employee and
