@@ -101,10 +101,8 @@ namespace BRALANOR.Web.Pages.BSC_Setup.Manager
         /// </summary>
         private void UpdatePKPIs()
         {
-            int? selectedKPIID = null;
-
             BSCEntities myContext = new BSCEntities();
-            selectedKPIID = dkpi.KPI.KPI_ID;
+            int? selectedKPIID = dkpi.KPI.KPI_ID;
 
             List<Personal_KPI> pkpis = myContext.Personal_KPI.Include("User").Where(pkpi => pkpi.KPI_FK != null && pkpi.KPI_FK == selectedKPIID).ToList<Personal_KPI>();
 
