@@ -117,7 +117,7 @@ namespace BRALANOR.Web.Pages.BSC_Setup
             newPKPI.StartValue = editForm.StartValue;
             newPKPI.TargetValue = editForm.TargetValue;
             newPKPI.CurrentValue = editForm.CurrentValue;
-            newPKPI.User_FK = int.Parse(RadComboBoxEmployee.SelectedValue); ;
+            newPKPI.User_FK = int.Parse(RadComboBoxEmployee.SelectedValue);
             newPKPI.KPI_FK = editForm.KPI_FK;
 
             be.AddToPersonal_KPI(newPKPI);

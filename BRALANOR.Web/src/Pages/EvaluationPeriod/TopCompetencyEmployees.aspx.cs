@@ -11,8 +11,6 @@ using BRALANOR.Core.DataAccessLayer;
 using System.Data.Objects.DataClasses;
 using Telerik.Web.Data;
 using Telerik.Web.UI;
-using System.Web.UI.WebControls;
-using System.Web.UI.HtmlControls;
 
 namespace BRALANOR.Web.Pages.EvaluationPeriod
 {
