@@ -62,13 +62,13 @@ namespace BRALANOR.Web.Pages.Evaluation_Setup
             BSCEntities entities = new BSCEntities();
             // Selects the employees already assigned; the includes load each user's SBU and manager
             // (User2) for the grid.
-            var userID = (from eu in entities.Evaluation_Evaluator_Employee.Include("User.SBU").Include("User.User2")
-                         where eu.Evaluation_FK == evalID
-                         select eu.User).ToList();
+            var assignedUsers = (from eu in entities.Evaluation_Evaluator_Employee.Include("User.SBU").Include("User.User2")
+                                where eu.Evaluation_FK == evalID
+                                select eu.User).ToList();
 
-            if (userID.Count != 0)
+            if (assignedUsers.Count != 0)
             {
-                RadGridAlreadyAssignedEmployees.DataSource = userID;
+                RadGridAlreadyAssignedEmployees.DataSource = assignedUsers;
                 RadGridAlreadyAssignedEmployees.DataBind();
                 PanelAlreadyAssignedEmployees.Visible = true;
             }
@@ -89,9 +89,9 @@ namespace BRALANOR.Web.Pages.Evaluation_Setup
             BSCEntities entities = new BSCEntities();
 
             //list of users with a manager assigned
-            List<User> noManagerUsers = new List<User>();
-            //list of users without a manager assigned
             List<User> managerUsers = new List<User>();
+            //list of users without a manager assigned
+            List<User> noManagerUsers = new List<User>();
 
             //Collection of selected employees
             //Loop throught it
@@ -101,33 +101,33 @@ namespace BRALANOR.Web.Pages.Evaluation_Setup
                 // next line reads from it.
                 int userID = int.Parse(rlbi.Value);
                 User actualUser = (from u in entities.Users where u.ID == userID select u).FirstOrDefault();
-                // Despite the list names, users with a manager go to noManagerUsers, bound to the
-                // to-assign grid, and users without one go to managerUsers.
+                // Users with a manager go to managerUsers, bound to the to-assign grid, and users
+                // without one go to noManagerUsers.
                 if (actualUser.Manager_FK.HasValue)
-                {
-                    noManagerUsers.Add(actualUser);
-                }
-                else
                 {
                     managerUsers.Add(actualUser);
                 }
+                else
+                {
+                    noManagerUsers.Add(actualUser);
+                }
             }
 
-            RadGridNoManagerEmployees.DataSource = managerUsers;
+            RadGridNoManagerEmployees.DataSource = noManagerUsers;
             RadGridNoManagerEmployees.DataBind();
 
             // Either branch just stores the list; the indexer alone would also add the key.
             if (Session["noManagerUsers"] == null)
             {
-                Session.Add("noManagerUsers", managerUsers);
+                Session.Add("noManagerUsers", noManagerUsers);
             }
             else
             {
-                Session["noManagerUsers"] = managerUsers;
+                Session["noManagerUsers"] = noManagerUsers;
             }
 
             PanelAssignNewEmployees.Visible = true;
-            RadGridToAssignEmployees.DataSource = noManagerUsers;
+            RadGridToAssignEmployees.DataSource = managerUsers;
             RadGridToAssignEmployees.DataBind();
         }
 
