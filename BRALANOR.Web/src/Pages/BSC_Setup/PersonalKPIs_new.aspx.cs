@@ -295,11 +295,11 @@ namespace BRALANOR.Web.Pages.BSC_Setup
             BSCEntities be = new BSCEntities();
             int userLoggedID = (int)Session["loggedUserID"];
 
-            List<User> pkpis = (from user in be.Users
-                                where user.Manager_FK == userLoggedID
-                                select user).ToList();
+            List<User> inferiorEmployees = (from user in be.Users
+                                            where user.Manager_FK == userLoggedID
+                                            select user).ToList();
 
-            RadGridUserPKPIsWeight.DataSource = pkpis;
+            RadGridUserPKPIsWeight.DataSource = inferiorEmployees;
         }
         #endregion
     }
