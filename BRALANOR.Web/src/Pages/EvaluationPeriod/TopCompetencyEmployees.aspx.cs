@@ -89,24 +89,24 @@ namespace BRALANOR.Web.Pages.EvaluationPeriod
                 .Distinct()
                 .ToList();
 
-            int num = 0;
+            int numberOfTopEmployees = 0;
             if (emps != null)
             {
                 // Truncates toward zero, e.g. 25 employees at 10% gives 2; below 10 employees at
                 // 10% this is 0 and no bonus is paid out.
-                num = (int)((double)emps.Count() * (double)ep.CompetencyTop / 100);
+                numberOfTopEmployees = (int)((double)emps.Count() * (double)ep.CompetencyTop / 100);
             }
             
-            RadNumericTextBoxNumberOfEmployees2.Value = num;
+            RadNumericTextBoxNumberOfEmployees2.Value = numberOfTopEmployees;
 
 
-            if (num != 0)
+            if (numberOfTopEmployees != 0)
             {
                 // Both values are the same even split of the competency bonus, e.g. 3000 / 2 =
                 // 1500.
-                double BonusPerEmployee = (double)(RadNumericTextBoxBonusCompetencies.Value / num);
+                double BonusPerEmployee = (double)(RadNumericTextBoxBonusCompetencies.Value / numberOfTopEmployees);
                 RadNumericTextBoxBonusPerEmployee2.Value = BonusPerEmployee;
-                double CompetencyPossibleBonus = (double)RadNumericTextBoxBonusCompetencies.Value / num;
+                double CompetencyPossibleBonus = (double)RadNumericTextBoxBonusCompetencies.Value / numberOfTopEmployees;
                 RadNumericTextBoxCompetencyPossibleBonus.Value = CompetencyPossibleBonus;
                 return CompetencyPossibleBonus;
             }
