@@ -65,7 +65,7 @@ namespace BRALANOR.Web.Pages.Evaluation_Setup.Personalist
                 else
                 {
                     categories = 0;
-                    CreateCategory2();
+                    CreateCategory();
                     RadButtonDelete.Visible = false;
                     
                 }
@@ -104,7 +104,7 @@ namespace BRALANOR.Web.Pages.Evaluation_Setup.Personalist
         /// </summary>
         protected void RadButtonAddCategory_Click(object sender, EventArgs e)
         {
-            CreateCategory2();
+            CreateCategory();
             CreateCategoryButtonVisibility();
             DeleteCategoryButtonVisibility();
         }
@@ -157,7 +157,7 @@ namespace BRALANOR.Web.Pages.Evaluation_Setup.Personalist
         /// <summary>
         /// instantiate an EvaluationQuestionCategory and add it to the placeHolder for it to have a panel with the questions.
         /// </summary>
-        private void CreateCategory2()
+        private void CreateCategory()
         {
             // Post-increment: the control at the current index is shown, then the counter moves
             // on. For example, with categories at 2, EvaluationQuestionCategory2 is shown and
