@@ -117,7 +117,7 @@ namespace BRALANOR.Web.Pages.BSC_Setup
             newPKPI.StartValue = editForm.StartValue;
             newPKPI.TargetValue = editForm.TargetValue;
             newPKPI.CurrentValue = editForm.CurrentValue;
-            newPKPI.User_FK = int.Parse(RadComboBoxEmployee.SelectedValue); ;
+            newPKPI.User_FK = int.Parse(RadComboBoxEmployee.SelectedValue);
             newPKPI.KPI_FK = editForm.KPI_FK;
 
             be.AddToPersonal_KPI(newPKPI);
@@ -295,11 +295,11 @@ namespace BRALANOR.Web.Pages.BSC_Setup
             BSCEntities be = new BSCEntities();
             int userLoggedID = (int)Session["loggedUserID"];
 
-            List<User> pkpis = (from user in be.Users
-                                where user.Manager_FK == userLoggedID
-                                select user).ToList();
+            List<User> inferiorEmployees = (from user in be.Users
+                                            where user.Manager_FK == userLoggedID
+                                            select user).ToList();
 
-            RadGridUserPKPIsWeight.DataSource = pkpis;
+            RadGridUserPKPIsWeight.DataSource = inferiorEmployees;
         }
         #endregion
     }

@@ -11,8 +11,6 @@ using BRALANOR.Core.DataAccessLayer;
 using System.Data.Objects.DataClasses;
 using Telerik.Web.Data;
 using Telerik.Web.UI;
-using System.Web.UI.WebControls;
-using System.Web.UI.HtmlControls;
 
 namespace BRALANOR.Web.Pages.EvaluationPeriod
 {
@@ -91,24 +89,24 @@ namespace BRALANOR.Web.Pages.EvaluationPeriod
                 .Distinct()
                 .ToList();
 
-            int num = 0;
+            int numberOfTopEmployees = 0;
             if (emps != null)
             {
                 // Truncates toward zero, e.g. 25 employees at 10% gives 2; below 10 employees at
                 // 10% this is 0 and no bonus is paid out.
-                num = (int)((double)emps.Count() * (double)ep.CompetencyTop / 100);
+                numberOfTopEmployees = (int)((double)emps.Count() * (double)ep.CompetencyTop / 100);
             }
             
-            RadNumericTextBoxNumberOfEmployees2.Value = num;
+            RadNumericTextBoxNumberOfEmployees2.Value = numberOfTopEmployees;
 
 
-            if (num != 0)
+            if (numberOfTopEmployees != 0)
             {
                 // Both values are the same even split of the competency bonus, e.g. 3000 / 2 =
                 // 1500.
-                double BonusPerEmployee = (double)(RadNumericTextBoxBonusCompetencies.Value / num);
+                double BonusPerEmployee = (double)(RadNumericTextBoxBonusCompetencies.Value / numberOfTopEmployees);
                 RadNumericTextBoxBonusPerEmployee2.Value = BonusPerEmployee;
-                double CompetencyPossibleBonus = (double)RadNumericTextBoxBonusCompetencies.Value / num;
+                double CompetencyPossibleBonus = (double)RadNumericTextBoxBonusCompetencies.Value / numberOfTopEmployees;
                 RadNumericTextBoxCompetencyPossibleBonus.Value = CompetencyPossibleBonus;
                 return CompetencyPossibleBonus;
             }
@@ -169,7 +167,7 @@ namespace BRALANOR.Web.Pages.EvaluationPeriod
                 GridDataItem item = e.Item as GridDataItem;
                 // The label text has to be a whole number; a decimal value makes Int32.Parse
                 // throw.
-                total = total + Int32.Parse(((item as GridEditableItem)["LabelBonus"].FindControl("LabelBonus") as Label).Text);
+                total = total + Int32.Parse((item["LabelBonus"].FindControl("LabelBonus") as Label).Text);
             }
 
             if (e.Item is GridFooterItem)
