@@ -10,7 +10,7 @@ using BRALANOR.Core.DataAccessLayer;
 
 namespace BRALANOR.Web.Pages.Reporting
 {
-    class HelpClasss
+    class EmployeePKPIBonus
     {
 
         public string Fullname {get; set;}
@@ -102,7 +102,7 @@ namespace BRALANOR.Web.Pages.Reporting
                           select new { Fullname = u.Firstname + " " + u.Lastname, PKPI = g.Sum(epk => epk.Weight * epk.Score) ?? 0 }).ToList();
 
             RadGridPKPIs.DataSource = scores
-                .Select(s => new HelpClasss { Fullname = s.Fullname, PKPI = s.PKPI / 100, Bonus = bonusPerEmployee * (s.PKPI / 100) / 100 })
+                .Select(s => new EmployeePKPIBonus { Fullname = s.Fullname, PKPI = s.PKPI / 100, Bonus = bonusPerEmployee * (s.PKPI / 100) / 100 })
                 .OrderByDescending(h => h.PKPI).ToList();
             RadGridPKPIs.DataBind();
         }

@@ -2,11 +2,11 @@ using System.Web;
 
 namespace BRALANOR.Web.Pages.Reporting
 {
-    class HelpClasss2
+    class EmployeeCompetencyBonus
     {
 
         /// <summary>
-        /// Same shape as HelpClasss, with Competency in place of PKPI.
+        /// Same shape as EmployeePKPIBonus, with Competency in place of PKPI.
         /// </summary>
         public string Fullname { get; set; }
         public int Competency { get; set; }
