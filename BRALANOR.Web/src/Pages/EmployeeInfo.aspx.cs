@@ -31,9 +31,9 @@ namespace BRALANOR.Web.Pages
             u = context.Users.Where(user => user.ID == employeerID).Single();
                         
 
-            List<User> sss = new List<User>();
+            List<User> users = new List<User>();
 
-            sss.Add(u);
+            users.Add(u);
 
             this.Page.DataBind();
             

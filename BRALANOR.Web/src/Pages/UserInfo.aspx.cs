@@ -41,8 +41,8 @@ namespace BRALANOR.Web.Pages
                                                          select user1).Single();
 
                 // The whole file is read into memory.
-                long ilFailo = RadUpload1.UploadedFiles[0].InputStream.Length;
-                byte[] fileBytes = new byte[ilFailo];
+                long fileLength = RadUpload1.UploadedFiles[0].InputStream.Length;
+                byte[] fileBytes = new byte[fileLength];
                 RadUpload1.UploadedFiles[0].InputStream.CopyTo(new System.IO.MemoryStream(fileBytes));
                 user.Photo = fileBytes;
                 BSCentities.SaveChanges();

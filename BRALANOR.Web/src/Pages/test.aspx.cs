@@ -22,8 +22,8 @@ namespace BRALANOR.Web.Pages
         {
             context = new BSCEntities();
             u = context.Users.Where(user => user.ID == 2).Single();
-            List<User> lol = new List<User>();
-            lol.Add(u);
+            List<User> users = new List<User>();
+            users.Add(u);
             context.Dispose();
         }
 

@@ -62,14 +62,14 @@ namespace BRALANOR.Web.Pages.Reporting
             RadNumericTextBoxCurrentBonusForPKPIs.Value = (double)pkpiBonus;
 
             // Each employee counts once however many evaluators rated them.
-            var legas = (from eee in myContext.Evaluation_Evaluator_Employee
-                        where eee.Evaluation_FK == ep.ID
-                        select eee.Employee_FK).Distinct().ToList();
+            var employeeIDs = (from eee in myContext.Evaluation_Evaluator_Employee
+                              where eee.Evaluation_FK == ep.ID
+                              select eee.Employee_FK).Distinct().ToList();
 
             int empCount = 0;
 
-            if (legas != null)
-                empCount = legas.Count;
+            if (employeeIDs != null)
+                empCount = employeeIDs.Count;
 
             RadNumericTextBoxNumberOfEvaluatedEmployees.Value = empCount;
 

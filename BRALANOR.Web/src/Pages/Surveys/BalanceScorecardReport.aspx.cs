@@ -34,14 +34,14 @@ namespace BRALANOR.Web.Pages.Surveys
                 sd.Survey = sf;
                 sd.DataBind();
 
-                var test1 = from srr in myContext.Survey_Results_Report
-                            join sa in myContext.Survey_Answer on srr.Survey_Answer_FK equals sa.ID
-                            where srr.Survey_Form_FK == sfID
-                            select new { srr, sa };
+                var resultsWithAnswers = from srr in myContext.Survey_Results_Report
+                                         join sa in myContext.Survey_Answer on srr.Survey_Answer_FK equals sa.ID
+                                         where srr.Survey_Form_FK == sfID
+                                         select new { srr, sa };
 
                 // The grouping loop below relies on rows of one question arriving next to each
                 // other, so they come ordered by question.
-                var data = (from d in test1
+                var data = (from d in resultsWithAnswers
                             join sq in myContext.Survey_Question on d.srr.Survey_Question_FK equals sq.ID
                             orderby sq.Order, sq.ID, d.sa.Order, d.sa.ID
                             select
