@@ -39,12 +39,10 @@ namespace BRALANOR.Web.Pages
             List<MyItem> newList = new List<MyItem>();
             BSCEntities context = new BSCEntities();
 
-            List<KPI> userList = new List<KPI>();
-            userList = context.KPIs.Include("Perspective").Select(k => k).ToList();
-                       foreach (KPI u in userList)    newList.Add(new MyItem(u.KPI_ID, u.Name, u.Perspective.Name, u.Perspective_FK));
+            List<KPI> kpiList = context.KPIs.Include("Perspective").Select(k => k).ToList();
+                       foreach (KPI kpi in kpiList)    newList.Add(new MyItem(kpi.KPI_ID, kpi.Name, kpi.Perspective.Name, kpi.Perspective_FK));
 
-            List<Perspective> perspectiveList = new List<Perspective>();
-            perspectiveList = context.Perspectives.Select(k => k).ToList();
+            List<Perspective> perspectiveList = context.Perspectives.Select(k => k).ToList();
             foreach (Perspective p in perspectiveList) newList.Add(new MyItem(p.Perspective_ID, p.Name, p.Name,0));
             newList.Add(new MyItem(0, "Balance Scorecard"));
             context.Dispose();

@@ -54,8 +54,6 @@ namespace BRALANOR.Web.Pages.Administration
                 HttpContext.Current.Cache.Remove("pokus" + User.Identity.Name);
             }
 
-            List<string[]> líč = new List<string[]>();
-
             if (RadUploadCSV.UploadedFiles.Count == 0)
             {
                 //nic nepridas

@@ -78,9 +78,7 @@ namespace BRALANOR.Web.Pages.Reporting
             if (empCount != 0)
             {
                 // 7000 over 4 employees gives 1750.
-                double Help = (double)RadNumericTextBoxCurrentBonusForPKPIs.Value / empCount;
-
-                RadNumericTextBoxBonusPerEmployee.Value = Help;
+                RadNumericTextBoxBonusPerEmployee.Value = (double)RadNumericTextBoxCurrentBonusForPKPIs.Value / empCount;
             }
 
         }
