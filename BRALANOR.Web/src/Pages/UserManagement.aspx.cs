@@ -31,12 +31,12 @@ namespace BRALANOR.Web.Pages
 
         private static void SetUserProperties(UserControl userControl, User u)
         {
-            u.Firstname = ((Telerik.Web.UI.RadTextBox)(userControl.FindControl("RadTextBoxFirstname") as Telerik.Web.UI.RadTextBox)).Text;
-            u.Lastname = ((Telerik.Web.UI.RadTextBox)(userControl.FindControl("RadTextBoxLastname") as Telerik.Web.UI.RadTextBox)).Text;
-            u.Email = ((Telerik.Web.UI.RadTextBox)(userControl.FindControl("RadTextBoxEmail") as Telerik.Web.UI.RadTextBox)).Text;
-            u.Login = ((Telerik.Web.UI.RadTextBox)(userControl.FindControl("RadTextBoxLogin") as Telerik.Web.UI.RadTextBox)).Text;
-            u.Password = ((Telerik.Web.UI.RadTextBox)(userControl.FindControl("TextBoxPassword") as Telerik.Web.UI.RadTextBox)).Text;
-            u.Role_FK = Convert.ToInt32(((Telerik.Web.UI.RadComboBox)(userControl.FindControl("ComboBoxRoles") as Telerik.Web.UI.RadComboBox)).SelectedValue);
+            u.Firstname = (userControl.FindControl("RadTextBoxFirstname") as Telerik.Web.UI.RadTextBox).Text;
+            u.Lastname = (userControl.FindControl("RadTextBoxLastname") as Telerik.Web.UI.RadTextBox).Text;
+            u.Email = (userControl.FindControl("RadTextBoxEmail") as Telerik.Web.UI.RadTextBox).Text;
+            u.Login = (userControl.FindControl("RadTextBoxLogin") as Telerik.Web.UI.RadTextBox).Text;
+            u.Password = (userControl.FindControl("TextBoxPassword") as Telerik.Web.UI.RadTextBox).Text;
+            u.Role_FK = Convert.ToInt32((userControl.FindControl("ComboBoxRoles") as Telerik.Web.UI.RadComboBox).SelectedValue);
             u.User_Setting_FK = 1;
         }
 
@@ -44,7 +44,7 @@ namespace BRALANOR.Web.Pages
         {
             Telerik.Web.UI.GridEditableItem editItem = e.Item as Telerik.Web.UI.GridEditableItem;
             UserControl userControl = (UserControl)e.Item.FindControl(Telerik.Web.UI.GridEditFormItem.EditFormUserControlID);
-            int userId = Convert.ToInt32(((Hashtable)e.Item.OwnerTableView.DataKeyValues[e.Item.ItemIndex])["ID"].ToString());
+            int userId = Convert.ToInt32(e.Item.OwnerTableView.DataKeyValues[e.Item.ItemIndex]["ID"].ToString());
 
             UserManager um = new UserManager();
             um.Delete(userId);
@@ -55,7 +55,7 @@ namespace BRALANOR.Web.Pages
         {
             Telerik.Web.UI.GridEditableItem editItem = e.Item as Telerik.Web.UI.GridEditableItem;
             UserControl userControl = (UserControl)e.Item.FindControl(Telerik.Web.UI.GridEditFormItem.EditFormUserControlID);
-            int userId = Convert.ToInt32(((Hashtable)e.Item.OwnerTableView.DataKeyValues[e.Item.ItemIndex])["ID"].ToString());
+            int userId = Convert.ToInt32(e.Item.OwnerTableView.DataKeyValues[e.Item.ItemIndex]["ID"].ToString());
 
 
             BSCEntities myDatabase = new BSCEntities();
@@ -71,7 +71,7 @@ namespace BRALANOR.Web.Pages
             
             if (e.Item.ItemIndex != -1 && e.CommandName == "Select")
             {
-                int employeeID = Convert.ToInt32(((Hashtable)e.Item.OwnerTableView.DataKeyValues[e.Item.ItemIndex])["ID"].ToString());
+                int employeeID = Convert.ToInt32(e.Item.OwnerTableView.DataKeyValues[e.Item.ItemIndex]["ID"].ToString());
 
                 Response.Redirect("UserPages/EmployeeInfo.aspx?EmployeeID="+employeeID);
             }

@@ -185,7 +185,7 @@ namespace BRALANOR.Web.Pages.Administration
 
                 if (dr.ItemArray[9].ToString() != "")
                 {
-                    user.HireDate = (DateTime?)DateTime.Parse(dr.ItemArray[9].ToString());
+                    user.HireDate = DateTime.Parse(dr.ItemArray[9].ToString());
                 }
 
                 bscDatabase.AddToUsers(user);

@@ -41,7 +41,7 @@ namespace BRALANOR.Web.Pages.working
 
             // The key comes from the grid's DataKeyValues for this row, so "Personal_KPI_ID" must
             // be listed in the grid's DataKeyNames or this lookup fails.
-            int pid = Convert.ToInt32(((Hashtable)(e.Item.OwnerTableView.DataKeyValues[e.Item.ItemIndex]))["Personal_KPI_ID"].ToString());
+            int pid = Convert.ToInt32(e.Item.OwnerTableView.DataKeyValues[e.Item.ItemIndex]["Personal_KPI_ID"].ToString());
             BSCEntities context = new BSCEntities();
             Personal_KPI p = context.Personal_KPI.Where(pkpi => pkpi.Personal_KPI_ID == pid).SingleOrDefault();
 
@@ -74,7 +74,7 @@ namespace BRALANOR.Web.Pages.working
             GridItem item = e.Item;
             var pkpidetails = (PKPIDetails)item.FindControl("EditFormControl");
 
-            int pid = Convert.ToInt32(((Hashtable)(e.Item.OwnerTableView.DataKeyValues[e.Item.ItemIndex]))["Personal_KPI_ID"].ToString());
+            int pid = Convert.ToInt32(e.Item.OwnerTableView.DataKeyValues[e.Item.ItemIndex]["Personal_KPI_ID"].ToString());
             BSCEntities context = new BSCEntities();
             // SingleOrDefault returns null when the ID no longer exists, which makes the delete a
             // silent no-op.
