@@ -129,12 +129,12 @@ namespace BRALANOR.Web.Pages
             KPIManager kpiman = new KPIManager();
 
 
-            bool pom = true;
+            bool headerRow = true;
             Business_Solution BS = new Business_Solution();
 
             foreach (TableRow tr in TableSummary.Rows)
             {
-                if (!pom && tr.Visible)
+                if (!headerRow && tr.Visible)
                 {
                     string solution = ((Label)tr.Controls[0].Controls[0]).Text;
                     if (BSlist.Count == 0 || (BSlist.Count > 0 && BSlist[BSlist.Count - 1].Solution != solution))
@@ -167,7 +167,7 @@ namespace BRALANOR.Web.Pages
                 }
                 else
                 {
-                    pom = false;
+                    headerRow = false;
                 }
                 
             }

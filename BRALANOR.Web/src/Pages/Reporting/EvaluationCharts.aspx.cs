@@ -43,8 +43,8 @@ namespace BRALANOR.Web.Pages.Reporting
 
             // Axis labels come in the form's question order as returned by the query; they are
             // matched to data groups only by position.
-            var ser = cnn.Survey_Question.Include("Survey_Form").Where(q => q.Survey_Form.ID == formID).Select(q => q.Question).ToList();
-            foreach (var x in ser)
+            var questionTexts = cnn.Survey_Question.Include("Survey_Form").Where(q => q.Survey_Form.ID == formID).Select(q => q.Question).ToList();
+            foreach (var x in questionTexts)
             {
                 this.RadChart1.PlotArea.XAxis.AddItem(x);
             }
