@@ -2,7 +2,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Telerik.Web.UI;
-using Views = BRALANOR.Web;
 
 namespace BRALANOR.Web.Pages
 {
