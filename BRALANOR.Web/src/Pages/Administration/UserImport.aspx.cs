@@ -54,8 +54,6 @@ namespace BRALANOR.Web.Pages.Administration
                 HttpContext.Current.Cache.Remove("pokus" + User.Identity.Name);
             }
 
-            List<string[]> líč = new List<string[]>();
-
             if (RadUploadCSV.UploadedFiles.Count == 0)
             {
                 //nic nepridas
@@ -187,7 +185,7 @@ namespace BRALANOR.Web.Pages.Administration
 
                 if (dr.ItemArray[9].ToString() != "")
                 {
-                    user.HireDate = (DateTime?)DateTime.Parse(dr.ItemArray[9].ToString());
+                    user.HireDate = DateTime.Parse(dr.ItemArray[9].ToString());
                 }
 
                 bscDatabase.AddToUsers(user);

@@ -10,7 +10,7 @@ using BRALANOR.Core.DataAccessLayer;
 
 namespace BRALANOR.Web.Pages.Reporting
 {
-    class HelpClasss
+    class EmployeePKPIBonus
     {
 
         public string Fullname {get; set;}
@@ -62,14 +62,14 @@ namespace BRALANOR.Web.Pages.Reporting
             RadNumericTextBoxCurrentBonusForPKPIs.Value = (double)pkpiBonus;
 
             // Each employee counts once however many evaluators rated them.
-            var legas = (from eee in myContext.Evaluation_Evaluator_Employee
-                        where eee.Evaluation_FK == ep.ID
-                        select eee.Employee_FK).Distinct().ToList();
+            var employeeIDs = (from eee in myContext.Evaluation_Evaluator_Employee
+                              where eee.Evaluation_FK == ep.ID
+                              select eee.Employee_FK).Distinct().ToList();
 
             int empCount = 0;
 
-            if (legas != null)
-                empCount = legas.Count;
+            if (employeeIDs != null)
+                empCount = employeeIDs.Count;
 
             RadNumericTextBoxNumberOfEvaluatedEmployees.Value = empCount;
 
@@ -78,9 +78,7 @@ namespace BRALANOR.Web.Pages.Reporting
             if (empCount != 0)
             {
                 // 7000 over 4 employees gives 1750.
-                double Help = (double)RadNumericTextBoxCurrentBonusForPKPIs.Value / empCount;
-
-                RadNumericTextBoxBonusPerEmployee.Value = Help;
+                RadNumericTextBoxBonusPerEmployee.Value = (double)RadNumericTextBoxCurrentBonusForPKPIs.Value / empCount;
             }
 
         }
@@ -102,7 +100,7 @@ namespace BRALANOR.Web.Pages.Reporting
                           select new { Fullname = u.Firstname + " " + u.Lastname, PKPI = g.Sum(epk => epk.Weight * epk.Score) ?? 0 }).ToList();
 
             RadGridPKPIs.DataSource = scores
-                .Select(s => new HelpClasss { Fullname = s.Fullname, PKPI = s.PKPI / 100, Bonus = bonusPerEmployee * (s.PKPI / 100) / 100 })
+                .Select(s => new EmployeePKPIBonus { Fullname = s.Fullname, PKPI = s.PKPI / 100, Bonus = bonusPerEmployee * (s.PKPI / 100) / 100 })
                 .OrderByDescending(h => h.PKPI).ToList();
             RadGridPKPIs.DataBind();
         }
