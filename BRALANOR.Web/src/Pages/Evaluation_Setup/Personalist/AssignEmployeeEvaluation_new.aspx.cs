@@ -79,15 +79,12 @@ namespace BRALANOR.Web.Pages.Evaluation_Setup.Personalist
 
         protected void RadButtonPreviewUsers_Click(object sender, EventArgs e)
         {
-            for (bool end = true; end; end = false)
+            for (int i = 0; i < PlaceHolderAssignNew.Controls.Count; i++)
             {
-                for (int i = 0; i < PlaceHolderAssignNew.Controls.Count; i++)
+                if (PlaceHolderAssignNew.Controls[i].GetType().BaseType.Name == "AssignEmployeeEvaluator")
                 {
-                    if (PlaceHolderAssignNew.Controls[i].GetType().BaseType.Name == "AssignEmployeeEvaluator")
-                    {
-                        PlaceHolderAssignNew.Controls.RemoveAt(i);
-                        i--;
-                    }
+                    PlaceHolderAssignNew.Controls.RemoveAt(i);
+                    i--;
                 }
             }
             countToAssign = 0;
